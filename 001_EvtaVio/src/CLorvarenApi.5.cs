@@ -1,0 +1,1098 @@
+using System;
+using System.Text;
+using System.Drawing;
+using CLorvarenCustCtrl;
+
+namespace EvtaVio
+{
+public static partial class CLorvarenApi {
+
+  // TchSaveProp function
+  public static bool AjcTchSaveProp(IntPtr hwnd, String pProfileSect){
+    	bool r;
+    	// Every wrapper checks the process bitness on each call and forwards to the native library
+    	// of the same width. A 64-bit process cannot load a 32-bit DLL and the reverse also fails,
+    	// so both branches must always be kept in step.
+    	if (Is32Bit())
+    		r = A32TchSaveProp(hwnd, pProfileSect);
+    	else
+    		r = A64TchSaveProp(hwnd, pProfileSect);
+    	return r;
+  }
+
+  // TchLoadPropEx function
+  public static bool AjcTchLoadPropEx(IntPtr hwnd, String pProfileSect, IntPtr pDefProp){
+  	// pDefProp is passed through untouched as a raw pointer. The caller owns that memory and must
+  	// keep it valid during the call.
+  	bool r;
+  	if (Is32Bit()) 
+  		r = A32TchLoadPropEx(hwnd, pProfileSect, pDefProp);
+  	else
+  		r = A64TchLoadPropEx(hwnd, pProfileSect, pDefProp);
+  	return r;
+  }
+
+  // TchSavePropEx function
+  public static bool AjcTchSavePropEx(IntPtr hwnd, String pProfileSect){
+  	bool r;
+  	if (Is32Bit()) 
+  		r = A32TchSavePropEx(hwnd, pProfileSect);
+  	else
+  		r = A64TchSavePropEx(hwnd, pProfileSect);
+  	return r;
+	} 
+
+  // TchEnablePopupMenu function
+	public static void AjcTchEnablePopupMenu(IntPtr hwnd, bool fEnable){
+    	if (Is32Bit())
+       		A32TchEnablePopupMenu(hwnd, fEnable);
+    	else
+       		A64TchEnablePopupMenu(hwnd, fEnable);
+   	}
+
+  // TchSetTipText function
+	public static void AjcTchSetTipText(IntPtr hwnd, String pTxt){
+    	if (Is32Bit())
+       		A32TchSetTipText(hwnd, pTxt);
+    	else
+       		A64TchSetTipText(hwnd, pTxt);
+   	}
+
+  // TchGetTipText function
+	public static void AjcTchGetTipText(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		// lBuf tells the native side how many characters it may write. It must not exceed pBuf's
+   		// capacity, or the write can run past the buffer.
+   		if (Is32Bit())
+      		A32TchGetTipText(hwnd, pBuf, lBuf);
+   		else
+      		A64TchGetTipText(hwnd, pBuf, lBuf);
+   	}
+
+  // TchSetTipShowAlways function
+	public static void AjcTchSetTipShowAlways(IntPtr hwnd, bool fShowAlways){
+   		if (Is32Bit())
+     		A32AjcTchSetTipShowAlways(hwnd, fShowAlways);
+   		else
+       		A64AjcTchSetTipShowAlways(hwnd, fShowAlways);
+    }
+
+  // TchSetChkBoxTipShowAlways function
+	public static void AjcTchSetChkBoxTipShowAlways(IntPtr hwnd, int n , bool fShowAlways){
+    	if (Is32Bit())
+      		A32AjcTchSetChkBoxTipShowAlways(hwnd ,n ,fShowAlways);
+    	else
+      		A64AjcTchSetChkBoxTipShowAlways(hwnd ,n ,fShowAlways);
+    }
+
+  // TchSetChkBoxTipText function
+	public static void AjcTchSetChkBoxTipText(IntPtr hwnd, int n, String pTxt){
+    	if (Is32Bit())
+      		A32TchSetChkBoxTipText(hwnd, n, pTxt);
+    	else
+      		A64TchSetChkBoxTipText(hwnd, n, pTxt);
+    }
+
+  //	TchGetChkBoxTipText function
+	public static void AjcTchGetChkBoxTipText(IntPtr hwnd, int n, StringBuilder pBuf, int lBuf){
+    	// n selects the check box, and lBuf must not exceed pBuf's capacity.
+    	if (Is32Bit())
+      		A32TchGetChkBoxTipText(hwnd, n, pBuf, lBuf);
+    	else
+       		A64TchGetChkBoxTipText(hwnd, n, pBuf, lBuf);
+    }	
+
+  // TchSetMaxLineDist function
+	public static void AjcTchSetMaxLineDist(IntPtr hwnd, double MaxLineDist){
+    	if (Is32Bit())
+      		A32TchSetMaxLineDist(hwnd,MaxLineDist);
+    	else
+      		A64TchSetMaxLineDist(hwnd, MaxLineDist);
+   	}
+
+  // TchGetMaxLineDist function
+	public static double AjcTchGetMaxLineDist(IntPtr hwnd){
+   		double r;
+   		if (Is32Bit())
+       		r = A32TchGetMaxLineDist(hwnd);
+   		else
+      		r = A64TchGetMaxLineDist(hwnd);
+   		return r;
+	}
+
+  // TchGetScrollPos function
+	public static int AjcTchGetScrollPos(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetScrollPos(hwnd);
+   		else
+       		r = A64TchGetScrollPos(hwnd);
+   		return r;
+	}
+
+  // TchSetScrollPos function
+	public static void AjcTchSetScrollPos(IntPtr hwnd, int pos){
+  		if (Is32Bit())
+      		A32TchSetScrollPos(hwnd, pos);
+   		else
+       		A64TchSetScrollPos(hwnd, pos);
+  	}
+
+  // TchSetFilter function
+	public static void AjcTchSetFilter(IntPtr hwnd, int n, bool state){
+   		if (Is32Bit())
+       		A32TchSetFilter(hwnd, n, state);
+   		else
+       		A64TchSetFilter(hwnd, n, state);
+   	}
+
+  // TchGetFilter function
+	public static bool AjcTchGetFilter(IntPtr hwnd, int n){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetFilter(hwnd, n);
+   		else
+      		r = A64TchGetFilter(hwnd, n);
+   		return r;
+   	}
+
+ // TchSetHLineAtt function
+	public static bool AjcTchSetHLineAtt(IntPtr hwnd, int id, int color, int width ,ETchLineStyle  style){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchSetHLineAtt(hwnd, id, color, width, style);
+    	else
+       		r = A64TchSetHLineAtt(hwnd, id, color, width, style);
+    	return r;
+   	}
+
+  // TchSetHLinePos function
+	public static bool AjcTchSetHLinePos(IntPtr hwnd, int id, double pos){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchSetHLinePos(hwnd, id, pos);
+   		else
+      		r = A64TchSetHLinePos(hwnd, id, pos);
+   		return r;
+    }
+
+  // TchEnableHLine function
+   public static bool AjcTchEnableHLine(IntPtr hwnd, int id, bool fEnable){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchEnableHLine(hwnd, id, fEnable);
+    	else
+        	r = A64TchEnableHLine(hwnd, id, fEnable);
+    	return r;
+    }
+
+    /// <summary>
+    /// There is no return value here, unlike the horizontal-line calls, so failure cannot be
+    /// detected.
+    /// </summary>
+    public static void AjcTchSetVLine(IntPtr hwnd, int color, int width, ETchLineStyle style){
+    	if (Is32Bit())
+       		A32TchSetVLine(hwnd,color,width,style);
+    	else
+      		A64TchSetVLine(hwnd, color, width, style);
+    }
+    
+    public static void AjcTchEnableVLine(IntPtr hwnd, bool fEnable){
+    	if (Is32Bit())
+       		A32TchEnableVLine(hwnd,fEnable);
+    	else
+      		A64TchEnableVLine(hwnd, fEnable);
+    }
+
+  // TchGetDroppedFile function
+	public static string AjcTchGetDroppedFile(IntPtr hwnd){
+   		String r;
+   		// The native side writes the dropped path into this 512-character buffer. When the call
+   		// returns false, the buffer is ignored and an empty string is returned, so "" means no
+   		// file was available.
+   		StringBuilder tmpStr = new StringBuilder(512);
+   		if (Is32Bit()){
+    		if (A32TchGetDroppedFile(hwnd, tmpStr))
+       			r = tmpStr.ToString();
+    		else
+       			r = "";
+   		}else{
+    		if (A64TchGetDroppedFile(hwnd, tmpStr))
+       			r = tmpStr.ToString();
+    		else
+       			r = "";
+   		}
+   		return r;
+   	}
+
+  // TchGetDroppedDir function
+	public static String AjcTchGetDroppedDir(IntPtr hwnd){	
+   		String r;
+   		// This follows the same rule as AjcTchGetDroppedFile: a 512-character buffer is used, and
+   		// "" is returned when the native call reports failure.
+   		StringBuilder tmpStr = new StringBuilder(512);
+   		if (Is32Bit()) {
+    		if (A32TchGetDroppedDir(hwnd, tmpStr))
+       			r = tmpStr.ToString();
+    		else
+       			r = "";
+   		}else{
+    		if (A64TchGetDroppedDir(hwnd, tmpStr))
+       			r = tmpStr.ToString();
+    		else
+       			r = "";
+   		}
+   		return r;
+   	}
+
+  // TchSetTitleText function
+ 	public static bool AjcTchSetTitleText(IntPtr hwnd, string Text, System.Drawing.Color TextColor, System.Drawing.Color BackColor, Font TextFont){
+   		bool r;
+   		int tc;
+   		int bc;
+   		IntPtr tf;
+   		// Colours go to the native side as a Win32 COLORREF (0x00BBGGRR), with -1 meaning "not
+   		// given". Only Color.Empty maps to -1; a transparent or black colour is still packed as a
+   		// real colour.
+   		if (TextColor == System.Drawing.Color.Empty)
+      		tc = -1;
+   		else
+       		tc = (TextColor.B << 16) | (TextColor.G << 8) | TextColor.R;
+   		if (BackColor == System.Drawing.Color.Empty)
+       		bc = -1;
+   		else
+       		bc = (BackColor.B << 16) | (BackColor.G << 8) | BackColor.R;
+   		// A null font is sent as IntPtr.Zero. Otherwise ToHfont creates a new GDI font handle on
+   		// every call, and that handle is passed straight to the native side.
+   		if (TextFont == null)
+       		tf = IntPtr.Zero;
+   		else
+       		tf = TextFont.ToHfont();
+   		if (Is32Bit())
+       		r = A32TchSetTitleText(hwnd, Text, tc, bc, tf);
+   		else
+       		r = A64TchSetTitleText(hwnd, Text, tc, bc, tf);
+   		return r;
+   	}
+
+  // TchPause function
+	public static bool AjcTchPause(IntPtr hwnd, bool f){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchPause(hwnd, f);
+   		else
+       		r = A64TchPause(hwnd, f);
+   		return r;
+   	}
+
+  // TchEnableMesDraw function
+	public static bool AjcTchEnableMesDraw(IntPtr hwnd, bool f){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchEnableMesDraw(hwnd, f);
+   		else
+       		r = A64TchEnableMesDraw(hwnd, f);
+   		return r;
+   	}
+
+  // TchCreateForMSIL function
+	public static IntPtr AjcTchCreateForMSIL(IntPtr hOwner, bool fShowScrollBar, TchCbkRangeChanged CbkRangeChanged, TchCbkNtcScrollPos CbkNtcScrollPos, TchCbkFileDrop CbkFileDrop, TchCbkDirDrop CbkDirDrop, TchCbkRClick CbkRClick){
+     	IntPtr r;
+     	// The callback delegates are handed to native code, which may invoke them later. The
+     	// caller must keep these delegate instances referenced for the whole life of the control,
+     	// or the garbage collector may collect them while native code still holds the pointers.
+     	if (Is32Bit())
+      		r = A32TchCreateForMSIL(hOwner, fShowScrollBar, CbkRangeChanged, CbkNtcScrollPos, CbkFileDrop, CbkDirDrop, CbkRClick);
+     	else
+        	r = A64TchCreateForMSIL(hOwner, fShowScrollBar, CbkRangeChanged, CbkNtcScrollPos, CbkFileDrop, CbkDirDrop, CbkRClick);
+     	return r;
+   	}
+
+  // TchGetSty_NOBORDER function
+ 	public static bool AjcTchGetSty_NOBORDER(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetSty_NOBORDER(hwnd);
+   		else
+		      r = A64TchGetSty_NOBORDER(hwnd);
+   		return r;
+   	}
+
+  // TchSetSty_NOBORDER function
+	public static void AjcTchSetSty_NOBORDER(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32TchSetSty_NOBORDER(hwnd, f);
+   		else
+       		A64TchSetSty_NOBORDER(hwnd, f);
+   	}
+
+  // TchGetSty_NOSCALELINE function
+	public static bool AjcTchGetSty_NOSCALELINE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetSty_NOSCALELINE(hwnd);
+   		else
+       		r = A64TchGetSty_NOSCALELINE(hwnd);
+   		return r;
+   	}
+
+  // TchSetSty_NOSCALELINE function
+	public static void AjcTchSetSty_NOSCALELINE(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32TchSetSty_NOSCALELINE(hwnd,f);
+   		else
+       		A64TchSetSty_NOSCALELINE(hwnd, f);
+   	}
+
+  // TchGetSty_NOSCALEVALUE function
+	public static bool AjcTchGetSty_NOSCALEVALUE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetSty_NOSCALEVALUE(hwnd);
+   		else
+       		r = A64TchGetSty_NOSCALEVALUE(hwnd);
+   		return r;
+   	}
+
+  // TchSetSty_NOSCALEVALUE function
+	public static void AjcTchSetSty_NOSCALEVALUE(IntPtr hwnd, bool f){
+  		if (Is32Bit())
+      		A32TchSetSty_NOSCALEVALUE(hwnd, f);
+   		else
+       		A64TchSetSty_NOSCALEVALUE(hwnd, f);
+   	}
+
+  // TchGetSty_NOFILTER function
+	public static bool AjcTchGetSty_NOFILTER(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetSty_NOFILTER(hwnd);
+   		else
+       		r = A64TchGetSty_NOFILTER(hwnd);
+   		return r;
+   	}
+
+  // TchSetSty_NOFILTER function
+	public static void AjcTchSetSty_NOFILTER(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32TchSetSty_NOFILTER(hwnd, f);
+   		else
+       		A64TchSetSty_NOFILTER(hwnd, f);
+   	}
+
+  // TchGetSty_NOSCROLLBAR function
+	public static bool AjcTchGetSty_NOSCROLLBAR(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetSty_NOSCROLLBAR(hwnd);
+   		else
+       		r = A64TchGetSty_NOSCROLLBAR(hwnd);
+   		return r;
+   	}
+
+  // TchSetSty_NOSCROLLBAR function
+	public static void AjcTchSetSty_NOSCROLLBAR(IntPtr hwnd, bool f){
+	   	if (Is32Bit())
+	       	A32TchSetSty_NOSCROLLBAR(hwnd, f);
+	   	else
+       		A64TchSetSty_NOSCROLLBAR(hwnd, f);
+   	}
+
+  // TchGetProp_RngL function
+  	public static double AjcTchGetProp_RngL(IntPtr hwnd){
+	   	double r;
+	   	if (Is32Bit())
+	       	r = A32TchGetProp_RngL(hwnd);
+	   	else
+	       	r = A64TchGetProp_RngL(hwnd);
+	   	return r;
+	   	}
+
+  // TchSetProp_RngL function
+	public static void AjcTchSetProp_RngL(IntPtr hwnd, double n){
+   		if (Is32Bit())
+       		A32TchSetProp_RngL(hwnd, n);
+   		else
+       		A64TchSetProp_RngL(hwnd, n);
+   	}
+
+  // TchGetProp_RngH function
+	public static double AjcTchGetProp_RngH(IntPtr hwnd){
+   		double r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_RngH(hwnd);
+   		else
+      		r = A64TchGetProp_RngH(hwnd);
+   		return r;
+	}
+
+  // TchSetProp_RngH function
+	public static void AjcTchSetProp_RngH(IntPtr hwnd, double n){
+   		if (Is32Bit())
+       		A32TchSetProp_RngH(hwnd, n);
+   		else
+       		A64TchSetProp_RngH(hwnd, n);
+   	}
+
+  // TchGetProp_TmScale function
+	public static int AjcTchGetProp_TmScale(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_TmScale(hwnd);
+   		else
+       		r = A64TchGetProp_TmScale(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_TmScale function
+	public static void AjcTchSetProp_TmScale(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_TmScale(hwnd, n);
+   		else
+       		A64TchSetProp_TmScale(hwnd, n);
+   	}
+
+  // TchGetProp_MaxBuf function
+	public static int AjcTchGetProp_MaxBuf(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_MaxBuf(hwnd);
+   		else
+       		r = A64TchGetProp_MaxBuf(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_MaxBuf function
+	public static void AjcTchSetProp_MaxBuf(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_MaxBuf(hwnd, n);
+   		else
+       		A64TchSetProp_MaxBuf(hwnd, n);
+	   	}
+
+  // TchGetProp_MaxItem function
+	public static int AjcTchGetProp_MaxItem(IntPtr hwnd){
+   		int r;
+		if (Is32Bit())
+       		r = A32TchGetProp_MaxItem(hwnd);
+   		else
+       		r = A64TchGetProp_MaxItem(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_MaxItem function
+	public static void AjcTchSetProp_MaxItem(IntPtr hwnd, int n){
+   		if (Is32Bit())
+      		A32TchSetProp_MaxItem(hwnd, n);
+   		else
+       		A64TchSetProp_MaxItem(hwnd, n);
+   	}
+
+  // TchGetProp_AveNum function
+	public static int AjcTchGetProp_AveNum(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_AveNum(hwnd);
+   		else
+       		r = A64TchGetProp_AveNum(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_AveNum function
+	public static void AjcTchSetProp_AveNum(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_AveNum(hwnd, n);
+   		else
+       		A64TchSetProp_AveNum(hwnd, n);
+   	}
+
+  // TchGetProp_ofs function
+	public static double AjcTchGetProp_ofs(IntPtr hwnd, int ix){
+   		double r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_ofs(hwnd, ix);
+   		else
+       		r = A64TchGetProp_ofs(hwnd, ix);
+   		return r;
+   	}
+
+  // TchSetProp_ofs function
+	public static void AjcTchSetProp_ofs(IntPtr hwnd, int ix, double n){
+   		if (Is32Bit())
+       		A32TchSetProp_ofs(hwnd, ix, n);
+   		else
+       		A64TchSetProp_ofs(hwnd, ix, n);
+   	}
+
+  // TchGetProp_rgb function
+	public static int AjcTchGetProp_rgb(IntPtr hwnd, int ix){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_rgb(hwnd, ix);
+   		else
+       		r = A64TchGetProp_rgb(hwnd, ix);
+   		return r;
+   	}
+
+  // TchSetProp_rgb function
+	public static void AjcTchSetProp_rgb(IntPtr hwnd, int ix, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_rgb(hwnd, ix, n);
+   		else
+       		A64TchSetProp_rgb(hwnd, ix, n);
+   	}
+
+  // TchGetProp_IpKnd function
+	public static int AjcTchGetProp_IpKnd(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_IpKnd(hwnd);
+   	else
+       		r = A64TchGetProp_IpKnd(hwnd);
+   	return r;
+   	}
+
+  // TchSetProp_IpKnd function
+	public static void AjcTchSetProp_IpKnd(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_IpKnd(hwnd, n);
+   		else
+       		A64TchSetProp_IpKnd(hwnd, n);
+   	}
+
+  // TchGetProp_IpNum function
+	public static int AjcTchGetProp_IpNum(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_IpNum(hwnd);
+   		else
+       		r = A64TchGetProp_IpNum(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_IpNum function
+	public static void AjcTchSetProp_IpNum(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_IpNum(hwnd, n);
+   		else
+       		A64TchSetProp_IpNum(hwnd, n);
+   	}
+
+  // TchGetProp_IpWidth function
+	public static int AjcTchGetProp_IpWidth(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_IpWidth(hwnd);
+   		else
+       		r = A64TchGetProp_IpWidth(hwnd);
+   		return r;
+   	}
+
+  // TchSetProp_IpWidth function
+	public static void AjcTchSetProp_IpWidth(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32TchSetProp_IpWidth(hwnd, n);
+   		else
+       		A64TchSetProp_IpWidth(hwnd, n);
+   	}
+
+  // TchSetProp_WndSize function
+	public static void AjcTchSetProp_WndSize(IntPtr hwnd, int width, int height){
+ 		if (Is32Bit())
+       		A32TchSetProp_WndSize(hwnd, width, height);
+   		else
+       		A64TchSetProp_WndSize(hwnd, width, height);
+   	}
+
+  // TchSetProp_AcceptFiles function
+	public static void AjcTchSetProp_AcceptFiles(IntPtr hwnd, bool fEnable){
+ 		if (Is32Bit())
+       		A32TchSetProp_AcceptFiles(hwnd, fEnable);
+   		else
+       		A64TchSetProp_AcceptFiles(hwnd, fEnable);
+  	}
+
+  // TchGetProp_AcceptFiles function
+	public static bool AjcTchGetProp_AcceptFiles(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchGetProp_AcceptFiles(hwnd);
+   		else
+       		r = A64TchGetProp_AcceptFiles(hwnd);
+   		return r;
+   	}
+
+  // TchSetTipTextForMSIL function
+	public static void AjcTchSetTipTextForMSIL(IntPtr hwnd, String pTxt){
+   		if (Is32Bit())
+       		A32TchSetTipTextForMSIL(hwnd, pTxt);
+   		else
+       		A64TchSetTipTextForMSIL(hwnd, pTxt);
+   	}
+
+  // TchGetTipTextForMSIL function
+	public static void AjcTchGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		// This has the same buffer rule as AjcTchGetTipText: lBuf must not exceed pBuf's capacity.
+   		if (Is32Bit())
+       		A32TchGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   		else
+       		A64TchGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   	}
+
+  // TchSetChkBoxTipTextForMSIL function
+	public static void AjcTchSetChkBoxTipTextForMSIL(IntPtr hwnd, int n, String pTxt){
+   		if (Is32Bit())
+       		A32TchSetChkBoxTipTextForMSIL(hwnd, n, pTxt);
+   		else
+      	 	A64TchSetChkBoxTipTextForMSIL(hwnd, n, pTxt);
+   	}
+
+  // TchGetChkBoxTipTextForMSIL function
+	public static void AjcTchGetChkBoxTipTextForMSIL(IntPtr hwnd, int n, StringBuilder pBuf, int lBuf){
+   		// lBuf must not exceed pBuf's capacity, and n selects the check box.
+   		if (Is32Bit())
+       		A32TchGetChkBoxTipTextForMSIL(hwnd, n, pBuf, lBuf);
+   		else
+       		A64TchGetChkBoxTipTextForMSIL(hwnd, n, pBuf, lBuf);
+   	}
+
+  // TchPutData1 function
+	public static void AjcTchPutData1(IntPtr hwnd, double dat0){
+   		// The number in each PutData name is the count of values fed in one call, from 1 up to 8
+   		// in PutData8. Each value is passed in argument order.
+   		if (Is32Bit())
+       		A32TchPutData1(hwnd, dat0);
+   		else
+       		A64TchPutData1(hwnd, dat0);
+   	}
+
+  // TchPutData2 function
+	public static void AjcTchPutData2(IntPtr hwnd, double dat0, double dat1){
+   		if (Is32Bit())
+       		A32TchPutData2(hwnd, dat0, dat1);
+   		else
+      		A64TchPutData2(hwnd, dat0, dat1);
+   	}
+
+  // TchPutData3 function
+	public static void AjcTchPutData3(IntPtr hwnd, double dat0, double dat1, double dat2){
+   		if (Is32Bit())
+       		A32TchPutData3(hwnd, dat0, dat1, dat2);
+   		else
+       		A64TchPutData3(hwnd, dat0, dat1, dat2);
+   	}
+
+  // TchPutData4 function
+	public static void AjcTchPutData4(IntPtr hwnd, double dat0, double dat1, double dat2, double dat3){
+   		if (Is32Bit())
+     		A32TchPutData4(hwnd, dat0, dat1, dat2, dat3);
+   		else
+       		A64TchPutData4(hwnd, dat0, dat1, dat2, dat3);
+   	}
+
+  // TchPutData5 function
+	public static void AjcTchPutData5(IntPtr hwnd, double dat0, double dat1, double dat2, double dat3, double dat4){
+   		if (Is32Bit())
+       		A32TchPutData5(hwnd, dat0, dat1, dat2, dat3, dat4);
+   		else
+       		A64TchPutData5(hwnd, dat0, dat1, dat2, dat3, dat4);
+   	}
+
+  // TchPutData6 function
+	public static void AjcTchPutData6(IntPtr hwnd, double dat0, double dat1, double dat2, double dat3, double dat4, double dat5){
+   		if (Is32Bit())
+       		A32TchPutData6(hwnd, dat0, dat1, dat2, dat3, dat4, dat5);
+   		else
+       		A64TchPutData6(hwnd, dat0, dat1, dat2, dat3, dat4, dat5);
+   	}
+
+  // TchPutData7 function
+	public static void AjcTchPutData7(IntPtr hwnd, double dat0, double dat1, double dat2, double dat3, double dat4, double dat5, double dat6){
+   		if (Is32Bit())
+       		A32TchPutData7(hwnd, dat0, dat1, dat2, dat3, dat4, dat5, dat6);
+   		else
+       		A64TchPutData7(hwnd, dat0, dat1, dat2, dat3, dat4, dat5, dat6);
+   	}
+
+  // TchPutData8 function
+	public static void AjcTchPutData8(IntPtr hwnd, double dat0, double dat1, double dat2, double dat3, double dat4, double dat5, double dat6, double dat7){
+   		if (Is32Bit())
+       		A32TchPutData8(hwnd, dat0, dat1, dat2, dat3, dat4, dat5, dat6, dat7);
+   		else
+       		A64TchPutData8(hwnd, dat0, dat1, dat2, dat3, dat4, dat5, dat6, dat7);
+   	}
+
+  // TchMesPeriShow function
+	public static void AjcTchMesPeriShow(IntPtr hwnd, bool fShow){
+   		if (Is32Bit())
+       		A32TchMesPeriShow(hwnd, fShow);
+   		else
+       		A64TchMesPeriShow(hwnd, fShow);
+   	}
+
+  // TchMesPeriReset function
+	public static void AjcTchMesPeriReset(IntPtr hwnd){
+   		if (Is32Bit())
+       		A32TchMesPeriReset(hwnd);
+   		else
+       		A64TchMesPeriReset(hwnd);
+   	}
+
+  // TchSetTextFont function
+	public static IntPtr AjcTchSetTextFont(IntPtr hwnd, IntPtr hFont){
+   		// The value returned is whatever the native call yields, passed back unchanged.
+   		IntPtr r;
+   		if (Is32Bit())
+       		r = A32TchSetTextFont(hwnd, hFont);
+   		else
+       		r = A64TchSetTextFont(hwnd, hFont);
+   		return r;
+   	}
+
+  // TchTextOutW function
+	public static int AjcTchTextOutW(IntPtr hwnd, int x, int y, String pTxt){
+   		// x and y are forwarded unchanged. The int result is returned as the native side gives it.
+   		int r;
+   		if (Is32Bit())
+       		r = A32TchTextOutW(hwnd, x, y, pTxt);
+   		else
+       		r = A64TchTextOutW(hwnd, x, y, pTxt);
+   		return r;
+   	}
+
+  // TchClearText function
+	public static bool AjcTchClearText(IntPtr hwnd, int key){
+   		// key selects which text item is cleared. AjcTchClearAllText clears all of them.
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchClearText(hwnd, key);
+   		else
+       		r = A64TchClearText(hwnd, key);
+   		return r;
+   	}
+
+  // TchClearAllText function
+	public static bool AjcTchClearAllText(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32TchClearAllText(hwnd);
+   		else
+       		r = A64TchClearAllText(hwnd);
+   		return r;
+   	}
+
+  // VthGetVramFitSize function
+  	public static bool AjcVthGetVramFitSize(IntPtr hwnd, ref int pWidth, ref int pHeight){
+   		bool r;
+   		if (Is32Bit()){
+    		// Both sizes come back through the ref parameters. Their values are only meaningful
+    		// when the call returns true.
+    		r = A32VthGetVramFitSize(hwnd, ref pWidth, ref pHeight);
+   		}else{
+    		r = A64VthGetVramFitSize(hwnd, ref pWidth, ref pHeight);
+   		}
+   		return r;
+   	}
+
+  // VthPutChar function
+  	public static bool AjcVthPutChar(IntPtr hwnd, byte c){
+   		bool r;
+   		if (Is32Bit()){
+       		r = A32VthPutChar(hwnd, c);
+   		}else{
+       		r = A64VthPutChar(hwnd, c);
+   		}
+   		return r;
+    }
+
+  // VthPutChar function
+  	public static bool AjcVthPutChar(IntPtr hwnd, ushort c){
+   		bool r;
+   		// The 16-bit overload keeps the whole character code. The byte overload above is limited
+   		// to values 0 to 255.
+   		if (Is32Bit()){
+       		r = A32VthPutChar(hwnd, c);
+   		}else{
+       		r = A64VthPutChar(hwnd,(int)c);
+   		}
+   		return r;
+    }
+
+  // VthPutText function
+	public static bool AjcVthPutText(IntPtr hwnd, String pTxt, int lTxt){
+    	// lTxt is forwarded as given and is not checked against the length of pTxt.
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthPutText(hwnd, pTxt, lTxt);
+    	else
+       		r = A64VthPutText(hwnd, pTxt, lTxt);
+    	return r;
+   	}
+
+  // VthTimeStamp function
+   public static bool AjcVthTimeStamp(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthTimeStamp(hwnd);
+    	else
+       		r = A64VthTimeStamp(hwnd);
+    	return r;
+    }
+
+	/// <summary>
+	/// This overload reads len bytes starting at p. The memory must stay valid and unmoved, for
+	/// example pinned or fixed, until the call returns.
+	/// </summary>
+	public static unsafe bool AjcVthHexDump(IntPtr hwnd, void* p, int len){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthHexDump(hwnd, p, len);
+   		else
+       		r = A64VthHexDump(hwnd, p, len);
+   		return r;
+   	}
+
+    /// <summary>
+    /// This is the same as the pointer overload: p must address at least len readable bytes for the
+    /// duration of the call.
+    /// </summary>
+    public static bool AjcVthHexDump(IntPtr hwnd, IntPtr p, int len){
+     	bool r;
+     	if (Is32Bit())
+        	r = A32VthHexDump(hwnd, p, len);
+     	else
+         	r = A64VthHexDump(hwnd, p, len);
+     	return r;
+        }
+
+  // VthLocate function
+   	public static bool AjcVthLocate(IntPtr hwnd, int line, int col){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthLocate(hwnd, line, col);
+    	else
+       		r = A64VthLocate(hwnd, line, col);
+    	return r;
+    }
+
+  // VthSetColor function
+	public static bool AjcVthSetColor(IntPtr hwnd, int PaletteNo){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSetColor(hwnd, PaletteNo);
+    	else
+       		r = A64VthSetColor(hwnd, PaletteNo);
+    	return r;
+    }
+
+  // VthSetBkColor function
+	public static bool AjcVthSetBkColor(IntPtr hwnd, int PaletteNo){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSetBkColor(hwnd, PaletteNo);
+    	else
+       		r = A64VthSetBkColor(hwnd, PaletteNo);
+    	return r;
+    }
+
+  // VthSetWndBkColor function
+	public static bool AjcVthSetWndBkColor(IntPtr hwnd, int PaletteNo){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSetWndBkColor(hwnd, PaletteNo);
+    	else
+       		r = A64VthSetWndBkColor(hwnd, PaletteNo);
+    	return r;
+    }
+
+  // VthGetCursorPos function
+   public static int AjcVthGetCursorPos(IntPtr hwnd, ref int pLine, ref int pCol){
+    	int r;
+    	// The line and column come back through the ref parameters.
+    	if (Is32Bit())
+       		r = A32VthGetCursorPos(hwnd, ref pLine, ref pCol);
+    	else
+       		r = A64VthGetCursorPos(hwnd, ref pLine, ref pCol);
+    	return r;
+   	}
+
+  // VthGetColor function
+	public static int AjcVthGetColor(IntPtr hwnd){
+    	int r;
+    	if (Is32Bit())
+       		r = A32VthGetColor(hwnd);
+    	else
+       		r = A64VthGetColor(hwnd);
+    	return r;
+    }
+
+  // VthGetBkColor function
+	public static int AjcVthGetBkColor(IntPtr hwnd){
+    	int r;
+    	if (Is32Bit())
+       		r = A32VthGetBkColor(hwnd);
+    	else
+      		r = A64VthGetBkColor(hwnd);
+    	return r;
+    }
+
+  // VthGetWndBkColor function
+	public static int AjcVthGetWndBkColor(IntPtr hwnd){
+    	int r;
+    	if (Is32Bit())
+       		r = A32VthGetWndBkColor(hwnd);
+    	else
+       		r = A64VthGetWndBkColor(hwnd);
+    	return r;
+    }
+
+   // VthSelect function
+   	public static bool AjcVthSelect(IntPtr hwnd, int slp, int scp, int elp, int ecp){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSelect(hwnd, slp, scp, elp, ecp);
+    	else
+       		r = A64VthSelect(hwnd, slp, scp, elp, ecp);
+    	return r;
+    }
+
+  // VthSelectAll function
+	public static bool AjcVthSelectAll(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSelectAll(hwnd);
+    	else
+       		r = A64VthSelectAll(hwnd);
+    	return r;
+    }
+
+	public static bool AjcVthCopyText(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthCopyText(hwnd);
+    	else
+       		r = A64VthCopyText(hwnd);
+    	return r;
+    }
+
+  // VthSetFont function
+	public static bool AjcVthSetFont(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSetFont(hwnd);
+    	else
+       		r = A64VthSetFont(hwnd);
+    	return r;
+    }
+
+  // VthShowCaret function
+   public static bool AjcVthShowCaret(IntPtr hwnd, bool fShow){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthShowCaret(hwnd, fShow);
+    	else
+       		r = A64VthShowCaret(hwnd, fShow);
+    	return r;
+    }
+
+  // VthClearAllText function
+	public static bool AjcVthClearAllText(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthClearAllText(hwnd);
+    	else
+       		r = A64VthClearAllText(hwnd);
+    	return r;
+    }
+
+  // VthGetDroppedFile function
+	public static string AjcVthGetDroppedFile(IntPtr hwnd){
+    	String r;
+    	// The text view follows the same contract as the chart's dropped-file call: a
+    	// 512-character buffer is used, and "" is returned on failure.
+    	StringBuilder tmpStr = new StringBuilder(512);
+    	if (Is32Bit()) {
+     		if (A32VthGetDroppedFile(hwnd, tmpStr))
+        		r = tmpStr.ToString();
+     		else
+        		r = "";
+    	}else{
+     		if (A64VthGetDroppedFile(hwnd, tmpStr))
+        		r = tmpStr.ToString();
+     		else
+        		r = "";
+    	}
+    	return r;
+    }
+
+  // VthGetDroppedDir function
+	public static string AjcVthGetDroppedDir(IntPtr hwnd){
+    	String r;
+    	// The dropped directory uses the same 512-character buffer, and "" is returned on failure.
+    	StringBuilder tmpStr = new StringBuilder(512);
+    	if (Is32Bit()) {
+     		if (A32VthGetDroppedDir(hwnd, tmpStr))
+        		r = tmpStr.ToString();
+     		else
+         		r = "";
+    	}else{
+     		if (A64VthGetDroppedDir(hwnd, tmpStr))
+        		r = tmpStr.ToString();
+     		else
+         		r = "";
+    	}
+    	return r;
+    }
+
+  // VthLoadProp function
+	public static bool AjcVthLoadProp(IntPtr hwnd, String pProfileSect, IntPtr pDefProp){
+    	bool r;
+    	// pDefProp is passed through as a raw pointer that the caller owns.
+    	if (Is32Bit())
+       		r = A32VthLoadProp(hwnd, pProfileSect, pDefProp);
+    	else
+       		r = A64VthLoadProp(hwnd, pProfileSect, pDefProp);
+    	return r;
+    }
+
+  // VthSaveProp function
+	public static bool AjcVthSaveProp(IntPtr hwnd, String pProfileSect){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSaveProp(hwnd, pProfileSect);
+    	else
+       		r = A64VthSaveProp(hwnd, pProfileSect);
+    	return r;
+    }
+
+  // VthLoadPermInfo function
+	public static bool AjcVthLoadPermInfo(IntPtr hwnd, String pProfileSect, String pKeyPrefix){
+    	// The section and key prefix strings are forwarded unchanged.
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	else
+       		r = A64VthLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	return r;
+    }
+
+  // VthSavePermInfo function
+	public static bool AjcVthSavePermInfo(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32VthSaveFont(hwnd);
+    	else
+       		r = A64VthSaveFont(hwnd);
+    	return r;
+    }
+
+  // VthEnablePopupMenu function
+	public static void AjcVthEnablePopupMenu(IntPtr hwnd, bool fEnable){
+    	if (Is32Bit())
+       		A32VthEnablePopupMenu(hwnd, fEnable);
+    	else
+       		A64VthEnablePopupMenu(hwnd, fEnable);
+    	}
+
+	}
+
+}
