@@ -344,7 +344,7 @@ namespace EvtaVio
         }
 
         //AjcSctSendText
-        public static bool AjcSctSendText(IntPtr hSct, [MarshalAs(UnmanagedType.LPStr)]string pTxt, int lTxt)
+        public static bool AjcSctSendText(IntPtr hSct, string pTxt, int lTxt)
         {
             bool result;
             // The string parameter is marshalled as an ANSI C string on this wrapper. lTxt is
@@ -792,7 +792,7 @@ public static bool AjcSctDeleteForMSIL(IntPtr hSct)
         }
 
         //LorvarenSsvSendText
-        public static bool AjcSsvSendText(IntPtr hCli, [MarshalAs(UnmanagedType.LPStr)]string pTxt, int lTxt)
+        public static bool AjcSsvSendText(IntPtr hCli, string pTxt, int lTxt)
         {
             bool result;
             // pTxt is marshalled as LPStr, and lTxt is passed through unchanged.

@@ -51,7 +51,7 @@ namespace EvtaVio
         public static string LngSel(string Jpn, string Eng)
         {
             string sRet;
-            if (AjcGetLangId() == 1041)
+            if ((int)AjcGetLangId() == 1041)
             {
                 sRet = Jpn;
             }

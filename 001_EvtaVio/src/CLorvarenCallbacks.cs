@@ -1,0 +1,127 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CLorvarenCustCtrl
+{
+    // Callback delegates that ZentanorLib calls. They keep the default calling convention;
+    // strings and characters cross as UTF-16.
+
+    public enum EFileAtt { }
+    public enum EPpcNtc { }
+    public enum EPpcErr { }
+
+    //----- Memory ----------------------------------------------------------------------------------
+    public delegate void BinCbkOutOfMemory(IntPtr cbp);
+
+    //----- Time chart ------------------------------------------------------------------------------
+    public delegate void TchCbkRangeChanged(double low, double high);
+    public delegate void TchCbkNtcScrollPos(int pos);
+    public delegate void TchCbkFileDrop(int n);
+    public delegate void TchCbkDirDrop(int n);
+    public delegate void TchCbkRClick(int x, int y, bool shift, bool ctrl);
+
+    //----- 3-D graph -------------------------------------------------------------------------------
+    public delegate void G3dCbkFileDrop(int n);
+    public delegate void G3dCbkDirDrop(int n);
+    public delegate void G3dCbkRClick(int x, int y, bool shift, bool ctrl);
+    public delegate void G3dCbkPltLst(int max, int num, IntPtr pItem);
+
+    //----- Tip text --------------------------------------------------------------------------------
+    public delegate bool TipCbkChkPoint(IntPtr hwnd, int x, int y, IntPtr cbp);
+    public delegate void TipCbkNeedText(IntPtr hwnd, IntPtr cbp);
+
+    //----- Communication port ----------------------------------------------------------------------
+    public delegate void ScpCbkPortState(bool open);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ScpCbkRxChunkTxt(string text);
+    public delegate void ScpCbkRxChunkBin(IntPtr bin, int len);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ScpCbkRxText(string text);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ScpCbkRxEsc(string esc);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ScpCbkRxCtrl(char ctrl);
+    public delegate void ScpCbkRxPacket(IntPtr pkt, int len);
+    public delegate void ScpCbkTxEmpty();
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ScpCbkRxNoPkt(string text);
+    public delegate void ScpCbkRxWord14(int code);
+    public delegate void ScpCbkError(int err);
+    public delegate void ScpCbkNtcRING(bool state);
+    public delegate void ScpCbkNtcRLSD(bool state);
+    public delegate void ScpCbkNtcDSR(bool state);
+    public delegate void ScpCbkNtcCTS(bool state);
+
+    //----- Socket client ---------------------------------------------------------------------------
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SctCbkRxText(string text);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SctCbkRxEsc(string esc);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SctCbkRxCtrl(char ctrl);
+    public delegate void SctCbkRxPacket(IntPtr pkt, int len);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SctCbkRxNoPkt(string text);
+    public delegate void SctCbkTxEmpty();
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SctCbkRxChunkTxt(string text);
+    public delegate void SctCbkRxChunkBin(IntPtr bin, int len);
+    public delegate void SctCbkConnect();
+    public delegate void SctCbkDisconnect();
+    public delegate void SctCbkCnFail(int err);
+    public delegate void SctCbkRecvError(bool overlapped);
+    public delegate void SctCbkSendError(bool overlapped);
+    public delegate void SctCbkGeneralError(ESctErrorCode code);
+
+    //----- Socket server ---------------------------------------------------------------------------
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SsvCbkRxText(IntPtr hClient, string text);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SsvCbkRxEsc(IntPtr hClient, string esc);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SsvCbkRxCtrl(IntPtr hClient, char ctrl);
+    public delegate void SsvCbkRxPacket(IntPtr hClient, IntPtr pkt, int len);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SsvCbkRxNoPkt(IntPtr hClient, string text);
+    public delegate void SsvCbkTxEmpty(IntPtr hClient);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void SsvCbkRxChunkTxt(IntPtr hClient, string text);
+    public delegate void SsvCbkRxChunkBin(IntPtr hClient, IntPtr bin, int len);
+    public delegate void SsvCbkConnect(IntPtr hClient);
+    public delegate void SsvCbkDisconnect(IntPtr hClient);
+    public delegate void SsvCbkRecvError(IntPtr hClient, bool overlapped);
+    public delegate void SsvCbkSendError(IntPtr hClient, bool overlapped);
+    public delegate void SsvCbkStart();
+    public delegate void SsvCbkStop();
+    public delegate void SsvCbkGeneralError(ESsvErrorCode code);
+    public delegate bool SsvCbkEnumClients(IntPtr hClient, IntPtr cbp);
+
+    //----- C preprocessor --------------------------------------------------------------------------
+    public delegate void PpcCbkNtcAnyEvt(EPpcNtc EvtId);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcFileLno(string FileName, int lno, int nest);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcSrhStart(string IncName, string TopPath);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcSrhDir(string IncName, string DirPath);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcSrhEnd(string IncName, bool fFind);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcOptSym(string FilePath, int lno, string OptSym);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcMacDef(string FilePath, int lno, string MacName);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcMacRef(string FilePath, int lno, string MacName);
+    public delegate void PpcCbkNtcOutput();
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcError(EPpcErr err, string FilePath, int lno, string param);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void PpcCbkNtcSrcTec(string FilePath, ETextEncode tec, EBomMode bom);
+
+    //----- String pool, file search, C tokenizer ---------------------------------------------------
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool SplCbkNtcStr(string str, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
+    public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+}

@@ -1,0 +1,293 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CLorvarenCustCtrl
+{
+    // Structures passed by ref/out to ZentanorLib. The layouts are sequential and blittable;
+    // stubs/ZentanorLib/zentanor.h mirrors them.
+
+    /// <summary>2-D vector</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC2DVEC
+    {
+        public double x, y;
+    }
+
+    /// <summary>3-D vector</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DVEC
+    {
+        public double x, y, z;
+    }
+
+    /// <summary>2-D line vector: a point on the line and its direction</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC2DLVEC
+    {
+        public AJC2DVEC p, v;
+    }
+
+    /// <summary>3-D line vector: a point on the line and its direction</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DLVEC
+    {
+        public AJC3DVEC p, v;
+    }
+
+    /// <summary>3-D line through two points</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DLINE
+    {
+        public AJC3DVEC p1, p2;
+    }
+
+    /// <summary>3-D triangle (three points of a plane)</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DTRI
+    {
+        public AJC3DVEC p1, p2, p3;
+    }
+
+    /// <summary>3-D rotation matrix (3x3, row by row)</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DMAT
+    {
+        public double m11, m12, m13;
+        public double m21, m22, m23;
+        public double m31, m32, m33;
+    }
+
+    /// <summary>Circle in 3-D: centre, normal of its plane and radius</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DCIRINFO
+    {
+        public AJC3DVEC cent, nvec;
+        public double radius;
+    }
+
+    /// <summary>Sphere: centre and radius</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJC3DSPHINFO
+    {
+        public AJC3DVEC cent;
+        public double radius;
+    }
+
+    /// <summary>Parameters of the sphere point generator</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct AJCSPD_PARAM
+    {
+        public double cent_x, cent_y, cent_z;
+        public double radius;
+        public double pitch;
+        public double xrot, yrot;
+        public double noise;
+    }
+
+    //----- Enumerations --------------------------------------------------------------------------
+    /// <summary>Windows language id (LANGID)</summary>
+    public enum ELangId
+    {
+        Japanese = 0x0411,
+    }
+
+    /// <summary>Flags of ExitWindows (the EWX_* values)</summary>
+    [Flags]
+    public enum EExitWindows
+    {
+        Forced = 0x04,
+        FORCEIFHUNG = 0x10,
+    }
+
+    /// <summary>Registry top keys (HKEY_* handles)</summary>
+    public enum EAjcHKey : uint
+    {
+        HKEY_CLASSES_ROOT = 0x80000000,
+        HKEY_CURRENT_USER = 0x80000001,
+        HKEY_LOCAL_MACHINE = 0x80000002,
+        HKEY_USERS = 0x80000003,
+        HKEY_CURRENT_CONFIG = 0x80000005,
+    }
+
+    /// <summary>Registry value types (REG_*)</summary>
+    public enum ERegType
+    {
+        Strings = 1,
+    }
+
+    /// <summary>
+    /// Text encodings. Two sets of names stand for the same encodings where they mean the same:
+    /// SJIS = TEC_SJIS, Utf8 = TEC_UTF8, Utf16 = TEC_UTF16_LE.
+    /// </summary>
+    public enum ETextEncode
+    {
+        TEC_DEFAULT = 0,
+        TEC_SJIS = 1,
+        SJIS = TEC_SJIS,
+        EUC = 2,
+        TEC_UTF8 = 3,
+        Utf8 = TEC_UTF8,
+        TEC_UTF16_LE = 4,
+        Utf16 = TEC_UTF16_LE,
+        TEC_DETECT_PERFECT = 5,
+        TEC_DETECT_LIKELY = 6,
+        Binary = 7,
+        Jdcs = 8,
+    }
+
+    /// <summary>Byte order mark on creation</summary>
+    public enum EBomMode
+    {
+        BOM_NOT_ADD = 0,
+        BOM_ADD = 1,
+    }
+
+    /// <summary>Line-feed conversion of the text file</summary>
+    public enum ETextLfConv
+    {
+        TLC_DEFAULT = 0,
+        TLC_NOCONV,
+        TLC_CR,
+        TLC_LF,
+        TLC_CRLF,
+        TLC_CR_DIRECT,
+        TLC_LF_DIRECT,
+        TLC_LFCRLF,
+        TLC_CRLF32,
+        TLC_LFCRLF64,
+        TLC_LFCRLF_B2F,
+    }
+
+    /// <summary>Text-out mode of the 3-D graph (horizontal and vertical alignment)</summary>
+    [Flags]
+    public enum EAJCTXOMD
+    {
+        HRMD_LEFT = 0x00,
+        VRMD_TOP = 0x00,
+    }
+
+    /// <summary>Line style of the time chart</summary>
+    public enum ETchLineStyle
+    {
+    }
+
+    /// <summary>C tokenizer: token code</summary>
+    public enum ECtkCode
+    {
+    }
+
+    /// <summary>C tokenizer: number suffix</summary>
+    public enum ECtkSuf
+    {
+    }
+
+    /// <summary>C tokenizer: token flags</summary>
+    [Flags]
+    public enum ECtkFlg
+    {
+    }
+
+    /// <summary>C tokenizer: error</summary>
+    public enum ECtkError
+    {
+    }
+
+    /// <summary>C preprocessor options</summary>
+    [Flags]
+    public enum EPpcOption
+    {
+        KNR = 0x01,
+        VC = 0x02,
+        VS = 0x04,
+        WINDOWS = 0x08,
+    }
+
+    /// <summary>C preprocessor result</summary>
+    public enum EPpcResult
+    {
+        Ok = 0,
+        ErrFileOutput,
+    }
+
+    /// <summary>String pool: comparison</summary>
+    public enum ESplComp
+    {
+        SPL_COMP_CASE_SENSITIVE = 0,
+    }
+
+    /// <summary>String pool: search of a string in the pool</summary>
+    public enum ESplInStr
+    {
+        SPL_STR_INSENSITIVELY = 0,
+    }
+
+    /// <summary>String pool: enumeration order</summary>
+    public enum ESplSeq
+    {
+        SPL_SEQ_INPOOLORDER = 0,
+    }
+
+    //----- Communication port ----------------------------------------------------------------------
+    public enum EScpByteSeq { }
+    public enum EScpChunkMode { }
+    public enum EScpRxTextCode { }
+    public enum EScpTxTextCode { }
+    [Flags]
+    public enum EScpEvt { }
+
+    //----- Socket client ---------------------------------------------------------------------------
+    /// <summary>Events of the socket client (bit flags)</summary>
+    [Flags]
+    public enum ESctEvt
+    {
+        ESCT_EVT_RX_TEXT = 0x0001,
+        ESCT_EVT_RX_ESC = 0x0002,
+        ESCT_EVT_RX_CTRL = 0x0004,
+        ESCT_EVT_RX_PACKET = 0x0008,
+        ESCT_EVT_RX_NO_PKT = 0x0010,
+        ESCT_EVT_TX_EMPTY = 0x0020,
+        ESCT_EVT_RX_CHUNK_TXT = 0x0040,
+        ESCT_EVT_RX_CHUNK_BIN = 0x0080,
+        ESCT_EVT_CONNECT = 0x0100,
+        ESCT_EVT_DISCONNECT = 0x0200,
+        ESCT_EVT_CNFAIL = 0x0400,
+        ESCT_EVT_RECV_ERROR = 0x0800,
+        ESCT_EVT_SEND_ERROR = 0x1000,
+    }
+    public enum ESctChunkMode { ESCT_CHUNK_BIN_TXT = 0 }
+    public enum ESctFamily { ESCT_ADDRESS_FAMILY_IPV4 = 0 }
+    public enum ESctMode { ESCT_EVENT_MODE = 0 }
+    public enum ESctRxTextCode { ESCT_RXTEXT_AUTO = 0 }
+    public enum ESctTxTextCode { ESCT_TXTEXT_AS_IS = 0 }
+    public enum ESctState { }
+
+    //----- Socket server ---------------------------------------------------------------------------
+    /// <summary>Events of the socket server (bit flags)</summary>
+    [Flags]
+    public enum ESsvEvt
+    {
+        EVT_RxText = 0x0001,
+        EVT_RxEsc = 0x0002,
+        EVT_RxCtrl = 0x0004,
+        EVT_RxPacket = 0x0008,
+        EVT_RxNoPkt = 0x0010,
+        EVT_TxEmpty = 0x0020,
+        EVT_RxChunkTxt = 0x0040,
+        EVT_RxChunkBin = 0x0080,
+        EVT_Connect = 0x0100,
+        EVT_Disconnect = 0x0200,
+        EVT_Start = 0x0400,
+        EVT_Stop = 0x0800,
+        EVT_RecvError = 0x1000,
+        EVT_SendError = 0x2000,
+        EVT_GeneralError = 0x4000,
+    }
+    public enum ESsvChunkMode { ASM_Bin = 0 }
+    public enum ESsvFamily { SSF_InterNet = 0 }
+    public enum ESsvMode { SSM_Event = 0 }
+    public enum ESsvRxTextCode { SRTC_Ascii = 0 }
+    public enum ESsvTxTextCode { STTC_Ascii = 0 }
+    public enum ESsvServOpt { }
+    public enum ESsvErrorCode { }
+    public enum ESctErrorCode { }
+}

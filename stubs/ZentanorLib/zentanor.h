@@ -1,0 +1,35 @@
+/*
+ * Stand-in for ZentanorLib, written for this project (not the real library).
+ * Common declarations of the stand-in: UTF-16 strings, BOOL, and the structures that the C#
+ * side declares in 001_EvtaVio/src/CLorvarenTypes.cs (same layout).
+ */
+#ifndef ZENTANOR_H
+#define ZENTANOR_H
+
+#include <stdint.h>
+#include <stddef.h>
+
+#define EXPORT __attribute__((visibility("default")))
+
+typedef uint16_t WCHAR;     /* UTF-16 code unit (Linux's wchar_t is 4 bytes) */
+typedef int BOOL;
+
+typedef struct { double x, y; } AJC2DVEC;
+typedef struct { double x, y, z; } AJC3DVEC;
+typedef struct { AJC2DVEC p, v; } AJC2DLVEC;
+typedef struct { AJC3DVEC p, v; } AJC3DLVEC;
+typedef struct { AJC3DVEC p1, p2; } AJC3DLINE;
+typedef struct { AJC3DVEC p1, p2, p3; } AJC3DTRI;
+typedef struct { double m[3][3]; } AJC3DMAT;
+typedef struct { AJC3DVEC cent, nvec; double radius; } AJC3DCIRINFO;
+typedef struct { AJC3DVEC cent; double radius; } AJC3DSPHINFO;
+typedef struct { double cent_x, cent_y, cent_z, radius, pitch, xrot, yrot, noise; } AJCSPD_PARAM;
+
+/* UTF-16 string helpers (wstr.c) */
+size_t zwlen(const WCHAR *s);
+/* copies src into dst of cap code units (NUL included); returns the count copied */
+size_t zwcopy(WCHAR *dst, size_t cap, const WCHAR *src);
+/* copies an ASCII/UTF-8 byte string into dst of cap code units as UTF-16 */
+size_t zwfromascii(WCHAR *dst, size_t cap, const char *src);
+
+#endif
