@@ -3769,5 +3769,33 @@ namespace EvtaVio
         private static extern unsafe int A32WStrLen(void* pStr);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe int A64WStrLen(void* pStr);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32EnableCtrlsInWnd(IntPtr hWnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64EnableCtrlsInWnd(IntPtr hWnd, bool fEnable);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32EnableGroup(IntPtr hCtrl, bool fEnableGrpBox, bool fEnableCtrls);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64EnableGroup(IntPtr hCtrl, bool fEnableGrpBox, bool fEnableCtrls);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32ShowGroupEx(IntPtr hWnd, bool fShowGrpBox, bool fShowCtrls);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64ShowGroupEx(IntPtr hWnd, bool fShowGrpBox, bool fShowCtrls);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32MoveGroupToLoc(IntPtr hWnd, int x, int y);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64MoveGroupToLoc(IntPtr hWnd, int x, int y);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32MoveGroupToOrg(IntPtr hWnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64MoveGroupToOrg(IntPtr hWnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32EnableCtrlToDrop(IntPtr hWnd, EDropMode dm);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64EnableCtrlToDrop(IntPtr hWnd, EDropMode dm);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32GetWindowPos(IntPtr hWnd, out int x, out int y);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64GetWindowPos(IntPtr hWnd, out int x, out int y);
     }
 }

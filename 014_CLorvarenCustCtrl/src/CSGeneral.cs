@@ -777,7 +777,7 @@ namespace CLorvarenCustCtrl
         //--------------------------------------------
         static public System.DateTime Time1970ToDateAndTime(UInt32 Time1970)
         {
-            // The 32-bit overload calls a different native conversion from the 64-bit one. The
+            // The 32-bit overload calls a different conversion from the 64-bit one. The
             // overload chosen depends on the argument's static type.
             return CLorvarenApi.AjcMsilTime1970ToSysTime(Time1970);
         }
