@@ -5,7 +5,7 @@ namespace CLorvarenCustCtrl
 {
     /// <summary>
     /// Stateless facade: every member forwards its arguments unchanged to the CLorvarenApi member
-    /// with the same name plus the Tortalix prefix. Nothing is checked here, so a null pointer, a
+    /// with the same name plus the Ajc prefix. Nothing is checked here, so a null pointer, a
     /// zero or negative len, or a len past the end of the buffer reaches CLorvarenApi as it is.
     /// What then happens depends on that layer alone.
     /// </summary>
@@ -22,7 +22,7 @@ namespace CLorvarenCustCtrl
             // The return value is handed back as CLorvarenApi gives it, with no masking or byte
             // swap. The byte order of the 16-bit value is therefore the same as in the Part and
             // Blk forms of this variant.
-            UInt16 ans = CLorvarenApi.TortalixCrc16L(ByteData, ini);
+            UInt16 ans = CLorvarenApi.AjcCrc16L(ByteData, ini);
             return ans;
         }
 
@@ -38,7 +38,7 @@ namespace CLorvarenCustCtrl
             // p is a raw pointer, so if it points into a managed array, the caller must keep that
             // array pinned (for example with fixed) until this call returns. Otherwise the garbage
             // collector may move the data while it is being read.
-            UInt16 ans = CLorvarenApi.TortalixPartCrc16L(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrc16L(p, len, ini);
             return ans;
         }
 
@@ -54,7 +54,7 @@ namespace CLorvarenCustCtrl
             // This takes the same arguments as PartCrc16L and is forwarded the same way. Which one
             // to use depends on the different CLorvarenApi member each calls, not on any work done
             // here.
-            UInt16 ans = CLorvarenApi.TortalixBlkCrc16L(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrc16L(p, len, ini);
             return ans;
         }
 
@@ -69,7 +69,7 @@ namespace CLorvarenCustCtrl
             // This writes through p, so the memory at p must be writable and pinned for the whole
             // call. len is passed on as given, so the caller must size the buffer the way
             // CLorvarenApi expects for the check characters.
-            CLorvarenApi.TortalixSetCrc16L(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L(p, len, ini);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace CLorvarenCustCtrl
             // Set and Chk must be paired by the same suffix (none, _BE or _LE) and the same ini.
             // Writing with one byte order and checking with another compares different bytes, and
             // the check can then fail on good data.
-            CLorvarenApi.TortalixSetCrc16L_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L_BE(p, len, ini);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrc16L_LE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16L_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L_LE(p, len, ini);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace CLorvarenCustCtrl
         {
             // The bool result passes straight through, so true and false mean exactly what
             // CLorvarenApi reports. This method adds no other failure path.
-            bool ans = CLorvarenApi.TortalixChkCrc16L(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L(p, len, ini);
             return ans;
         }
 
@@ -121,7 +121,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrc16L_BE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16L_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L_BE(p, len, ini);
             return ans;
         }
 
@@ -134,7 +134,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrc16L_LE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16L_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L_LE(p, len, ini);
             return ans;
         }
 
@@ -149,7 +149,7 @@ namespace CLorvarenCustCtrl
             // The R family is a separate set of CLorvarenApi members from the L family. A value
             // computed with one family cannot be fed as ini into the other, or checked by it, and
             // still give a matching result.
-            UInt16 ans = CLorvarenApi.TortalixCrc16R(ByteData, ini);
+            UInt16 ans = CLorvarenApi.AjcCrc16R(ByteData, ini);
             return ans;
         }
 
@@ -162,7 +162,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 PartCrc16R(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrc16R(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrc16R(p, len, ini);
             return ans;
         }
 
@@ -175,7 +175,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 BlkCrc16R(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrc16R(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrc16R(p, len, ini);
             return ans;
         }
 
@@ -187,7 +187,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrc16R(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R(p, len, ini);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrc16R_BE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R_BE(p, len, ini);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrc16R_LE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R_LE(p, len, ini);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrc16R(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R(p, len, ini);
             return ans;
         }
 
@@ -234,7 +234,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrc16R_BE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R_BE(p, len, ini);
             return ans;
         }
 
@@ -247,7 +247,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrc16R_LE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R_LE(p, len, ini);
             return ans;
         }
 
@@ -262,7 +262,7 @@ namespace CLorvarenCustCtrl
             // The CCITT members keep the same pattern as the CRC-16 ones: a single-byte form,
             // Part, Blk, Set and Chk, with plain, _BE and _LE variants. The ini rules are the same
             // too.
-            UInt16 ans = CLorvarenApi.TortalixCrcItL(ByteData, ini);
+            UInt16 ans = CLorvarenApi.AjcCrcItL(ByteData, ini);
             return ans;
         }
 
@@ -275,7 +275,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 PartCrcItL(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrcItL(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrcItL(p, len, ini);
             return ans;
         }
 
@@ -288,7 +288,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 BlkCrcItL(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrcItL(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrcItL(p, len, ini);
             return ans;
         }
 
@@ -303,7 +303,7 @@ namespace CLorvarenCustCtrl
             // XMODEM has no ini parameter, so its starting value is fixed inside CLorvarenApi and
             // the caller cannot choose or continue it. Use the CrcItL forms when a chosen starting
             // value is needed.
-            UInt16 ans = CLorvarenApi.TortalixBlkXMODEM(p, len);
+            UInt16 ans = CLorvarenApi.AjcBlkXMODEM(p, len);
             return ans;
         }
 
@@ -315,7 +315,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItL(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL(p, len, ini);
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace CLorvarenCustCtrl
         {
             // The matching ChkXMODEM form, with the same suffix, must be used to verify a buffer
             // written here, because neither takes an ini to line the two up.
-            CLorvarenApi.TortalixSetXMODEM(p, len);
+            CLorvarenApi.AjcSetXMODEM(p, len);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItL_BE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL_BE(p, len, ini);
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static unsafe void SetXMODEM_BE(void* p, int len)
         {
-            CLorvarenApi.TortalixSetXMODEM_BE(p, len);
+            CLorvarenApi.AjcSetXMODEM_BE(p, len);
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItL_LE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL_LE(p, len, ini);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static unsafe void SetXMODEM_LE(void* p, int len)
         {
-            CLorvarenApi.TortalixSetXMODEM_LE(p, len);
+            CLorvarenApi.AjcSetXMODEM_LE(p, len);
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItL(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL(p, len, ini);
             return ans;
         }
 
@@ -393,7 +393,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkXMODEM(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM(p, len);
             return ans;
         }
 
@@ -406,7 +406,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItL_BE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL_BE(p, len, ini);
             return ans;
         }
 
@@ -418,7 +418,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkXMODEM_BE(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM_BE(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM_BE(p, len);
             return ans;
         }
 
@@ -431,7 +431,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItL_LE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL_LE(p, len, ini);
             return ans;
         }
 
@@ -443,7 +443,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkXMODEM_LE(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM_LE(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM_LE(p, len);
             return ans;
         }
 
@@ -455,7 +455,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 CrcItR(byte ByteData, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixCrcItR(ByteData, ini);
+            UInt16 ans = CLorvarenApi.AjcCrcItR(ByteData, ini);
             return ans;
         }
 
@@ -468,7 +468,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 PartCrcItR(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrcItR(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrcItR(p, len, ini);
             return ans;
         }
 
@@ -481,7 +481,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static unsafe UInt16 BlkCrcItR(void* p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrcItR(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrcItR(p, len, ini);
             return ans;
         }
 
@@ -496,7 +496,7 @@ namespace CLorvarenCustCtrl
             // Like XMODEM, FCS takes no ini, so the start value belongs to CLorvarenApi. Set, Chk
             // and Blk for FCS stay consistent only as long as they all use that same internal
             // value.
-            UInt16 ans = CLorvarenApi.TortalixBlkFCS(p, len);
+            UInt16 ans = CLorvarenApi.AjcBlkFCS(p, len);
             return ans;
         }
 
@@ -508,7 +508,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItR(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR(p, len, ini);
         }
 
         /// <summary>
@@ -520,7 +520,7 @@ namespace CLorvarenCustCtrl
         {
             // This writes into the buffer at p, so it needs a writable, pinned area. Pair it with
             // ChkFCS with the same suffix.
-            CLorvarenApi.TortalixSetFCS(p, len);
+            CLorvarenApi.AjcSetFCS(p, len);
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItR_BE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR_BE(p, len, ini);
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static unsafe void SetFCS_BE(void* p, int len)
         {
-            CLorvarenApi.TortalixSetFCS_BE(p, len);
+            CLorvarenApi.AjcSetFCS_BE(p, len);
         }
 
         /// <summary>
@@ -552,7 +552,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static unsafe void SetCrcItR_LE(void* p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR_LE(p, len, ini);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static unsafe void SetFCS_LE(void* p, int len)
         {
-            CLorvarenApi.TortalixSetFCS_LE(p, len);
+            CLorvarenApi.AjcSetFCS_LE(p, len);
         }
 
         /// <summary>
@@ -574,7 +574,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItR(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR(p, len, ini);
             return ans;
         }
 
@@ -586,7 +586,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkFCS(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkFCS(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS(p, len);
             return ans;
         }
 
@@ -599,7 +599,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItR_BE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR_BE(p, len, ini);
             return ans;
         }
 
@@ -611,7 +611,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkFCS_BE(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkFCS_BE(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS_BE(p, len);
             return ans;
         }
 
@@ -624,7 +624,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkCrcItR_LE(void* p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR_LE(p, len, ini);
             return ans;
         }
 
@@ -636,7 +636,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static unsafe bool ChkFCS_LE(void* p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkFCS_LE(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS_LE(p, len);
             return ans;
         }
 
@@ -652,7 +652,7 @@ namespace CLorvarenCustCtrl
             // The IntPtr overloads mirror the void* ones one for one and need no unsafe context
             // from the caller. The address must still stay valid and unmoved for the call, as with
             // memory from Marshal.AllocHGlobal or a pinned GCHandle.
-            UInt16 ans = CLorvarenApi.TortalixPartCrc16L(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrc16L(p, len, ini);
             return ans;
         }
 
@@ -668,7 +668,7 @@ namespace CLorvarenCustCtrl
             // The IntPtr and void* forms of the same name reach the same-named CLorvarenApi
             // member. The result should therefore not depend on which one the caller uses for the
             // same address and length.
-            UInt16 ans = CLorvarenApi.TortalixBlkCrc16L(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrc16L(p, len, ini);
             return ans;
         }
 
@@ -682,7 +682,7 @@ namespace CLorvarenCustCtrl
         {
             // This writes through the handle address. IntPtr.Zero or a read-only region is passed
             // on unchecked.
-            CLorvarenApi.TortalixSetCrc16L(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L(p, len, ini);
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrc16L_BE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16L_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L_BE(p, len, ini);
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrc16L_LE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16L_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16L_LE(p, len, ini);
         }
 
         /// <summary>
@@ -716,7 +716,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16L(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16L(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L(p, len, ini);
             return ans;
         }
 
@@ -729,7 +729,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16L_BE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16L_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L_BE(p, len, ini);
             return ans;
         }
 
@@ -742,7 +742,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16L_LE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16L_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16L_LE(p, len, ini);
             return ans;
         }
 
@@ -755,7 +755,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 PartCrc16R(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrc16R(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrc16R(p, len, ini);
             return ans;
         }
 
@@ -768,7 +768,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 BlkCrc16R(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrc16R(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrc16R(p, len, ini);
             return ans;
         }
 
@@ -780,7 +780,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrc16R(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R(p, len, ini);
         }
 
         /// <summary>
@@ -791,7 +791,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrc16R_BE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R_BE(p, len, ini);
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrc16R_LE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrc16R_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrc16R_LE(p, len, ini);
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16R(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R(p, len, ini);
             return ans;
         }
 
@@ -827,7 +827,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16R_BE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R_BE(p, len, ini);
             return ans;
         }
 
@@ -840,7 +840,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrc16R_LE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrc16R_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrc16R_LE(p, len, ini);
             return ans;
         }
 
@@ -853,7 +853,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 PartCrcItL(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrcItL(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrcItL(p, len, ini);
             return ans;
         }
 
@@ -866,7 +866,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 BlkCrcItL(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrcItL(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrcItL(p, len, ini);
             return ans;
         }
 
@@ -880,7 +880,7 @@ namespace CLorvarenCustCtrl
         {
             // The IntPtr XMODEM form also takes no ini. It must be paired with the IntPtr or void*
             // ChkXMODEM of the same suffix.
-            UInt16 ans = CLorvarenApi.TortalixBlkXMODEM(p, len);
+            UInt16 ans = CLorvarenApi.AjcBlkXMODEM(p, len);
             return ans;
         }
 
@@ -892,7 +892,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItL(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL(p, len, ini);
         }
 
         /// <summary>
@@ -902,7 +902,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static void SetXMODEM(IntPtr p, int len)
         {
-            CLorvarenApi.TortalixSetXMODEM(p, len);
+            CLorvarenApi.AjcSetXMODEM(p, len);
         }
 
         /// <summary>
@@ -913,7 +913,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItL_BE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL_BE(p, len, ini);
         }
 
         /// <summary>
@@ -923,7 +923,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static void SetXMODEM_BE(IntPtr p, int len)
         {
-            CLorvarenApi.TortalixSetXMODEM_BE(p, len);
+            CLorvarenApi.AjcSetXMODEM_BE(p, len);
         }
 
         /// <summary>
@@ -934,7 +934,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItL_LE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItL_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItL_LE(p, len, ini);
         }
 
         /// <summary>
@@ -944,7 +944,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static void SetXMODEM_LE(IntPtr p, int len)
         {
-            CLorvarenApi.TortalixSetXMODEM_LE(p, len);
+            CLorvarenApi.AjcSetXMODEM_LE(p, len);
         }
 
         /// <summary>
@@ -956,7 +956,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItL(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL(p, len, ini);
             return ans;
         }
 
@@ -968,7 +968,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkXMODEM(IntPtr p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM(p, len);
             return ans;
         }
 
@@ -981,7 +981,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItL_BE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL_BE(p, len, ini);
             return ans;
         }
 
@@ -993,7 +993,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkXMODEM_BE(IntPtr p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM_BE(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM_BE(p, len);
             return ans;
         }
 
@@ -1006,7 +1006,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItL_LE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItL_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItL_LE(p, len, ini);
             return ans;
         }
 
@@ -1018,7 +1018,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkXMODEM_LE(IntPtr p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkXMODEM_LE(p, len);
+            bool ans = CLorvarenApi.AjcChkXMODEM_LE(p, len);
             return ans;
         }
 
@@ -1031,7 +1031,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 PartCrcItR(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixPartCrcItR(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcPartCrcItR(p, len, ini);
             return ans;
         }
 
@@ -1044,7 +1044,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 BlkCrcItR(IntPtr p, int len, UInt16 ini)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkCrcItR(p, len, ini);
+            UInt16 ans = CLorvarenApi.AjcBlkCrcItR(p, len, ini);
             return ans;
         }
 
@@ -1056,7 +1056,7 @@ namespace CLorvarenCustCtrl
         /// <returns>ini＋データのCRC値</returns>
         public static UInt16 BlkFCS(IntPtr p, int len)
         {
-            UInt16 ans = CLorvarenApi.TortalixBlkFCS(p, len);
+            UInt16 ans = CLorvarenApi.AjcBlkFCS(p, len);
             return ans;
         }
 
@@ -1068,7 +1068,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItR(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR(p, len, ini);
         }
 
         /// <summary>
@@ -1081,7 +1081,7 @@ namespace CLorvarenCustCtrl
             // The IntPtr form of FCS write has the same pairing rule as the pointer form. Check
             // with ChkFCS, ChkFCS_BE or ChkFCS_LE, using the suffix that matches the one used
             // here.
-            CLorvarenApi.TortalixSetFCS(p, len);
+            CLorvarenApi.AjcSetFCS(p, len);
         }
 
         /// <summary>
@@ -1092,7 +1092,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItR_BE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR_BE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR_BE(p, len, ini);
         }
 
         /// <summary>
@@ -1102,7 +1102,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static void SetFCS_BE(IntPtr p, int len)
         {
-            CLorvarenApi.TortalixSetFCS_BE(p, len);
+            CLorvarenApi.AjcSetFCS_BE(p, len);
         }
 
         /// <summary>
@@ -1113,7 +1113,7 @@ namespace CLorvarenCustCtrl
         /// <param name="ini">初期値</param>
         public static void SetCrcItR_LE(IntPtr p, int len, UInt16 ini)
         {
-            CLorvarenApi.TortalixSetCrcItR_LE(p, len, ini);
+            CLorvarenApi.AjcSetCrcItR_LE(p, len, ini);
         }
 
         /// <summary>
@@ -1123,7 +1123,7 @@ namespace CLorvarenCustCtrl
         /// <param name="len">長さ</param>
         public static void SetFCS_LE(IntPtr p, int len)
         {
-            CLorvarenApi.TortalixSetFCS_LE(p, len);
+            CLorvarenApi.AjcSetFCS_LE(p, len);
         }
 
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItR(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR(p, len, ini);
             return ans;
         }
 
@@ -1147,7 +1147,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkFCS(IntPtr p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkFCS(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS(p, len);
             return ans;
         }
 
@@ -1160,7 +1160,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItR_BE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR_BE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR_BE(p, len, ini);
             return ans;
         }
 
@@ -1172,7 +1172,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkFCS_BE(IntPtr p, int len)
         {
-            bool ans = CLorvarenApi.TortalixChkFCS_BE(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS_BE(p, len);
             return ans;
         }
 
@@ -1185,7 +1185,7 @@ namespace CLorvarenCustCtrl
         /// <returns>true:正常 false:異常</returns>
         public static bool ChkCrcItR_LE(IntPtr p, int len, UInt16 ini)
         {
-            bool ans = CLorvarenApi.TortalixChkCrcItR_LE(p, len, ini);
+            bool ans = CLorvarenApi.AjcChkCrcItR_LE(p, len, ini);
             return ans;
         }
 
@@ -1199,7 +1199,7 @@ namespace CLorvarenCustCtrl
         {
             // This is the last of the forwarders. Any new variant added to CLorvarenApi needs both
             // a void* and an IntPtr entry here to keep the two overload sets in step.
-            bool ans = CLorvarenApi.TortalixChkFCS_LE(p, len);
+            bool ans = CLorvarenApi.AjcChkFCS_LE(p, len);
             return ans;
         }
     }
