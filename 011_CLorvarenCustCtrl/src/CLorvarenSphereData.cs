@@ -42,9 +42,9 @@ namespace CLorvarenCustCtrl
         {
             // Called before any native generator call in this class.
             EvtaVio.CLorvarenInit.Init();
-            m_hSpd = EvtaVio.CLorvarenApi.TortalixSpdCreate(0);
+            m_hSpd = EvtaVio.CLorvarenApi.AjcSpdCreate(0);
             // Fills m_param with the generator's starting parameters.
-            EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+            EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
             // Component.Dispose raises Disposed, so this handler frees the native generator when
             // the component is disposed directly or by its container.
             this.Disposed += new EventHandler(this.OnUnloadMyControl);
@@ -54,7 +54,7 @@ namespace CLorvarenCustCtrl
             // A zero handle means no generator was created, so there is nothing to delete.
             if (m_hSpd != (IntPtr)0)
             {
-                EvtaVio.CLorvarenApi.TortalixSpdDelete(m_hSpd);
+                EvtaVio.CLorvarenApi.AjcSpdDelete(m_hSpd);
             }
         }
         [CategoryAttribute("LorvarenSphereData")]
@@ -67,15 +67,15 @@ namespace CLorvarenCustCtrl
                 // Each setter reads the current native parameters before writing one field back.
                 // Writing the cached m_param instead would undo changes made through SetParam or
                 // other instances of the same fields.
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.cent_x = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
                 // Getters always re-read from the native generator, so m_param is only a scratch
                 // buffer and never the source of truth.
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.cent_x;
             }
         }
@@ -85,13 +85,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.cent_y = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.cent_y;
             }
         }
@@ -101,13 +101,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.cent_z = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.cent_z;
             }
         }
@@ -117,13 +117,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.radius = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.radius;
             }
         }
@@ -133,13 +133,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.noise = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.noise;
             }
         }
@@ -149,13 +149,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.xrot = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.xrot;
             }
         }
@@ -165,13 +165,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.yrot = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.yrot;
             }
         }
@@ -181,13 +181,13 @@ namespace CLorvarenCustCtrl
         {
             set
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 m_param.pitch = value;
-                EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref m_param);
             }
             get
             {
-                EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref m_param);
+                EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref m_param);
                 return m_param.pitch;
             }
         }
@@ -197,23 +197,23 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public void SetParam(AJCSPD_PARAM param)
         {
-            EvtaVio.CLorvarenApi.TortalixSpdSetParam(m_hSpd, ref param);
+            EvtaVio.CLorvarenApi.AjcSpdSetParam(m_hSpd, ref param);
         }
         public AJCSPD_PARAM GetParam()
         {
             // A fresh struct leaves the m_param buffer untouched.
             AJCSPD_PARAM param = new AJCSPD_PARAM();
-            EvtaVio.CLorvarenApi.TortalixSpdGetParam(m_hSpd, ref param);
+            EvtaVio.CLorvarenApi.AjcSpdGetParam(m_hSpd, ref param);
             return param;
         }
         /// <summary>
         /// Each call asks the native generator for its next point, so repeated calls give a
         /// sequence of points rather than the same value.
         /// </summary>
-        public TORTALIX3DVEC Calc()
+        public AJC3DVEC Calc()
         {
-            TORTALIX3DVEC cent = new TORTALIX3DVEC();
-            EvtaVio.CLorvarenApi.TortalixSpdCalc(m_hSpd, ref cent.x, ref cent.y, ref cent.z);
+            AJC3DVEC cent = new AJC3DVEC();
+            EvtaVio.CLorvarenApi.AjcSpdCalc(m_hSpd, ref cent.x, ref cent.y, ref cent.z);
             return cent;
         }
     }
