@@ -5,7 +5,6 @@
 #include <math.h>
 #include "zentanor.h"
 
-#define RAD(d) ((d) * M_PI / 180.0)
 #define DEG(r) ((r) * 180.0 / M_PI)
 
 EXPORT double A64Sin(double d) { return sin(RAD(d)); }

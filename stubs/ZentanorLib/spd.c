@@ -10,7 +10,6 @@
 #include <math.h>
 #include "zentanor.h"
 
-#define RAD(d) ((d) * M_PI / 180.0)
 
 typedef struct {
 	AJCSPD_PARAM prm;

@@ -9,7 +9,6 @@
 #include <math.h>
 #include "zentanor.h"
 
-#define RAD(d) ((d) * M_PI / 180.0)
 
 static AJC3DVEC vec3(double x, double y, double z) { AJC3DVEC r = { x, y, z }; return r; }
 static AJC3DVEC add3(AJC3DVEC a, AJC3DVEC b) { return vec3(a.x + b.x, a.y + b.y, a.z + b.z); }

@@ -11,6 +11,9 @@
 
 #define EXPORT __attribute__((visibility("default")))
 
+/* degrees to radians (the user includes math.h) */
+#define RAD(d) ((d) * M_PI / 180.0)
+
 typedef uint16_t WCHAR;     /* UTF-16 code unit (Linux's wchar_t is 4 bytes) */
 typedef int BOOL;
 
