@@ -290,4 +290,29 @@ namespace CLorvarenCustCtrl
     public enum ESsvServOpt { }
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
+
+    //----- Text file -------------------------------------------------------------------------------
+    /// <summary>A file could not be opened for reading</summary>
+    public class FileOpenFailureException : Exception
+    {
+        public FileOpenFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A file could not be created or opened for appending</summary>
+    public class FileCreationFailureException : Exception
+    {
+        public FileCreationFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A write, flush or attach failed</summary>
+    public class FileAccessFailureException : Exception
+    {
+        public FileAccessFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A close or detach failed</summary>
+    public class FileCloseFailureException : Exception
+    {
+        public FileCloseFailureException(string message) : base(message) { }
+    }
 }

@@ -87,9 +87,9 @@ namespace CLorvarenCustCtrl
 				// The engine's encoding is reported only while a file is open for input. Otherwise
 				// the stored setting comes back as it was set, and that can include a detect
 				// value.
-				if(m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(m_hFile))
+				if(m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(m_hFile))
 				{
-					tec = CLorvarenApi.TortalixFGetTec(m_hFile);
+					tec = CLorvarenApi.AjcFGetTec(m_hFile);
 				}
 				else
 				{
@@ -134,9 +134,9 @@ namespace CLorvarenCustCtrl
 				ETextEncode tec;
 				// Any active handle that is not in input mode counts as a write handle here. That
 				// covers created, appended and attached files.
-				if(m_hFile != (IntPtr)0 && !CLorvarenApi.TortalixFIsModeInput(m_hFile))
+				if(m_hFile != (IntPtr)0 && !CLorvarenApi.AjcFIsModeInput(m_hFile))
 				{
-					tec = CLorvarenApi.TortalixFGetTec(m_hFile);
+					tec = CLorvarenApi.AjcFGetTec(m_hFile);
 				}
 				else
 				{
@@ -290,12 +290,12 @@ namespace CLorvarenCustCtrl
 				// The engine's return value is stored before the test. When the open fails,
 				// m_hFile is therefore zero again, the component stays closed, and the caller can
 				// retry after catching FileOpenFailureException.
-				if((this.m_hFile = CLorvarenApi.TortalixFOpen(FilePath, TextEncode)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFOpen(FilePath, TextEncode)) != (IntPtr)0)
 				{
 					// Line-feed conversion is applied once, right after opening and before any
 					// read. The TextLfConvAtRead setter only stores the field, so changing it
 					// while a file is open has no effect until the next open.
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvR);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvR);
 				}
 			else
 			{
@@ -325,9 +325,9 @@ namespace CLorvarenCustCtrl
 			{
 				// The sharing overload follows the same success and failure rules as Open(string,
 				// ETextEncode).
-				if((this.m_hFile = CLorvarenApi.TortalixFOpenShare(FilePath, TextEncode, share)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFOpenShare(FilePath, TextEncode, share)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvR);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvR);
 				}
 			else
 			{
@@ -350,11 +350,11 @@ namespace CLorvarenCustCtrl
 		{
 			string _buf = "";
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// A fixed maximum of 1024 is passed to the engine. Use GetS(int) when lines may
 				// need a larger limit.
-				_buf = CLorvarenApi.TortalixFGetS(this.m_hFile, 1024);
+				_buf = CLorvarenApi.AjcFGetS(this.m_hFile, 1024);
 			}
 			else
 			{
@@ -375,9 +375,9 @@ namespace CLorvarenCustCtrl
 		{
 			string _buf = "";
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				_buf = CLorvarenApi.TortalixFGetS(this.m_hFile, MaxLength);
+				_buf = CLorvarenApi.AjcFGetS(this.m_hFile, MaxLength);
 			}
 			else
 			{
@@ -399,11 +399,11 @@ namespace CLorvarenCustCtrl
 		{
 			bool _bRes = false;
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// The caller owns pBuf and must keep it valid for lBuf chars for the duration of
 				// the call. A false return marks end of file, not an error.
-				_bRes = CLorvarenApi.TortalixFGetS(this.m_hFile, pBuf, lBuf);
+				_bRes = CLorvarenApi.AjcFGetS(this.m_hFile, pBuf, lBuf);
 			}
 			else
 			{
@@ -428,9 +428,9 @@ namespace CLorvarenCustCtrl
 
 			// The 0xFFFF initial value is never returned, because the else branch always throws.
 			// The result always comes from the engine.
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				_c = CLorvarenApi.TortalixFGetC(this.m_hFile);
+				_c = CLorvarenApi.AjcFGetC(this.m_hFile);
 			}
 			else
 			{
@@ -454,9 +454,9 @@ namespace CLorvarenCustCtrl
 			// engine's value or throws.
 			Int64 _old = -1;
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				_old = CLorvarenApi.TortalixFSavePoint(this.m_hFile);
+				_old = CLorvarenApi.AjcFSavePoint(this.m_hFile);
 			}
 			else
 			{
@@ -471,9 +471,9 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		public void RecvPoint()
 		{
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				CLorvarenApi.TortalixFRecvPoint(this.m_hFile);
+				CLorvarenApi.AjcFRecvPoint(this.m_hFile);
 			}
 			else
 			{
@@ -489,11 +489,11 @@ namespace CLorvarenCustCtrl
 		{
 			Int64	_point = -1;
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// This value is a buffer position in the same units that SetPoint takes. It is not
 				// the byte offset that GetBytePoint returns, so the two must not be mixed.
-				_point = CLorvarenApi.TortalixFGetPoint(this.m_hFile);
+				_point = CLorvarenApi.AjcFGetPoint(this.m_hFile);
 			}
 			else
 			{
@@ -510,11 +510,11 @@ namespace CLorvarenCustCtrl
 		/// </param>
 		public void SetPoint(Int64 point)
 		{
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// point is passed unchanged. Valid values are those obtained from GetPoint or
 				// SavePoint on the same open file.
-				CLorvarenApi.TortalixFSetPoint(this.m_hFile, point);
+				CLorvarenApi.AjcFSetPoint(this.m_hFile, point);
 			}
 			else
 			{
@@ -530,11 +530,11 @@ namespace CLorvarenCustCtrl
 		{
 			Int64	_point = -1;
 
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// This is a file byte offset, so it depends on the encoding. For example, a BOM or
 				// multibyte characters make it differ from the char count that has been read.
-				_point = CLorvarenApi.TortalixFGetBytePoint(this.m_hFile);
+				_point = CLorvarenApi.AjcFGetBytePoint(this.m_hFile);
 			}
 			else
 			{
@@ -546,11 +546,11 @@ namespace CLorvarenCustCtrl
 		/// <summary>
 		/// Sees EOF is occured in reading buffer.
 		/// </summary>
-		public void IsEof()
+		public bool IsEof()
 		{
-			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				CLorvarenApi.TortalixFEof(this.m_hFile);
+				return CLorvarenApi.AjcFEof(this.m_hFile);
 			}
 			else
 			{
@@ -616,10 +616,10 @@ namespace CLorvarenCustCtrl
 			{
 				// As in Open, a failed create leaves m_hFile at zero, so the component stays
 				// closed.
-				if((this.m_hFile = CLorvarenApi.TortalixFCreate(FilePath, TextEncode, BomMode)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFCreate(FilePath, TextEncode, BomMode)) != (IntPtr)0)
 				{
 					// Write-side line-feed conversion is fixed at creation. The default is CRLF.
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvW);
 				}
 				else
 				{
@@ -652,9 +652,9 @@ namespace CLorvarenCustCtrl
 			{
 				// The sharing overload follows the same rules as Create(string, ETextEncode,
 				// EBomMode).
-				if((this.m_hFile = CLorvarenApi.TortalixFCreateShare(FilePath, TextEncode, BomMode, share)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFCreateShare(FilePath, TextEncode, BomMode, share)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvW);
 				}
 				else
 				{
@@ -716,9 +716,9 @@ namespace CLorvarenCustCtrl
 			{
 				// Append uses the same zero-handle rule as Create, and a failure throws
 				// FileCreationFailureException.
-				if((this.m_hFile = CLorvarenApi.TortalixFAppend(FilePath, TextEncode, BomMode)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFAppend(FilePath, TextEncode, BomMode)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvW);
 				}
 				else
 				{
@@ -748,9 +748,9 @@ namespace CLorvarenCustCtrl
 		{
 			if(this.m_hFile == (IntPtr)0)
 			{
-				if((this.m_hFile = CLorvarenApi.TortalixFAppendShare(FilePath, TextEncode, BomMode, share)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFAppendShare(FilePath, TextEncode, BomMode, share)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvW);
 				}
 				else
 				{
@@ -796,11 +796,11 @@ namespace CLorvarenCustCtrl
 			// Every write method needs an active handle that is not in input mode. Calling PutS on
 			// a file opened for reading throws InvalidOperationException, not
 			// FileAccessFailureException.
-			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// len is passed through without being compared to str.Length. Keeping it within
 				// the string is the caller's responsibility.
-				if(CLorvarenApi.TortalixFPutS(this.m_hFile, str, len) == false)
+				if(CLorvarenApi.AjcFPutS(this.m_hFile, str, len) == false)
 				{
 					throw new FileAccessFailureException("File writing failure.");
 				}
@@ -823,9 +823,9 @@ namespace CLorvarenCustCtrl
 		/// </exception>
 		public void PutC(Char c)
 		{
-			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				if(CLorvarenApi.TortalixFPutC(this.m_hFile, c) == false)
+				if(CLorvarenApi.AjcFPutC(this.m_hFile, c) == false)
 				{
 					throw new FileAccessFailureException("File writing failure.");
 				}
@@ -852,13 +852,13 @@ namespace CLorvarenCustCtrl
 		{
 			bool _bRes = false;
 
-			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
 				// The whole formatted string is built first and then written with its own length.
 				// A write failure throws, so the method returns normally only after a successful
 				// write.
 				string s = CLorvarenApi.MakeFormatString(format, args);
-				if(CLorvarenApi.TortalixFPutS(this.m_hFile, s, s.Length) == false)
+				if(CLorvarenApi.AjcFPutS(this.m_hFile, s, s.Length) == false)
 				{
 					throw new FileAccessFailureException("File writing failure.");
 				}
@@ -875,9 +875,9 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		public void Flush()
 		{
-			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.TortalixFIsModeInput(this.m_hFile))
+			if(this.m_hFile != (IntPtr)0 && !CLorvarenApi.AjcFIsModeInput(this.m_hFile))
 			{
-				if(CLorvarenApi.TortalixFFlush(this.m_hFile) == false)
+				if(CLorvarenApi.AjcFFlush(this.m_hFile) == false)
 				{
 					throw new FileAccessFailureException("File flush failure.");
 				}
@@ -907,7 +907,7 @@ namespace CLorvarenCustCtrl
 				{
 					// The handle is cleared only on success. After a FileCloseFailureException,
 					// m_hFile still holds the old handle.
-					if(CLorvarenApi.TortalixFClose(this.m_hFile) == true)
+					if(CLorvarenApi.AjcFClose(this.m_hFile) == true)
 					{
 						this.m_hFile = (IntPtr)0;
 					}
@@ -935,8 +935,8 @@ namespace CLorvarenCustCtrl
 				if(this.m_hFile != (IntPtr)0)
 				{
 					// On the stream path the native handle is detached, never closed through
-					// TortalixFClose.
-					if(CLorvarenApi.TortalixFDetach(this.m_hFile) == true)
+					// AjcFClose.
+					if(CLorvarenApi.AjcFDetach(this.m_hFile) == true)
 					{
 						this.m_hFile = (IntPtr)0;
 					}
@@ -967,9 +967,9 @@ namespace CLorvarenCustCtrl
 			{
 				// Attaching also requires no active file. A zero return leaves m_hFile at zero and
 				// throws FileAccessFailureException.
-				if((this.m_hFile = CLorvarenApi.TortalixFAttachOpened(FileHandle, tec)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFAttachOpened(FileHandle, tec)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvR);
 				}
 				else
 				{
@@ -995,9 +995,9 @@ namespace CLorvarenCustCtrl
 			if(this.m_hFile == (IntPtr)0)
 			{
 				// BOM choice is a bool here, unlike the EBomMode taken by Create and Append.
-				if((this.m_hFile = CLorvarenApi.TortalixFAttachCreated(FileHandle, tec, fBOM)) != (IntPtr)0)
+				if((this.m_hFile = CLorvarenApi.AjcFAttachCreated(FileHandle, tec, fBOM)) != (IntPtr)0)
 				{
-					CLorvarenApi.TortalixFSetLfConv(this.m_hFile, this.m_LfConvW);
+					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvW);
 				}
 				else
 				{
@@ -1025,7 +1025,7 @@ namespace CLorvarenCustCtrl
 			{
 				// On success the component becomes free for another open. On failure the handle is
 				// kept and FileCloseFailureException is thrown.
-				if(CLorvarenApi.TortalixFDetach(this.m_hFile) == true)
+				if(CLorvarenApi.AjcFDetach(this.m_hFile) == true)
 				{
 					this.m_hFile = (IntPtr)0;
 				}
