@@ -35,4 +35,21 @@ size_t zwcopy(WCHAR *dst, size_t cap, const WCHAR *src);
 /* copies an ASCII/UTF-8 byte string into dst of cap code units as UTF-16 */
 size_t zwfromascii(WCHAR *dst, size_t cap, const char *src);
 
+/* Text file (textfile.c). The values of ETextEncode, EBomMode (0 none, 1 add) and ETextLfConv,
+   as in CLorvarenTypes.cs. Another group reads and writes text through the exports below. */
+enum { TEC_DEFAULT, TEC_SJIS, TEC_EUC, TEC_UTF8, TEC_UTF16_LE, TEC_DETECT_PERFECT,
+	TEC_DETECT_LIKELY, TEC_BINARY, TEC_JDCS };
+enum { TLC_DEFAULT, TLC_NOCONV, TLC_CR, TLC_LF, TLC_CRLF, TLC_CR_DIRECT, TLC_LF_DIRECT,
+	TLC_LFCRLF, TLC_CRLF32, TLC_LFCRLF64, TLC_LFCRLF_B2F };
+typedef struct ZTF ZTF;
+ZTF *A64FOpen(const WCHAR *path, int tec);
+ZTF *A64FCreate(const WCHAR *path, int tec, int bom);
+WCHAR *A64FGetS(ZTF *f, WCHAR *buf, int len);
+int A64FGetTec(ZTF *f);
+BOOL A64FSetLfConv(ZTF *f, int mode);
+BOOL A64FPutS(ZTF *f, const WCHAR *s, int len);
+BOOL A64FClose(ZTF *f);
+/* a UTF-16 string (a path) as UTF-8, malloc'd */
+char *zwtoutf8(const WCHAR *s);
+
 #endif
