@@ -3797,5 +3797,9 @@ namespace EvtaVio
         private static extern void A32GetWindowPos(IntPtr hWnd, out int x, out int y);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64GetWindowPos(IntPtr hWnd, out int x, out int y);
+
+        // Windows' own SetFocus (no A32/A64 pair); under Mono the stand-in libuser32.so answers.
+        [DllImport("user32.dll", EntryPoint = "SetFocus")]
+        public static extern IntPtr WinSetFocus(IntPtr hWnd);
     }
 }

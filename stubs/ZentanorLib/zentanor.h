@@ -34,5 +34,14 @@ size_t zwlen(const WCHAR *s);
 size_t zwcopy(WCHAR *dst, size_t cap, const WCHAR *src);
 /* copies an ASCII/UTF-8 byte string into dst of cap code units as UTF-16 */
 size_t zwfromascii(WCHAR *dst, size_t cap, const char *src);
+/* UTF-16 -> UTF-8 in a new malloc'd string; UTF-8 -> UTF-16 into dst of cap code units */
+char *zwtoutf8(const WCHAR *s);
+size_t zwfromutf8(WCHAR *dst, size_t cap, const char *src);
+
+/* Profile store (profile.c). Other groups (SaveProp/LoadProp) use the UTF-8 forms: zprofput
+   stores a value as text (NULL value deletes the key); zprofget gives the stored text, or NULL
+   when the key is missing (valid until the next change of the store). */
+void zprofput(const char *sec, const char *key, const char *value);
+const char *zprofget(const char *sec, const char *key);
 
 #endif
