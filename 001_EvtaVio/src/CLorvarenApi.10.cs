@@ -3030,6 +3030,30 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64TchClearAllText(IntPtr hwnd);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchStart(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchStart(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchStop(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchStop(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchAdjustRange(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchAdjustRange(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchPurge(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchPurge(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32TchLoadPermInfo(IntPtr hwnd, string pProfileSect, string pKeyPrefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64TchLoadPermInfo(IntPtr hwnd, string pProfileSect, string pKeyPrefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32TchSavePermInfo(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64TchSavePermInfo(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32TchClearText(IntPtr hwnd, int key);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64TchClearText(IntPtr hwnd, int key);

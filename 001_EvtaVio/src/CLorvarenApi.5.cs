@@ -780,6 +780,58 @@ public static partial class CLorvarenApi {
    		return r;
    	}
 
+  // TchStart function
+	public static void AjcTchStart(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchStart(hwnd);
+    	else
+       		A64TchStart(hwnd);
+   	}
+
+  // TchStop function
+	public static void AjcTchStop(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchStop(hwnd);
+    	else
+       		A64TchStop(hwnd);
+   	}
+
+  // TchAdjustRange function
+	public static void AjcTchAdjustRange(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchAdjustRange(hwnd);
+    	else
+       		A64TchAdjustRange(hwnd);
+   	}
+
+  // TchPurge function
+	public static void AjcTchPurge(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchPurge(hwnd);
+    	else
+       		A64TchPurge(hwnd);
+   	}
+
+  // TchLoadPermInfo function
+	public static bool AjcTchLoadPermInfo(IntPtr hwnd, String pProfileSect, String pKeyPrefix){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	else
+       		r = A64TchLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	return r;
+    }
+
+  // TchSavePermInfo function
+	public static bool AjcTchSavePermInfo(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchSavePermInfo(hwnd);
+    	else
+       		r = A64TchSavePermInfo(hwnd);
+    	return r;
+    }
+
   // VthGetVramFitSize function
   	public static bool AjcVthGetVramFitSize(IntPtr hwnd, ref int pWidth, ref int pHeight){
    		bool r;

@@ -124,4 +124,16 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- Time chart events -----------------------------------------------------------------------
+    public class TchArgRangeChanged : EventArgs { public double low, high; }
+    public class TchArgNtcScrollPos : EventArgs { public int pos; }
+    public class TchArgFileDrop : EventArgs { public int n; }
+    public class TchArgDirDrop : EventArgs { public int n; }
+    public class TchArgRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public delegate void TchEvtRangeChanged(object sender, TchArgRangeChanged e);
+    public delegate void TchEvtNtcScrollPos(object sender, TchArgNtcScrollPos e);
+    public delegate void TchEvtFileDrop(object sender, TchArgFileDrop e);
+    public delegate void TchEvtDirDrop(object sender, TchArgDirDrop e);
+    public delegate void TchEvtRClick(object sender, TchArgRClick e);
 }

@@ -290,4 +290,11 @@ namespace CLorvarenCustCtrl
     public enum ESsvServOpt { }
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
+
+    //----- Time chart ------------------------------------------------------------------------------
+    /// <summary>Time chart: kind of interpolation view (the native side's number)</summary>
+    public enum ETchIpKind { }
+
+    /// <summary>Designer editor of the text-out font (FontTxo) of the time chart and the 3-D graph</summary>
+    public class FontTxoEditor : System.Drawing.Design.UITypeEditor { }
 }

@@ -54,7 +54,7 @@ namespace CLorvarenCustCtrl
             m_TchCbkRClick = new TchCbkRClick(cbTchRClick);
 
 
-            m_hCtrl = EvtaVio.CLorvarenApi.TortalixTchCreateForMSIL(this.Handle, m_ShowScrollBar,
+            m_hCtrl = EvtaVio.CLorvarenApi.AjcTchCreateForMSIL(this.Handle, m_ShowScrollBar,
                         m_TchCbkRangeChanged,
                         m_TchCbkNtcScrollPos,
                         m_TchCbkFileDrop,
@@ -76,7 +76,7 @@ namespace CLorvarenCustCtrl
                 m_FirstResize = false;
                 if (this.DesignMode) { GenDummyData(); }
             };
-            EvtaVio.CLorvarenApi.TortalixTchSetProp_WndSize(m_hCtrl, this.Size.Width, this.Size.Height); // set current size
+            EvtaVio.CLorvarenApi.AjcTchSetProp_WndSize(m_hCtrl, this.Size.Width, this.Size.Height); // set current size
         }
 
 
@@ -129,7 +129,7 @@ namespace CLorvarenCustCtrl
             set
             {
                 m_TxoFont = value;
-                EvtaVio.CLorvarenApi.TortalixTchSetTextFont(m_hCtrl, value.ToHfont());
+                EvtaVio.CLorvarenApi.AjcTchSetTextFont(m_hCtrl, value.ToHfont());
             }
         }
 
@@ -157,7 +157,7 @@ namespace CLorvarenCustCtrl
                 }
                 base.Enabled = value;
 
-                EvtaVio.CLorvarenApi.TortalixEnableCtrlsInWnd(this.Handle, value);
+                EvtaVio.CLorvarenApi.AjcEnableCtrlsInWnd(this.Handle, value);
             }
         }
 
@@ -176,29 +176,29 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Outer frame display")]
         public bool ShowBorder
         {
-            get { return !EvtaVio.CLorvarenApi.TortalixTchGetSty_NOBORDER(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetSty_NOBORDER(m_hCtrl, !value); }
+            get { return !EvtaVio.CLorvarenApi.AjcTchGetSty_NOBORDER(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetSty_NOBORDER(m_hCtrl, !value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Scale line disaply")]
         public bool ShowScaleLine
         {
-            get { return !EvtaVio.CLorvarenApi.TortalixTchGetSty_NOSCALELINE(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetSty_NOSCALELINE(m_hCtrl, !value); }
+            get { return !EvtaVio.CLorvarenApi.AjcTchGetSty_NOSCALELINE(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetSty_NOSCALELINE(m_hCtrl, !value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Scale value display")]
         public bool ShowScaleValue
         {
-            get { return !EvtaVio.CLorvarenApi.TortalixTchGetSty_NOSCALEVALUE(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetSty_NOSCALEVALUE(m_hCtrl, !value); }
+            get { return !EvtaVio.CLorvarenApi.AjcTchGetSty_NOSCALEVALUE(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetSty_NOSCALEVALUE(m_hCtrl, !value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Filter check box display")]
         public bool ShowFilter
         {
-            get { return !EvtaVio.CLorvarenApi.TortalixTchGetSty_NOFILTER(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetSty_NOFILTER(m_hCtrl, !value); }
+            get { return !EvtaVio.CLorvarenApi.AjcTchGetSty_NOFILTER(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetSty_NOFILTER(m_hCtrl, !value); }
         }
 
 
@@ -206,10 +206,10 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Low value in range")]
         public double RangeLow
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_RngL(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_RngL(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetProp_RngL(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetProp_RngL(m_hCtrl, value);
                 if (this.DesignMode) GenDummyData();
             }
         }
@@ -217,10 +217,10 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("High value in range")]
         public double RangeHigh
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_RngH(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_RngH(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetProp_RngH(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetProp_RngH(m_hCtrl, value);
                 if (this.DesignMode) GenDummyData();
             }
         }
@@ -229,8 +229,8 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Vartical scale line display")]
         public int HoriScaleWidth
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_TmScale(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetProp_TmScale(m_hCtrl, value); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_TmScale(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetProp_TmScale(m_hCtrl, value); }
         }
 
 
@@ -238,10 +238,10 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Maximum number of buffering data")]
         public int MaxBuf
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_MaxBuf(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_MaxBuf(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetProp_MaxBuf(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetProp_MaxBuf(m_hCtrl, value);
                 if (this.DesignMode) GenDummyData();
             }
         }
@@ -250,10 +250,10 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Number of data items")]
         public int DataItems
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_MaxItem(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_MaxItem(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetProp_MaxItem(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetProp_MaxItem(m_hCtrl, value);
                 if (this.DesignMode) GenDummyData();
             }
         }
@@ -261,10 +261,10 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Number of averaging items")]
         public int AverageNumber
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_AveNum(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_AveNum(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetProp_AveNum(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetProp_AveNum(m_hCtrl, value);
                 if (this.DesignMode) GenDummyData();
             }
         }
@@ -272,18 +272,18 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("When the difference of two pieces of data is this above the parameter value, it doesn't do a connection line(0:Always does a connection.)")]
         public double MaxLineDist
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetMaxLineDist(m_hCtrl); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetMaxLineDist(m_hCtrl); }
             set
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetMaxLineDist(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchSetMaxLineDist(m_hCtrl, value);
             }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Allow derop the file/folder")]
         public bool AcceptFiles
         {
-            get { return EvtaVio.CLorvarenApi.TortalixTchGetProp_AcceptFiles(m_hCtrl); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetProp_AcceptFiles(m_hCtrl, value); }
+            get { return EvtaVio.CLorvarenApi.AjcTchGetProp_AcceptFiles(m_hCtrl); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetProp_AcceptFiles(m_hCtrl, value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Enable popup menu by right click")]
@@ -293,7 +293,7 @@ namespace CLorvarenCustCtrl
             set
             {
                 m_EnablePopupMenu = value;
-                EvtaVio.CLorvarenApi.TortalixTchEnablePopupMenu(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchEnablePopupMenu(m_hCtrl, value);
             }
         }
 
@@ -304,10 +304,10 @@ namespace CLorvarenCustCtrl
             set
             {
                 m_ToolTipShowAlways = value;
-                EvtaVio.CLorvarenApi.TortalixTchSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+                EvtaVio.CLorvarenApi.AjcTchSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
                 for (int i = 0; i < m_TipFilter.Length; i++)
                 {
-                    EvtaVio.CLorvarenApi.TortalixTchSetChkBoxTipShowAlways(m_hCtrl, i, m_ToolTipShowAlways);
+                    EvtaVio.CLorvarenApi.AjcTchSetChkBoxTipShowAlways(m_hCtrl, i, m_ToolTipShowAlways);
                 }
             }
         }
@@ -326,7 +326,7 @@ namespace CLorvarenCustCtrl
                 else
                 {
                     System.Text.StringBuilder sb = new System.Text.StringBuilder(2048);
-                    EvtaVio.CLorvarenApi.TortalixTchGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+                    EvtaVio.CLorvarenApi.AjcTchGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
                     buf = sb.ToString();
                 }
                 return (buf);
@@ -339,11 +339,11 @@ namespace CLorvarenCustCtrl
                     return;
                 }
                 System.Text.StringBuilder sb = new System.Text.StringBuilder(2048);
-                EvtaVio.CLorvarenApi.TortalixTchGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+                EvtaVio.CLorvarenApi.AjcTchGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
                 if (value != sb.ToString())
                 {
-                    EvtaVio.CLorvarenApi.TortalixTchSetTipTextForMSIL(m_hCtrl, value);
-                    EvtaVio.CLorvarenApi.TortalixTchSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+                    EvtaVio.CLorvarenApi.AjcTchSetTipTextForMSIL(m_hCtrl, value);
+                    EvtaVio.CLorvarenApi.AjcTchSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
                 }
             }
 
@@ -357,8 +357,8 @@ namespace CLorvarenCustCtrl
             }
             if (s != GetToolTipFilter(ix))
             {
-                EvtaVio.CLorvarenApi.TortalixTchSetChkBoxTipTextForMSIL(m_hCtrl, ix, s);
-                EvtaVio.CLorvarenApi.TortalixTchSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
+                EvtaVio.CLorvarenApi.AjcTchSetChkBoxTipTextForMSIL(m_hCtrl, ix, s);
+                EvtaVio.CLorvarenApi.AjcTchSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
             }
         }
         private string GetToolTipFilter(int ix)
@@ -371,7 +371,7 @@ namespace CLorvarenCustCtrl
             else
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder(2048);
-                EvtaVio.CLorvarenApi.TortalixTchGetChkBoxTipTextForMSIL(m_hCtrl, ix, sb, sb.Capacity);
+                EvtaVio.CLorvarenApi.AjcTchGetChkBoxTipTextForMSIL(m_hCtrl, ix, sb, sb.Capacity);
                 buf = sb.ToString();
             }
             return (buf);
@@ -443,22 +443,22 @@ namespace CLorvarenCustCtrl
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Kind of interpolation view")]
         public ETchIpKind IpKnd
         {
-            get { return (ETchIpKind)(EvtaVio.CLorvarenApi.TortalixTchGetProp_IpKnd(m_hCtrl)); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetProp_IpKnd(m_hCtrl, ((int)(value))); }
+            get { return (ETchIpKind)(EvtaVio.CLorvarenApi.AjcTchGetProp_IpKnd(m_hCtrl)); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetProp_IpKnd(m_hCtrl, ((int)(value))); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Number of interpolation data")]
         public int IpNum
         {
-            get { return (EvtaVio.CLorvarenApi.TortalixTchGetProp_IpNum(m_hCtrl)); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetProp_IpNum(m_hCtrl, value); }
+            get { return (EvtaVio.CLorvarenApi.AjcTchGetProp_IpNum(m_hCtrl)); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetProp_IpNum(m_hCtrl, value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Width of interpolation")]
         public int IpWidth
         {
-            get { return (EvtaVio.CLorvarenApi.TortalixTchGetProp_IpWidth(m_hCtrl)); }
-            set { EvtaVio.CLorvarenApi.TortalixTchSetProp_IpWidth(m_hCtrl, value); }
+            get { return (EvtaVio.CLorvarenApi.AjcTchGetProp_IpWidth(m_hCtrl)); }
+            set { EvtaVio.CLorvarenApi.AjcTchSetProp_IpWidth(m_hCtrl, value); }
         }
 
         [System.ComponentModel.Category("LorvarenTimeChart"), System.ComponentModel.Description("Enable the 'Display drawing time information' in popup-menu")]
@@ -468,7 +468,7 @@ namespace CLorvarenCustCtrl
             set
             {
                 m_EnableMesDraw = value;
-                EvtaVio.CLorvarenApi.TortalixTchEnableMesDraw(m_hCtrl, value);
+                EvtaVio.CLorvarenApi.AjcTchEnableMesDraw(m_hCtrl, value);
             }
         }
 
@@ -485,52 +485,52 @@ namespace CLorvarenCustCtrl
 
         public void Stop()
         {
-            EvtaVio.CLorvarenApi.TortalixTchStop(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchStop(m_hCtrl);
         }
         public void Start()
         {
-            EvtaVio.CLorvarenApi.TortalixTchStart(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchStart(m_hCtrl);
         }
         public void PutData(double d1)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData1(m_hCtrl, d1);
+            EvtaVio.CLorvarenApi.AjcTchPutData1(m_hCtrl, d1);
         }
         public void PutData(double d1, double d2)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData2(m_hCtrl, d1, d2);
+            EvtaVio.CLorvarenApi.AjcTchPutData2(m_hCtrl, d1, d2);
         }
         public void PutData(double d1, double d2, double d3)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData3(m_hCtrl, d1, d2, d3);
+            EvtaVio.CLorvarenApi.AjcTchPutData3(m_hCtrl, d1, d2, d3);
         }
         public void PutData(double d1, double d2, double d3, double d4)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData4(m_hCtrl, d1, d2, d3, d4);
+            EvtaVio.CLorvarenApi.AjcTchPutData4(m_hCtrl, d1, d2, d3, d4);
         }
         public void PutData(double d1, double d2, double d3, double d4, double d5)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData5(m_hCtrl, d1, d2, d3, d4, d5);
+            EvtaVio.CLorvarenApi.AjcTchPutData5(m_hCtrl, d1, d2, d3, d4, d5);
         }
         public void PutData(double d1, double d2, double d3, double d4, double d5, double d6)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData6(m_hCtrl, d1, d2, d3, d4, d5, d6);
+            EvtaVio.CLorvarenApi.AjcTchPutData6(m_hCtrl, d1, d2, d3, d4, d5, d6);
         }
         public void PutData(double d1, double d2, double d3, double d4, double d5, double d6, double d7)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData7(m_hCtrl, d1, d2, d3, d4, d5, d6, d7);
+            EvtaVio.CLorvarenApi.AjcTchPutData7(m_hCtrl, d1, d2, d3, d4, d5, d6, d7);
         }
         public void PutData(double d1, double d2, double d3, double d4, double d5, double d6, double d7, double d8)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPutData8(m_hCtrl, d1, d2, d3, d4, d5, d6, d7, d8);
+            EvtaVio.CLorvarenApi.AjcTchPutData8(m_hCtrl, d1, d2, d3, d4, d5, d6, d7, d8);
         }
 
         public void SetItemOffset(int ix, double offset)
         {
-            EvtaVio.CLorvarenApi.TortalixTchSetProp_ofs(m_hCtrl, ix, offset);
+            EvtaVio.CLorvarenApi.AjcTchSetProp_ofs(m_hCtrl, ix, offset);
         }
         public double GetItemOffset(int ix)
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchGetProp_ofs(m_hCtrl, ix));
+            return (EvtaVio.CLorvarenApi.AjcTchGetProp_ofs(m_hCtrl, ix));
         }
 
         public void SetItemColor(int ix, System.Drawing.Color color)
@@ -538,37 +538,37 @@ namespace CLorvarenCustCtrl
             int r = ((int)(color.R));
             int g = ((int)(color.G));
             int b = ((int)(color.B));
-            EvtaVio.CLorvarenApi.TortalixTchSetProp_rgb(m_hCtrl, ix, (r) | (g << 8) | (b << 16));
+            EvtaVio.CLorvarenApi.AjcTchSetProp_rgb(m_hCtrl, ix, (r) | (g << 8) | (b << 16));
         }
         public System.Drawing.Color GetItemColor(int ix)
         {
             int rgb;
-            rgb = EvtaVio.CLorvarenApi.TortalixTchGetProp_rgb(m_hCtrl, ix);
+            rgb = EvtaVio.CLorvarenApi.AjcTchGetProp_rgb(m_hCtrl, ix);
             System.Drawing.Color color = System.Drawing.Color.FromArgb((rgb & 255), ((rgb >> 8) & 255), ((rgb >> 16) & 255));
             return (color);
         }
 
         public void AdjustRange()
         {
-            EvtaVio.CLorvarenApi.TortalixTchAdjustRange(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchAdjustRange(m_hCtrl);
         }
 
         public void SetScrollPos(int pos)
         {
-            EvtaVio.CLorvarenApi.TortalixTchSetScrollPos(m_hCtrl, pos);
+            EvtaVio.CLorvarenApi.AjcTchSetScrollPos(m_hCtrl, pos);
         }
         public int GetGcrollPos()
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchGetScrollPos(m_hCtrl));
+            return (EvtaVio.CLorvarenApi.AjcTchGetScrollPos(m_hCtrl));
         }
 
         public void SetFilter(int ix, bool fEnable)
         {
-            EvtaVio.CLorvarenApi.TortalixTchSetFilter(m_hCtrl, ix, fEnable);
+            EvtaVio.CLorvarenApi.AjcTchSetFilter(m_hCtrl, ix, fEnable);
         }
         public bool GetFilter(int ix)
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchGetFilter(m_hCtrl, ix));
+            return (EvtaVio.CLorvarenApi.AjcTchGetFilter(m_hCtrl, ix));
         }
 
         public void SetHoriLineStyle(int ix, System.Drawing.Color color, int width, ETchLineStyle style)
@@ -576,80 +576,80 @@ namespace CLorvarenCustCtrl
             int r = ((int)(color.R));
             int g = ((int)(color.G));
             int b = ((int)(color.B));
-            EvtaVio.CLorvarenApi.TortalixTchSetHLineAtt(m_hCtrl, ix, (r) | (g << 8) | (b << 16), width, style);
+            EvtaVio.CLorvarenApi.AjcTchSetHLineAtt(m_hCtrl, ix, (r) | (g << 8) | (b << 16), width, style);
         }
         public void SetHoriLinePos(int ix, double pos)
         {
-            EvtaVio.CLorvarenApi.TortalixTchSetHLinePos(m_hCtrl, ix, pos);
+            EvtaVio.CLorvarenApi.AjcTchSetHLinePos(m_hCtrl, ix, pos);
 
         }
         public void EnableHoriLine(int ix, bool fEnable)
         {
-            EvtaVio.CLorvarenApi.TortalixTchEnableHLine(m_hCtrl, ix, fEnable);
+            EvtaVio.CLorvarenApi.AjcTchEnableHLine(m_hCtrl, ix, fEnable);
         }
         public void SetVertLine(System.Drawing.Color color, int width, ETchLineStyle style)
         {
             int r = ((int)(color.R));
             int g = ((int)(color.G));
             int b = ((int)(color.B));
-            EvtaVio.CLorvarenApi.TortalixTchSetVLine(m_hCtrl, (r) | (g << 8) | (b << 16), width, style);
+            EvtaVio.CLorvarenApi.AjcTchSetVLine(m_hCtrl, (r) | (g << 8) | (b << 16), width, style);
 
         }
         public void EnableVertLine(bool fEnable)
         {
-            EvtaVio.CLorvarenApi.TortalixTchEnableVLine(m_hCtrl, fEnable);
+            EvtaVio.CLorvarenApi.AjcTchEnableVLine(m_hCtrl, fEnable);
         }
 
         public string GetDroppedFile()
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchGetDroppedFile(m_hCtrl));
+            return (EvtaVio.CLorvarenApi.AjcTchGetDroppedFile(m_hCtrl));
         }
 
         public string GetDroppedDir()
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchGetDroppedDir(m_hCtrl));
+            return (EvtaVio.CLorvarenApi.AjcTchGetDroppedDir(m_hCtrl));
         }
 
         public void SetTitleText(string TitleText)
         {
             m_TitleText = TitleText;
-            EvtaVio.CLorvarenApi.TortalixTchSetTitleText(m_hCtrl, TitleText, System.Drawing.Color.Empty, System.Drawing.Color.Empty, null);
+            EvtaVio.CLorvarenApi.AjcTchSetTitleText(m_hCtrl, TitleText, System.Drawing.Color.Empty, System.Drawing.Color.Empty, null);
         }
 
         public void SetTitleText(string TitleText, System.Drawing.Color TextColor)
         {
             m_TitleText = TitleText;
-            EvtaVio.CLorvarenApi.TortalixTchSetTitleText(m_hCtrl, TitleText, TextColor, System.Drawing.Color.Empty, null);
+            EvtaVio.CLorvarenApi.AjcTchSetTitleText(m_hCtrl, TitleText, TextColor, System.Drawing.Color.Empty, null);
         }
         public void SetTitleText(string TitleText, System.Drawing.Color TextColor, System.Drawing.Color BackColor)
         {
             m_TitleText = TitleText;
-            EvtaVio.CLorvarenApi.TortalixTchSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
+            EvtaVio.CLorvarenApi.AjcTchSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
         }
 
         public void SetTitleText(string TitleText, System.Drawing.Color TextColor, System.Drawing.Color BackColor, System.Drawing.Font TextFont)
         {
             m_TitleText = TitleText;
-            EvtaVio.CLorvarenApi.TortalixTchSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
+            EvtaVio.CLorvarenApi.AjcTchSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
         }
 
         public void SavePermInfoToProfile()
         {
-            EvtaVio.CLorvarenApi.TortalixTchSavePermInfo(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchSavePermInfo(m_hCtrl);
         }
         public void LoadPermInfoFromProfile(string section)
         {
-            EvtaVio.CLorvarenApi.TortalixTchLoadPermInfo(m_hCtrl, section, this.Name);
+            EvtaVio.CLorvarenApi.AjcTchLoadPermInfo(m_hCtrl, section, this.Name);
         }
 
         public void SaveToProfile(string section)
         {
-            EvtaVio.CLorvarenApi.TortalixTchSavePropEx(m_hCtrl, section);
+            EvtaVio.CLorvarenApi.AjcTchSavePropEx(m_hCtrl, section);
         }
 
         public void LoadFromProfile(string section)
         {
-            EvtaVio.CLorvarenApi.TortalixTchLoadPropEx(m_hCtrl, section, (System.IntPtr)(0));
+            EvtaVio.CLorvarenApi.AjcTchLoadPropEx(m_hCtrl, section, (System.IntPtr)(0));
         }
 
         // trendのスクロールを一時停止する
@@ -657,49 +657,49 @@ namespace CLorvarenCustCtrl
         // 停止中 : fPause = true
         public void Pause(bool fPause)
         {
-            EvtaVio.CLorvarenApi.TortalixTchPause(m_hCtrl, fPause);
+            EvtaVio.CLorvarenApi.AjcTchPause(m_hCtrl, fPause);
         }
 
         public void MesPeriShow(bool fShow)
         {
-            EvtaVio.CLorvarenApi.TortalixTchMesPeriShow(m_hCtrl, fShow);
+            EvtaVio.CLorvarenApi.AjcTchMesPeriShow(m_hCtrl, fShow);
         }
 
         public void MesPeriReset()
         {
-            EvtaVio.CLorvarenApi.TortalixTchMesPeriReset(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchMesPeriReset(m_hCtrl);
         }
 
 
         // 戻り値　-1でエラー　成功すると 0～の値が消去時に必要となる
         public int TextOut(int x, int y, string text)
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchTextOutW(m_hCtrl, x, y, text));
+            return (EvtaVio.CLorvarenApi.AjcTchTextOutW(m_hCtrl, x, y, text));
         }
 
         // テキストの消去(TextOutで得られた戻り値渡してやることで特定の文字列のみ消去可能) マイナス値を渡すと全消去
         // 成功すると true
         public bool PurgeText(int key)
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchClearText(m_hCtrl, key));
+            return (EvtaVio.CLorvarenApi.AjcTchClearText(m_hCtrl, key));
         }
 
         public bool PurgeText()
         {
-            return (EvtaVio.CLorvarenApi.TortalixTchClearAllText(m_hCtrl));
+            return (EvtaVio.CLorvarenApi.AjcTchClearAllText(m_hCtrl));
         }
 
         // プロット　線のみ消去
         public void PurgePlot()
         {
-            EvtaVio.CLorvarenApi.TortalixTchPurge(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchPurge(m_hCtrl);
         }
 
         // 線　文字すべて消去
         public void Purge()
         {
-            EvtaVio.CLorvarenApi.TortalixTchPurge(m_hCtrl);
-            EvtaVio.CLorvarenApi.TortalixTchClearAllText(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchPurge(m_hCtrl);
+            EvtaVio.CLorvarenApi.AjcTchClearAllText(m_hCtrl);
         }
 
         private void GenDummyData()
