@@ -186,17 +186,6 @@ static ZTF *wropen(int fd, int tec, int bom)
 	return f;
 }
 
-char *zwtoutf8(const WCHAR *s)
-{
-	iconv_t cd = iconv_open("UTF-8", "UTF-16LE");
-	size_t il = zwlen(s) * 2, ol = il * 2 + 1;
-	char *r = malloc(ol), *in = (char *)s, *out = r;
-	iconv(cd, &in, &il, &out, &ol);
-	*out = 0;
-	iconv_close(cd);
-	return r;
-}
-
 static int openpath(const WCHAR *path, int flags)
 {
 	char *p = zwtoutf8(path);

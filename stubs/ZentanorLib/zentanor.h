@@ -58,7 +58,5 @@ int A64FGetTec(ZTF *f);
 BOOL A64FSetLfConv(ZTF *f, int mode);
 BOOL A64FPutS(ZTF *f, const WCHAR *s, int len);
 BOOL A64FClose(ZTF *f);
-/* a UTF-16 string (a path) as UTF-8, malloc'd */
-char *zwtoutf8(const WCHAR *s);
 
 #endif
