@@ -3798,6 +3798,200 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64GetWindowPos(IntPtr hWnd, out int x, out int y);
 
+        //----- Numeric input (Iv) -----
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32IvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64IvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_AUTOEDIT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_AUTOEDIT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_AUTOEDIT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_AUTOEDIT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_SHOWHEX(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_SHOWHEX(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_SHOWHEX(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_SHOWHEX(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBLINK(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBLINK(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBLINK(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBLINK(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOSLD(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOSLD(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOSLD(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOSLD(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOSPN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOSPN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOSPN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOSPN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_REALMODE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_REALMODE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_REALMODE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_REALMODE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_min(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_min(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_min(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_min(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_max(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_max(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_max(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_max(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SldUnit(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SldUnit(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SldUnit(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SldUnit(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SldPage(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SldPage(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SldPage(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SldPage(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SpnStep(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SpnStep(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SpnStep(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SpnStep(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_TextLen(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_TextLen(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_TextLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_TextLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_Precision(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_Precision(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_Precision(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_Precision(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_HexLen(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_HexLen(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_HexLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_HexLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_BorderColor(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_BorderColor(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_BorderColor(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_BorderColor(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_WndSize(IntPtr hwnd, int cx, int cy);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_WndSize(IntPtr hwnd, int cx, int cy);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetRealValue(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetRealValue(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetRealValue(IntPtr hwnd, double val, bool fNtc);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetRealValue(IntPtr hwnd, double val, bool fNtc);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetIntValue(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetIntValue(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetIntValue(IntPtr hwnd, int val, bool fNtc);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetIntValue(IntPtr hwnd, int val, bool fNtc);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetText(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetText(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetTipTextForMSIL(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetTipTextForMSIL(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvEnaDefTipText(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvEnaDefTipText(IntPtr hwnd, bool fEnable);
+
         // Windows' own SetFocus (no A32/A64 pair); under Mono the stand-in libuser32.so answers.
         [DllImport("user32.dll", EntryPoint = "SetFocus")]
         public static extern IntPtr WinSetFocus(IntPtr hWnd);

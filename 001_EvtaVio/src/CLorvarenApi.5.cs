@@ -1093,6 +1093,437 @@ public static partial class CLorvarenApi {
        		A64VthEnablePopupMenu(hwnd, fEnable);
     	}
 
+  //----- Numeric input (Iv) ----------------------------------------------------------------
+
+  // IvCreateForMSIL function
+	public static IntPtr AjcIvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick){
+		// The delegates are kept referenced by the caller for the life of the control.
+		IntPtr r;
+		if (Is32Bit())
+			r = A32IvCreateForMSIL(hOwner, CbkNtcIntValue, CbkNtcRealValue, CbkNtcRClick);
+		else
+			r = A64IvCreateForMSIL(hOwner, CbkNtcIntValue, CbkNtcRealValue, CbkNtcRClick);
+		return r;
+	}
+
+  // IvGetSty_AUTOEDIT function
+	public static bool AjcIvGetSty_AUTOEDIT(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_AUTOEDIT(hwnd);
+		else
+			r = A64IvGetSty_AUTOEDIT(hwnd);
+		return r;
+	}
+
+  // IvSetSty_AUTOEDIT function
+	public static void AjcIvSetSty_AUTOEDIT(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_AUTOEDIT(hwnd, f);
+		else
+			A64IvSetSty_AUTOEDIT(hwnd, f);
+	}
+
+  // IvGetSty_SHOWHEX function
+	public static bool AjcIvGetSty_SHOWHEX(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_SHOWHEX(hwnd);
+		else
+			r = A64IvGetSty_SHOWHEX(hwnd);
+		return r;
+	}
+
+  // IvSetSty_SHOWHEX function
+	public static void AjcIvSetSty_SHOWHEX(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_SHOWHEX(hwnd, f);
+		else
+			A64IvSetSty_SHOWHEX(hwnd, f);
+	}
+
+  // IvGetSty_NOBLINK function
+	public static bool AjcIvGetSty_NOBLINK(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBLINK(hwnd);
+		else
+			r = A64IvGetSty_NOBLINK(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBLINK function
+	public static void AjcIvSetSty_NOBLINK(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBLINK(hwnd, f);
+		else
+			A64IvSetSty_NOBLINK(hwnd, f);
+	}
+
+  // IvGetSty_NOBORDER function
+	public static bool AjcIvGetSty_NOBORDER(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBORDER(hwnd);
+		else
+			r = A64IvGetSty_NOBORDER(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBORDER function
+	public static void AjcIvSetSty_NOBORDER(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBORDER(hwnd, f);
+		else
+			A64IvSetSty_NOBORDER(hwnd, f);
+	}
+
+  // IvGetSty_NOSLD function
+	public static bool AjcIvGetSty_NOSLD(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOSLD(hwnd);
+		else
+			r = A64IvGetSty_NOSLD(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOSLD function
+	public static void AjcIvSetSty_NOSLD(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOSLD(hwnd, f);
+		else
+			A64IvSetSty_NOSLD(hwnd, f);
+	}
+
+  // IvGetSty_NOBTN function
+	public static bool AjcIvGetSty_NOBTN(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBTN(hwnd);
+		else
+			r = A64IvGetSty_NOBTN(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBTN function
+	public static void AjcIvSetSty_NOBTN(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBTN(hwnd, f);
+		else
+			A64IvSetSty_NOBTN(hwnd, f);
+	}
+
+  // IvGetSty_NOSPN function
+	public static bool AjcIvGetSty_NOSPN(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOSPN(hwnd);
+		else
+			r = A64IvGetSty_NOSPN(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOSPN function
+	public static void AjcIvSetSty_NOSPN(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOSPN(hwnd, f);
+		else
+			A64IvSetSty_NOSPN(hwnd, f);
+	}
+
+  // IvGetSty_SEPARATE function
+	public static bool AjcIvGetSty_SEPARATE(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_SEPARATE(hwnd);
+		else
+			r = A64IvGetSty_SEPARATE(hwnd);
+		return r;
+	}
+
+  // IvSetSty_SEPARATE function
+	public static void AjcIvSetSty_SEPARATE(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_SEPARATE(hwnd, f);
+		else
+			A64IvSetSty_SEPARATE(hwnd, f);
+	}
+
+  // IvGetSty_REALMODE function
+	public static bool AjcIvGetSty_REALMODE(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_REALMODE(hwnd);
+		else
+			r = A64IvGetSty_REALMODE(hwnd);
+		return r;
+	}
+
+  // IvSetSty_REALMODE function
+	public static void AjcIvSetSty_REALMODE(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_REALMODE(hwnd, f);
+		else
+			A64IvSetSty_REALMODE(hwnd, f);
+	}
+
+  // IvGetProp_min function
+	public static double AjcIvGetProp_min(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_min(hwnd);
+		else
+			r = A64IvGetProp_min(hwnd);
+		return r;
+	}
+
+  // IvSetProp_min function
+	public static void AjcIvSetProp_min(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_min(hwnd, val);
+		else
+			A64IvSetProp_min(hwnd, val);
+	}
+
+  // IvGetProp_max function
+	public static double AjcIvGetProp_max(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_max(hwnd);
+		else
+			r = A64IvGetProp_max(hwnd);
+		return r;
+	}
+
+  // IvSetProp_max function
+	public static void AjcIvSetProp_max(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_max(hwnd, val);
+		else
+			A64IvSetProp_max(hwnd, val);
+	}
+
+  // IvGetProp_SldUnit function
+	public static double AjcIvGetProp_SldUnit(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SldUnit(hwnd);
+		else
+			r = A64IvGetProp_SldUnit(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SldUnit function
+	public static void AjcIvSetProp_SldUnit(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SldUnit(hwnd, val);
+		else
+			A64IvSetProp_SldUnit(hwnd, val);
+	}
+
+  // IvGetProp_SldPage function
+	public static double AjcIvGetProp_SldPage(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SldPage(hwnd);
+		else
+			r = A64IvGetProp_SldPage(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SldPage function
+	public static void AjcIvSetProp_SldPage(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SldPage(hwnd, val);
+		else
+			A64IvSetProp_SldPage(hwnd, val);
+	}
+
+  // IvGetProp_SpnStep function
+	public static double AjcIvGetProp_SpnStep(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SpnStep(hwnd);
+		else
+			r = A64IvGetProp_SpnStep(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SpnStep function
+	public static void AjcIvSetProp_SpnStep(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SpnStep(hwnd, val);
+		else
+			A64IvSetProp_SpnStep(hwnd, val);
+	}
+
+  // IvGetProp_TextLen function
+	public static int AjcIvGetProp_TextLen(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_TextLen(hwnd);
+		else
+			r = A64IvGetProp_TextLen(hwnd);
+		return r;
+	}
+
+  // IvSetProp_TextLen function
+	public static void AjcIvSetProp_TextLen(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_TextLen(hwnd, val);
+		else
+			A64IvSetProp_TextLen(hwnd, val);
+	}
+
+  // IvGetProp_Precision function
+	public static int AjcIvGetProp_Precision(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_Precision(hwnd);
+		else
+			r = A64IvGetProp_Precision(hwnd);
+		return r;
+	}
+
+  // IvSetProp_Precision function
+	public static void AjcIvSetProp_Precision(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_Precision(hwnd, val);
+		else
+			A64IvSetProp_Precision(hwnd, val);
+	}
+
+  // IvGetProp_HexLen function
+	public static int AjcIvGetProp_HexLen(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_HexLen(hwnd);
+		else
+			r = A64IvGetProp_HexLen(hwnd);
+		return r;
+	}
+
+  // IvSetProp_HexLen function
+	public static void AjcIvSetProp_HexLen(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_HexLen(hwnd, val);
+		else
+			A64IvSetProp_HexLen(hwnd, val);
+	}
+
+  // IvGetProp_BorderColor function
+	public static int AjcIvGetProp_BorderColor(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_BorderColor(hwnd);
+		else
+			r = A64IvGetProp_BorderColor(hwnd);
+		return r;
+	}
+
+  // IvSetProp_BorderColor function
+	public static void AjcIvSetProp_BorderColor(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_BorderColor(hwnd, val);
+		else
+			A64IvSetProp_BorderColor(hwnd, val);
+	}
+
+  // IvSetProp_WndSize function
+	public static void AjcIvSetProp_WndSize(IntPtr hwnd, int cx, int cy){
+		if (Is32Bit())
+			A32IvSetProp_WndSize(hwnd, cx, cy);
+		else
+			A64IvSetProp_WndSize(hwnd, cx, cy);
+	}
+
+  // IvGetRealValue function
+	public static double AjcIvGetRealValue(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetRealValue(hwnd);
+		else
+			r = A64IvGetRealValue(hwnd);
+		return r;
+	}
+
+  // IvSetRealValue function
+	public static void AjcIvSetRealValue(IntPtr hwnd, double val, bool fNtc){
+		if (Is32Bit())
+			A32IvSetRealValue(hwnd, val, fNtc);
+		else
+			A64IvSetRealValue(hwnd, val, fNtc);
+	}
+
+  // IvGetIntValue function
+	public static int AjcIvGetIntValue(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetIntValue(hwnd);
+		else
+			r = A64IvGetIntValue(hwnd);
+		return r;
+	}
+
+  // IvSetIntValue function
+	public static void AjcIvSetIntValue(IntPtr hwnd, int val, bool fNtc){
+		if (Is32Bit())
+			A32IvSetIntValue(hwnd, val, fNtc);
+		else
+			A64IvSetIntValue(hwnd, val, fNtc);
+	}
+
+  // IvGetText function
+	public static void AjcIvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+		// lBuf must not exceed pBuf's capacity.
+		if (Is32Bit())
+			A32IvGetText(hwnd, pBuf, lBuf);
+		else
+			A64IvGetText(hwnd, pBuf, lBuf);
+	}
+
+  // IvSetText function
+	public static void AjcIvSetText(IntPtr hwnd, String pTxt){
+		if (Is32Bit())
+			A32IvSetText(hwnd, pTxt);
+		else
+			A64IvSetText(hwnd, pTxt);
+	}
+
+  // IvSetTipShowAlways function
+	public static void AjcIvSetTipShowAlways(IntPtr hwnd, bool fShowAlways){
+		if (Is32Bit())
+			A32IvSetTipShowAlways(hwnd, fShowAlways);
+		else
+			A64IvSetTipShowAlways(hwnd, fShowAlways);
+	}
+
+  // IvGetTipTextForMSIL function
+	public static void AjcIvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+		// lBuf must not exceed pBuf's capacity.
+		if (Is32Bit())
+			A32IvGetTipTextForMSIL(hwnd, pBuf, lBuf);
+		else
+			A64IvGetTipTextForMSIL(hwnd, pBuf, lBuf);
+	}
+
+  // IvSetTipTextForMSIL function
+	public static void AjcIvSetTipTextForMSIL(IntPtr hwnd, String pTxt){
+		if (Is32Bit())
+			A32IvSetTipTextForMSIL(hwnd, pTxt);
+		else
+			A64IvSetTipTextForMSIL(hwnd, pTxt);
+	}
+
+  // IvEnaDefTipText function
+	public static void AjcIvEnaDefTipText(IntPtr hwnd, bool fEnable){
+		if (Is32Bit())
+			A32IvEnaDefTipText(hwnd, fEnable);
+		else
+			A64IvEnaDefTipText(hwnd, fEnable);
+	}
+
 	}
 
 }

@@ -124,4 +124,15 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- Numeric input (CLorvarenInpValue) -------------------------------------------------------
+    public delegate void IvCbkNtcIntValue(int value);
+    public delegate void IvCbkNtcRealValue(double value);
+    public delegate void IvCbkNtcRClick(int x, int y, bool shift, bool ctrl);
+    public class IvArgNtcIntValue : EventArgs { public int value; }
+    public class IvArgNtcRealValue : EventArgs { public double value; }
+    public class IvArgNtcRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public delegate void IvEvtNtcIntValue(object sender, IvArgNtcIntValue e);
+    public delegate void IvEvtNtcRealValue(object sender, IvArgNtcRealValue e);
+    public delegate void IvEvtNtcRClick(object sender, IvArgNtcRClick e);
 }

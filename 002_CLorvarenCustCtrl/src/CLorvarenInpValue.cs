@@ -46,7 +46,7 @@ namespace CLorvarenCustCtrl
 			m_IvCbkNtcRClick	= new IvCbkNtcRClick(cbIvNtcRClick);				// 右クリック通知
 			// Reading this.Handle creates the window handle if needed. The returned m_hCtrl is the
 			// handle every property below works through.
-			m_hCtrl		= CLorvarenApi.TortalixIvCreateForMSIL(this.Handle, m_IvCbkNtcIntValue, m_IvCbkNtcRealValue, m_IvCbkNtcRClick);
+			m_hCtrl		= CLorvarenApi.AjcIvCreateForMSIL(this.Handle, m_IvCbkNtcIntValue, m_IvCbkNtcRealValue, m_IvCbkNtcRClick);
 
 		}
 
@@ -61,7 +61,7 @@ namespace CLorvarenCustCtrl
 				m_FirstResize = false;
 			}
 			// Every resize, including the first, pushes the new outer size to the native widget.
-			CLorvarenApi.TortalixIvSetProp_WndSize(m_hCtrl, this.Size.Width, this.Size.Height);
+			CLorvarenApi.AjcIvSetProp_WndSize(m_hCtrl, this.Size.Width, this.Size.Height);
 		}
 
 		// フォントの変更を不可能とする。
@@ -108,7 +108,7 @@ namespace CLorvarenCustCtrl
 
 				base.Enabled = value;
 				// ウィンドウハンドルとその子ウィンドウの制御可 / 無効状態を変更し（.NET専用関数に渡す値の順番に注意）
-				CLorvarenApi.TortalixEnableCtrlsInWnd(this.Handle, value);
+				CLorvarenApi.AjcEnableCtrlsInWnd(this.Handle, value);
 
 			}
 		}
@@ -123,10 +123,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Becomes an input-state in the click of the text box.(true:Enable，false:Disable)")]
 		public bool AutoEdit {
 			get {
-				return CLorvarenApi.TortalixIvGetSty_AUTOEDIT(m_hCtrl);
+				return CLorvarenApi.AjcIvGetSty_AUTOEDIT(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_AUTOEDIT(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetSty_AUTOEDIT(m_hCtrl, value);
 			}
 		}
 
@@ -140,10 +140,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Displaing by hexa-decimal(true: Hexa-decimal，false:Decimal)")]
 		public bool ShowHexaDecimal {
 			get {
-				return CLorvarenApi.TortalixIvGetSty_SHOWHEX(m_hCtrl);
+				return CLorvarenApi.AjcIvGetSty_SHOWHEX(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_SHOWHEX(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetSty_SHOWHEX(m_hCtrl, value);
 			}
 		}
 
@@ -158,10 +158,10 @@ namespace CLorvarenCustCtrl
 		public bool BlinkOnInput {
 			get {
 				// The native style is a "no blink" flag, so both directions are inverted here.
-				return (! CLorvarenApi.TortalixIvGetSty_NOBLINK(m_hCtrl));
+				return (! CLorvarenApi.AjcIvGetSty_NOBLINK(m_hCtrl));
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_NOBLINK(m_hCtrl, !value);
+				CLorvarenApi.AjcIvSetSty_NOBLINK(m_hCtrl, !value);
 			}
 		}
 
@@ -176,10 +176,10 @@ namespace CLorvarenCustCtrl
 		public bool ShowBorder {
 			get {
 				// The native style is a "no border" flag, so the value is inverted here.
-				return (!CLorvarenApi.TortalixIvGetSty_NOBORDER(m_hCtrl));
+				return (!CLorvarenApi.AjcIvGetSty_NOBORDER(m_hCtrl));
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_NOBORDER(m_hCtrl, !value);
+				CLorvarenApi.AjcIvSetSty_NOBORDER(m_hCtrl, !value);
 			}
 		}
 
@@ -194,10 +194,10 @@ namespace CLorvarenCustCtrl
 		public bool ShowSlider {
 			get	{
 				// The native style is a "no slider" flag, so the value is inverted here.
-				return (! CLorvarenApi.TortalixIvGetSty_NOSLD(m_hCtrl));
+				return (! CLorvarenApi.AjcIvGetSty_NOSLD(m_hCtrl));
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_NOSLD(m_hCtrl, !value);
+				CLorvarenApi.AjcIvSetSty_NOSLD(m_hCtrl, !value);
 			}
 		}
 
@@ -212,10 +212,10 @@ namespace CLorvarenCustCtrl
 		public bool ShowButton {
 			get {
 				// The native style is a "no button" flag, so the value is inverted here.
-				return (! CLorvarenApi.TortalixIvGetSty_NOBTN(m_hCtrl));
+				return (! CLorvarenApi.AjcIvGetSty_NOBTN(m_hCtrl));
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_NOBTN(m_hCtrl, !value);
+				CLorvarenApi.AjcIvSetSty_NOBTN(m_hCtrl, !value);
 			}
 		}
 
@@ -230,10 +230,10 @@ namespace CLorvarenCustCtrl
 		public bool ShowSpinButton {
 			get {
 				// The native style is a "no spin" flag, so the value is inverted here.
-				return (! CLorvarenApi.TortalixIvGetSty_NOSPN(m_hCtrl));
+				return (! CLorvarenApi.AjcIvGetSty_NOSPN(m_hCtrl));
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_NOSPN(m_hCtrl, !value);
+				CLorvarenApi.AjcIvSetSty_NOSPN(m_hCtrl, !value);
 			}
 		}
 
@@ -247,10 +247,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Divides an integer part every 3 digits")]
 		public bool Separate {
 			get {
-				return CLorvarenApi.TortalixIvGetSty_SEPARATE(m_hCtrl);
+				return CLorvarenApi.AjcIvGetSty_SEPARATE(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetSty_SEPARATE(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetSty_SEPARATE(m_hCtrl, value);
 			}
 		}
 
@@ -264,13 +264,13 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Real number / Integer mode (Set this property first)")]
 		public bool _RealMode {
 			get {
-				return CLorvarenApi.TortalixIvGetSty_REALMODE(m_hCtrl);
+				return CLorvarenApi.AjcIvGetSty_REALMODE(m_hCtrl);
 			}
 			set {
 				// The assignment also caches the mode in m_RealMode. Value and IntValue test only
 				// this cache and drop values in the other mode, so the mode has to be set before
 				// any value.
-				CLorvarenApi.TortalixIvSetSty_REALMODE(m_hCtrl, m_RealMode = value);
+				CLorvarenApi.AjcIvSetSty_REALMODE(m_hCtrl, m_RealMode = value);
 			}
 		}
 
@@ -281,10 +281,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Minimum input value")]
 		public double MinValue {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_min(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_min(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_min(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_min(m_hCtrl, value);
 			}
 		}
 
@@ -295,10 +295,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("maximum input value")]
 		public double MaxValue {
 			get {
-				return	CLorvarenApi.TortalixIvGetProp_max(m_hCtrl);
+				return	CLorvarenApi.AjcIvGetProp_max(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_max(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_max(m_hCtrl, value);
 			}
 		}
 
@@ -309,10 +309,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Unit of value")]
 		public double UnitValue {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_SldUnit(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_SldUnit(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_SldUnit(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_SldUnit(m_hCtrl, value);
 			}
 		}
 
@@ -323,10 +323,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Slider page size")]
 		public double SliderPageSize {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_SldPage(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_SldPage(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_SldPage(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_SldPage(m_hCtrl, value);
 			}
 		}
 
@@ -337,10 +337,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Step by spin button")]
 		public double SpinStep {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_SpnStep(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_SpnStep(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_SpnStep(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_SpnStep(m_hCtrl, value);
 			}
 		}
 
@@ -351,10 +351,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Digits of nummeric text")]
 		public int TextLength {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_TextLen(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_TextLen(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_TextLen(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_TextLen(m_hCtrl, value);
 			}
 		}
 
@@ -365,10 +365,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Digits of decimal fraction")]
 		public int Precision {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_Precision(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_Precision(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_Precision(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_Precision(m_hCtrl, value);
 			}
 		}
 
@@ -379,10 +379,10 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Hexa-decimal length (Number of digits)")]
 		public int HexLen {
 			get {
-				return CLorvarenApi.TortalixIvGetProp_HexLen(m_hCtrl);
+				return CLorvarenApi.AjcIvGetProp_HexLen(m_hCtrl);
 			}
 			set {
-				CLorvarenApi.TortalixIvSetProp_HexLen(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetProp_HexLen(m_hCtrl, value);
 			}
 		}
 
@@ -393,7 +393,7 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenInputValue"), Description("Outer frame color")]
 		public Color BorderColor {
 			get {
-				int clr	= CLorvarenApi.TortalixIvGetProp_BorderColor(m_hCtrl);
+				int clr	= CLorvarenApi.AjcIvGetProp_BorderColor(m_hCtrl);
 				// The native colour is packed as 0x00BBGGRR. For example, 0x0080FF gives R=255,
 				// G=128, B=0, and the result always has alpha 255.
 				Color color	= Color.FromArgb(clr & 0x0ff, (clr >>  8) & 0x0ff, (clr >> 16) & 0x0ff);
@@ -403,7 +403,7 @@ namespace CLorvarenCustCtrl
 				// Alpha is dropped. For example, R=255, G=128, B=0 packs to 255 | 0x8000 | 0 =
 				// 0x0080FF.
 				int clr	= value.R | (value.G << 8) | (value.B << 16);
-				CLorvarenApi.TortalixIvSetProp_BorderColor(m_hCtrl, clr);
+				CLorvarenApi.AjcIvSetProp_BorderColor(m_hCtrl, clr);
 			}
 		}
 
@@ -432,7 +432,7 @@ namespace CLorvarenCustCtrl
 			get {
 				double val = 0;
 				if (m_RealMode) {
-					val = CLorvarenApi.TortalixIvGetRealValue(m_hCtrl);
+					val = CLorvarenApi.AjcIvGetRealValue(m_hCtrl);
 				}
 				// The getter does not reach the native control outside real mode.
 				return val;				// 実数モードでなければ 0（オーナー・ドロー用の認識時には 0 を返しておかないとエラー）
@@ -441,7 +441,7 @@ namespace CLorvarenCustCtrl
 				if (m_RealMode) {
 					// m_Notify is passed through, so a programmatic set can raise the notify
 					// callbacks only when NotifyWhenSet is true.
-					CLorvarenApi.TortalixIvSetRealValue(m_hCtrl, value, m_Notify);
+					CLorvarenApi.AjcIvSetRealValue(m_hCtrl, value, m_Notify);
 				}
 			}
 		}
@@ -457,12 +457,12 @@ namespace CLorvarenCustCtrl
 					// In real mode this returns 0 without calling the native control.
 					return 0;								// 実数モードであれば 0（オーナー・ドロー用の認識時には 0 を返しておかないとエラー）
 				}
-				return CLorvarenApi.TortalixIvGetIntValue(m_hCtrl);
+				return CLorvarenApi.AjcIvGetIntValue(m_hCtrl);
 			}
 			set {
 				// In real mode the value is dropped without reaching the native control.
 				if (! m_RealMode) {
-					CLorvarenApi.TortalixIvSetIntValue(m_hCtrl, value, m_Notify);
+					CLorvarenApi.AjcIvSetIntValue(m_hCtrl, value, m_Notify);
 				}
 			}
 		}
@@ -482,7 +482,7 @@ namespace CLorvarenCustCtrl
 				m_ToolTipShowAlways	= value;
 				// The field is updated first, so a later ToolTipText change re-sends the same
 				// setting.
-				CLorvarenApi.TortalixIvSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+				CLorvarenApi.AjcIvSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 			}
 		}
 
@@ -501,7 +501,7 @@ namespace CLorvarenCustCtrl
 					str		= m_TipText;
 				} else {
 					StringBuilder	sb	= new StringBuilder(2048);
-					CLorvarenApi.TortalixIvGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+					CLorvarenApi.AjcIvGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
 					str		= sb.ToString();
 				}
 				return str;
@@ -511,12 +511,12 @@ namespace CLorvarenCustCtrl
 					m_TipText	= value;
 				} else {
 					StringBuilder	sb	= new StringBuilder(2048);
-					CLorvarenApi.TortalixIvGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+					CLorvarenApi.AjcIvGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
 					// Native text is replaced only when the new value differs. After each
 					// replacement the show-always flag is sent again from m_ToolTipShowAlways.
 					if (value != sb.ToString()) {
-						CLorvarenApi.TortalixIvSetTipTextForMSIL(m_hCtrl, value);
-						CLorvarenApi.TortalixIvSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+						CLorvarenApi.AjcIvSetTipTextForMSIL(m_hCtrl, value);
+						CLorvarenApi.AjcIvSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 					}
 				}
 			}
@@ -531,11 +531,11 @@ namespace CLorvarenCustCtrl
 		public override string Text {
 			get {
 				StringBuilder	sb	= new StringBuilder(2048);
-				CLorvarenApi.TortalixIvGetText(m_hCtrl);
+				CLorvarenApi.AjcIvGetText(m_hCtrl, sb, sb.Capacity);
 				return sb.ToString();
 			}
 			set {
-				CLorvarenApi.TortalixIvSetText(m_hCtrl, value);
+				CLorvarenApi.AjcIvSetText(m_hCtrl, value);
 			}
 		}
 
@@ -554,7 +554,7 @@ namespace CLorvarenCustCtrl
 				if (this.DesignMode) {
 					m_EnableDefToolTip	= value;
 				} else {
-					CLorvarenApi.TortalixIvEnaDefTipText(m_hCtrl, m_EnableDefToolTip = value);
+					CLorvarenApi.AjcIvEnaDefTipText(m_hCtrl, m_EnableDefToolTip = value);
 				}
 			}
 		}
@@ -581,7 +581,7 @@ namespace CLorvarenCustCtrl
 		{
 			// Unlike the Value setter, this does not check m_RealMode, and it never asks for a
 			// notification.
-			CLorvarenApi.TortalixIvSetRealValue(this.m_hCtrl, value, false);
+			CLorvarenApi.AjcIvSetRealValue(this.m_hCtrl, value, false);
 		}
 
 		//======================================================================
@@ -594,7 +594,7 @@ namespace CLorvarenCustCtrl
 		{
 			// This also skips the m_RealMode check, so the caller chooses whether the notify
 			// callback is requested.
-			CLorvarenApi.TortalixIvSetRealValue(this.m_hCtrl, value, fNtc);
+			CLorvarenApi.AjcIvSetRealValue(this.m_hCtrl, value, fNtc);
 		}
 
 		//======================================================================
