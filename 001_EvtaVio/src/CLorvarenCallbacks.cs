@@ -7,8 +7,8 @@ namespace CLorvarenCustCtrl
     // strings and characters cross as UTF-16.
 
     public enum EFileAtt { }
-    public enum EPpcNtc { }
-    public enum EPpcErr { }
+    public enum EPpcNtc { FileLno = 1, SrhStart, SrhDir, SrhEnd, OptSym, MacDef, MacRef, Output, Error, SrcTec }
+    public enum EPpcErr { NoSource = 1, NoInclude, NoIf, NoEndif }
 
     //----- Memory ----------------------------------------------------------------------------------
     public delegate void BinCbkOutOfMemory(IntPtr cbp);
@@ -146,4 +146,28 @@ namespace CLorvarenCustCtrl
     public delegate void TchEvtFileDrop(object sender, TchArgFileDrop e);
     public delegate void TchEvtDirDrop(object sender, TchArgDirDrop e);
     public delegate void TchEvtRClick(object sender, TchArgRClick e);
+
+    //----- C preprocessor events (CLorvarenCPrePro) ------------------------------------------------
+    public class PpcArgNtcAnyEvt : EventArgs { public EPpcNtc EvtId; }
+    public class PpcArgNtcFileLno : EventArgs { public string FileName; public int lno, nest; }
+    public class PpcArgNtcSrhStart : EventArgs { public string IncName, TopPath; }
+    public class PpcArgNtcSrhDir : EventArgs { public string IncName, DirPath; }
+    public class PpcArgNtcSrhEnd : EventArgs { public string IncName; public bool fFind; }
+    public class PpcArgNtcOptSym : EventArgs { public string FilePath, OptSym; public int lno; }
+    public class PpcArgNtcMacDef : EventArgs { public string FilePath, MacName; public int lno; }
+    public class PpcArgNtcMacRef : EventArgs { public string FilePath, MacName; public int lno; }
+    public class PpcArgNtcOutput : EventArgs { public int dummy; }
+    public class PpcArgNtcError : EventArgs { public EPpcErr err; public string FilePath, param; public int lno; }
+    public class PpcArgNtcSrcTec : EventArgs { public string FilePath; public ETextEncode tec; public EBomMode bom; }
+    public delegate void PpcEvtNtcAnyEvt(object sender, PpcArgNtcAnyEvt e);
+    public delegate void PpcEvtNtcFileLno(object sender, PpcArgNtcFileLno e);
+    public delegate void PpcEvtNtcSrhStart(object sender, PpcArgNtcSrhStart e);
+    public delegate void PpcEvtNtcSrhDir(object sender, PpcArgNtcSrhDir e);
+    public delegate void PpcEvtNtcSrhEnd(object sender, PpcArgNtcSrhEnd e);
+    public delegate void PpcEvtNtcOptSym(object sender, PpcArgNtcOptSym e);
+    public delegate void PpcEvtNtcMacDef(object sender, PpcArgNtcMacDef e);
+    public delegate void PpcEvtNtcMacRef(object sender, PpcArgNtcMacRef e);
+    public delegate void PpcEvtNtcOutput(object sender, PpcArgNtcOutput e);
+    public delegate void PpcEvtNtcError(object sender, PpcArgNtcError e);
+    public delegate void PpcEvtNtcSrcTec(object sender, PpcArgNtcSrcTec e);
 }

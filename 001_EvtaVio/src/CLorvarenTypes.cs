@@ -207,6 +207,8 @@ namespace CLorvarenCustCtrl
     {
         Ok = 0,
         ErrFileOutput,
+        ErrCompile,
+        Stopped,
     }
 
     /// <summary>String pool: comparison</summary>

@@ -92,7 +92,7 @@ namespace CLorvarenCustCtrl
         private void InitOnConstruct()
         {
             CLorvarenInit.Init();
-            m_hPpc = CLorvarenApi.TortalixPpcCreateForMSIL();
+            m_hPpc = CLorvarenApi.AjcPpcCreateForMSIL();
             m_PpcCbkNtcAnyEvt = new PpcCbkNtcAnyEvt(cbNtcAnyEvt);
             m_PpcCbkNtcFileLno = new PpcCbkNtcFileLno(cbNtcFileLno);
             m_PpcCbkNtcSrnStart = new PpcCbkNtcSrhStart(cbNtcSrhStart);
@@ -114,7 +114,7 @@ namespace CLorvarenCustCtrl
         {
             if (m_hPpc != (IntPtr)0)
             {
-                CLorvarenApi.TortalixPpcDeleteForMSIL(m_hPpc);
+                CLorvarenApi.AjcPpcDeleteForMSIL(m_hPpc);
                 m_hPpc = (IntPtr)0;
             }
         }
@@ -162,7 +162,7 @@ namespace CLorvarenCustCtrl
         [Category("LorvarenCPrePro"), Description("Error message text.(Can be read only during the OnNtcError event)")]
         public String ErrorMessaageText
         {
-            get { return CLorvarenApi.TortalixPpcGetErrMsgTextForMSIL(); }
+            get { return CLorvarenApi.AjcPpcGetErrMsgTextForMSIL(); }
         }
         #endregion
         #region public_method
@@ -174,13 +174,13 @@ namespace CLorvarenCustCtrl
         {
             if (m_hPpc != (IntPtr)0)
             {
-                CLorvarenApi.TortalixPpcDeleteForMSIL(m_hPpc);
+                CLorvarenApi.AjcPpcDeleteForMSIL(m_hPpc);
                 m_hPpc = (IntPtr)0;
             }
         }
         public void SetBasePath(String BasePath)
         {
-            CLorvarenApi.TortalixPpcSetBasePath(m_hPpc, BasePath);
+            CLorvarenApi.AjcPpcSetBasePath(m_hPpc, BasePath);
         }
         /// <summary>
         /// Clears the previous symbols, sizes the list, then fills it index by index. An empty
@@ -189,11 +189,11 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public void SetOptSym(String[] OptSym)
         {
-            CLorvarenApi.TortalixPpcOptSymReset(m_hPpc);
-            CLorvarenApi.TortalixPpcOptSymCreate(m_hPpc, OptSym.Length);
+            CLorvarenApi.AjcPpcOptSymReset(m_hPpc);
+            CLorvarenApi.AjcPpcOptSymCreate(m_hPpc, OptSym.Length);
             for (int i = 0; i < OptSym.Length; i++)
             {
-                CLorvarenApi.TortalixPpcOptSymSet(m_hPpc, i, OptSym[i]);
+                CLorvarenApi.AjcPpcOptSymSet(m_hPpc, i, OptSym[i]);
             }
         }
         /// <summary>
@@ -202,11 +202,11 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public void SetIncPath(String[] IncPath)
         {
-            CLorvarenApi.TortalixPpcIncPathReset(m_hPpc);
-            CLorvarenApi.TortalixPpcIncPathCreate(m_hPpc, IncPath.Length);
+            CLorvarenApi.AjcPpcIncPathReset(m_hPpc);
+            CLorvarenApi.AjcPpcIncPathCreate(m_hPpc, IncPath.Length);
             for (int i = 0; i < IncPath.Length; i++)
             {
-                CLorvarenApi.TortalixPpcIncPathSet(m_hPpc, i, IncPath[i]);
+                CLorvarenApi.AjcPpcIncPathSet(m_hPpc, i, IncPath[i]);
             }
         }
         /// <summary>
@@ -215,47 +215,47 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public void SetCbNtcAnyEvt(PpcCbkNtcAnyEvt cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcAnyEvt(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcAnyEvt(m_hPpc, cb);
         }
         public void SetCbNtcFileLno(PpcCbkNtcFileLno cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcFileLno(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcFileLno(m_hPpc, cb);
         }
         public void SetCbNtcSrhStart(PpcCbkNtcSrhStart cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcSrhStart(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcSrhStart(m_hPpc, cb);
         }
         public void SetCbNtcSrhDir(PpcCbkNtcSrhDir cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcSrhDir(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcSrhDir(m_hPpc, cb);
         }
         public void SetCbNtcSrhEnd(PpcCbkNtcSrhEnd cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcSrhEnd(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcSrhEnd(m_hPpc, cb);
         }
         public void SetCbNtcOptSym(PpcCbkNtcOptSym cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcOptSym(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcOptSym(m_hPpc, cb);
         }
         public void SetCbNtcMacDef(PpcCbkNtcMacDef cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcMacDef(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcMacDef(m_hPpc, cb);
         }
         public void SetCbNtcMacRef(PpcCbkNtcMacRef cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcMacRef(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcMacRef(m_hPpc, cb);
         }
         public void SetCbNtcOutput(PpcCbkNtcOutput cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcOutput(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcOutput(m_hPpc, cb);
         }
         public void SetCbNtcError(PpcCbkNtcError cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcError(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcError(m_hPpc, cb);
         }
         public void SetCbNtcSrcTec(PpcCbkNtcSrcTec cb)
         {
-            CLorvarenApi.TortalixPpcSetCbNtcSrcTec(m_hPpc, cb);
+            CLorvarenApi.AjcPpcSetCbNtcSrcTec(m_hPpc, cb);
         }
         /// <summary>
         /// Pushes the option and read encoding on every call, so property changes made between
@@ -263,24 +263,24 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public EPpcResult PreCompile(String SrcPath, String OutPath)
         {
-            CLorvarenApi.TortalixPpcSetOption(m_hPpc, m_Option);
-            CLorvarenApi.TortalixPpcSetTextEncode(m_hPpc, m_EncodeR);
+            CLorvarenApi.AjcPpcSetOption(m_hPpc, m_Option);
+            CLorvarenApi.AjcPpcSetTextEncode(m_hPpc, m_EncodeR);
             // A callback is registered only for events that have a subscriber at call time.
             // Nothing unregisters it later, so a handler removed afterwards is covered by the null
             // checks in the cbNtc methods.
-            if(OnNtcAnyEvt!=null)CLorvarenApi.TortalixPpcSetCbNtcAnyEvt(m_hPpc, m_PpcCbkNtcAnyEvt);
-            if(OnNtcFileLno!=null)CLorvarenApi.TortalixPpcSetCbNtcFileLno(m_hPpc, m_PpcCbkNtcFileLno);
-            if(OnNtcSrhStart!=null)CLorvarenApi.TortalixPpcSetCbNtcSrhStart(m_hPpc, m_PpcCbkNtcSrnStart);
-            if(OnNtcSrhDir!=null)CLorvarenApi.TortalixPpcSetCbNtcSrhDir(m_hPpc, m_PpcCbkNtcSrhDir);
-            if(OnNtcSrhEnd!=null)CLorvarenApi.TortalixPpcSetCbNtcSrhEnd(m_hPpc, m_PpcCbkNtcSrhEnd);
-            if(OnNtcOptSym!=null)CLorvarenApi.TortalixPpcSetCbNtcOptSym(m_hPpc, m_PpcCbkNtcOptSym);
-            if(OnNtcMacDef!=null)CLorvarenApi.TortalixPpcSetCbNtcMacDef(m_hPpc, m_PpcCbkNtcMacDef);
-            if(OnNtcMacRef!=null)CLorvarenApi.TortalixPpcSetCbNtcMacRef(m_hPpc, m_PpcCbkNtcMacRef);
-            if(OnNtcOutput!=null)CLorvarenApi.TortalixPpcSetCbNtcOutput(m_hPpc, m_PpcCbkNtcOutput);
-            if(OnNtcError!=null)CLorvarenApi.TortalixPpcSetCbNtcError(m_hPpc, m_PpcCbkNtcError);
-            if(OnNtcSrcTec!=null)CLorvarenApi.TortalixPpcSetCbNtcSrcTec(m_hPpc, m_PpcCbkNtcSrcTec);
+            if(OnNtcAnyEvt!=null)CLorvarenApi.AjcPpcSetCbNtcAnyEvt(m_hPpc, m_PpcCbkNtcAnyEvt);
+            if(OnNtcFileLno!=null)CLorvarenApi.AjcPpcSetCbNtcFileLno(m_hPpc, m_PpcCbkNtcFileLno);
+            if(OnNtcSrhStart!=null)CLorvarenApi.AjcPpcSetCbNtcSrhStart(m_hPpc, m_PpcCbkNtcSrnStart);
+            if(OnNtcSrhDir!=null)CLorvarenApi.AjcPpcSetCbNtcSrhDir(m_hPpc, m_PpcCbkNtcSrhDir);
+            if(OnNtcSrhEnd!=null)CLorvarenApi.AjcPpcSetCbNtcSrhEnd(m_hPpc, m_PpcCbkNtcSrhEnd);
+            if(OnNtcOptSym!=null)CLorvarenApi.AjcPpcSetCbNtcOptSym(m_hPpc, m_PpcCbkNtcOptSym);
+            if(OnNtcMacDef!=null)CLorvarenApi.AjcPpcSetCbNtcMacDef(m_hPpc, m_PpcCbkNtcMacDef);
+            if(OnNtcMacRef!=null)CLorvarenApi.AjcPpcSetCbNtcMacRef(m_hPpc, m_PpcCbkNtcMacRef);
+            if(OnNtcOutput!=null)CLorvarenApi.AjcPpcSetCbNtcOutput(m_hPpc, m_PpcCbkNtcOutput);
+            if(OnNtcError!=null)CLorvarenApi.AjcPpcSetCbNtcError(m_hPpc, m_PpcCbkNtcError);
+            if(OnNtcSrcTec!=null)CLorvarenApi.AjcPpcSetCbNtcSrcTec(m_hPpc, m_PpcCbkNtcSrcTec);
             EPpcResult ret;
-            if ((ret = CLorvarenApi.TortalixPpcCompileForMSIL(m_hPpc, SrcPath)) == EPpcResult.Ok)
+            if ((ret = CLorvarenApi.AjcPpcCompileForMSIL(m_hPpc, SrcPath)) == EPpcResult.Ok)
             {
                 // Output is written only after a successful compile and only when a non-empty path
                 // is given; a null or empty path just runs the preprocessor.
@@ -290,9 +290,9 @@ namespace CLorvarenCustCtrl
                     // the written file follows that encoding rather than TextEncodeAtRead.
                     ETextEncode tec = default(ETextEncode);
                     EBomMode bom = default(EBomMode);
-                    CLorvarenApi.TortalixPpcGetTextEncode(m_hPpc, ref tec, ref bom);
-                    CLorvarenApi.TortalixPpcSetTecAtTokenStreamToFile(m_hPpc, tec, bom);
-                    if (!CLorvarenApi.TortalixPpcTokenStreamToFileForMSIL(m_hPpc, OutPath, m_fExpInc))
+                    CLorvarenApi.AjcPpcGetTextEncode(m_hPpc, out tec, out bom);
+                    CLorvarenApi.AjcPpcSetTecAtTokenStreamToFile(m_hPpc, tec, bom);
+                    if (!CLorvarenApi.AjcPpcTokenStreamToFileForMSIL(m_hPpc, OutPath, m_fExpInc))
                     {
                         // The compile itself succeeded, but the caller sees only the file write
                         // failure.
@@ -301,13 +301,13 @@ namespace CLorvarenCustCtrl
                 }
                 // The release happens only on the Ok path. A failed compile returns without
                 // calling it.
-                CLorvarenApi.TortalixPpcReleaseObject(m_hPpc);
+                CLorvarenApi.AjcPpcReleaseObject(m_hPpc);
             }
             return ret;
         }
         public void Stop()
         {
-            CLorvarenApi.TortalixPpcStop(m_hPpc);
+            CLorvarenApi.AjcPpcStop(m_hPpc);
         }
         #endregion
         #region cbNtcXXX

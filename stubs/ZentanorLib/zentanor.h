@@ -37,6 +37,8 @@ size_t zwfromascii(WCHAR *dst, size_t cap, const char *src);
 /* UTF-16 -> UTF-8 in a new malloc'd string; UTF-8 -> UTF-16 into dst of cap code units */
 char *zwtoutf8(const WCHAR *s);
 size_t zwfromutf8(WCHAR *dst, size_t cap, const char *src);
+/* appends s2 to the path in buf of cap code units, with one separator between (gsr.c) */
+void A64PathCat(WCHAR *buf, const WCHAR *s2, int cap);
 
 /* Profile store (profile.c). Other groups (SaveProp/LoadProp) use the UTF-8 forms: zprofput
    stores a value as text (NULL value deletes the key); zprofget gives the stored text, or NULL
