@@ -37,6 +37,9 @@ EXPORT void A64Init(int p1, int p2)
 	}
 }
 
+/* there is no window icon to change */
+EXPORT void A64ChangeIconToMsil(void) { }
+
 EXPORT int A64GetLangId(void)
 {
 	if (!s_inited) A64Init(0, 0);

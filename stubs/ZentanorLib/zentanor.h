@@ -44,4 +44,18 @@ size_t zwfromutf8(WCHAR *dst, size_t cap, const char *src);
 void zprofput(const char *sec, const char *key, const char *value);
 const char *zprofget(const char *sec, const char *key);
 
+/* SaveProp/LoadProp of a block (scp.c): each key is an int field of the block, or a WCHAR[cap]
+   field when cap is set. zpropsave stores them all under the section; zpropload sets the fields
+   whose keys are there, and is FALSE when none is. Both are FALSE for an empty section. */
+typedef struct { const char *key; size_t off; int cap; } ZPROPKEY;
+BOOL zpropsave(const WCHAR *sect, const ZPROPKEY *keys, size_t n, const void *blk);
+BOOL zpropload(const WCHAR *sect, const ZPROPKEY *keys, size_t n, void *blk);
+
+/* State per window handle (bar.c; tip.c too): blocks that begin with a ZKEYED, in a list.
+   zkeyed gives the block of key, made zeroed (size bytes) when make is set and there is none
+   yet; NULL for a zero key or when there is none. zunkey frees it; FALSE when there was none. */
+typedef struct ZKEYED { struct ZKEYED *next; void *key; } ZKEYED;
+void *zkeyed(ZKEYED **list, void *key, size_t size, int make);
+BOOL zunkey(ZKEYED **list, void *key);
+
 #endif
