@@ -57,6 +57,7 @@ BOOL zpropload(const WCHAR *sect, const ZPROPKEY *keys, size_t n, void *blk);
 typedef struct ZKEYED { struct ZKEYED *next; void *key; } ZKEYED;
 void *zkeyed(ZKEYED **list, void *key, size_t size, int make);
 BOOL zunkey(ZKEYED **list, void *key);
+
 /* Text file (textfile.c). The values of ETextEncode, EBomMode (0 none, 1 add) and ETextLfConv,
    as in CLorvarenTypes.cs. Another group reads and writes text through the exports below. */
 enum { TEC_DEFAULT, TEC_SJIS, TEC_EUC, TEC_UTF8, TEC_UTF16_LE, TEC_DETECT_PERFECT,
