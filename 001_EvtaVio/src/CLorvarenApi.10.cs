@@ -522,6 +522,10 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe bool A64ChkXMODEM_LE(void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CleanFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CleanFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32CleanupProfileSect(string sec);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CleanupProfileSect(string sec);
@@ -529,6 +533,14 @@ namespace EvtaVio
         private static extern void A32CloseProfile();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CloseProfile();
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern double A32Cos(double degree);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -665,6 +677,10 @@ namespace EvtaVio
         private static extern double A32DifferenceOfTheta(double t1, double t2);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern double A64DifferenceOfTheta(double t1, double t2);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32EnumFileMatchingListMsil(string path1, string path2, EFmlOpt opt, IntPtr cbp, FopCbkFmlQuery cbQuery, FopCbkFmlEnum cbEnum);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64EnumFileMatchingListMsil(string path1, string path2, EFmlOpt opt, IntPtr cbp, FopCbkFmlQuery cbQuery, FopCbkFmlEnum cbEnum);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ExitWindows(EExitWindows p1);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1734,6 +1750,10 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64PathCat(StringBuilder sb, string s2, int p3);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32PathExists(string path);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64PathExists(string path);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32PathIsDirectory(string DirPath);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64PathIsDirectory(string DirPath);
@@ -1977,6 +1997,10 @@ namespace EvtaVio
         private static extern unsafe void A32ReleaseOpenedFilesArray(IntPtr* pArr);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe void A64ReleaseOpenedFilesArray(IntPtr* pArr);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32RemoveFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64RemoveFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32RemoveProfileSect(string sec);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]

@@ -60,6 +60,18 @@ namespace EvtaVio {
 			return fIs;
 		}
 		/// <summary>
+		/// ファイルまたはディレクトリがあるか
+		/// </summary>
+		public static bool AjcPathExists(string path) {
+			bool  fIs;
+			if (Is32Bit()) {
+				fIs = A32PathExists(path);
+			} else {
+				fIs = A64PathExists(path);
+			}
+			return fIs;
+		}
+		/// <summary>
 		/// ファイルサイズ取得
 		/// </summary>
 		/// <param name="FilePath">ファイル名</param>
@@ -124,6 +136,72 @@ namespace EvtaVio {
 				result = A32SearchMyComputer(path, wild, fRemote, cbp, cb);
 			} else {
 				result = A64SearchMyComputer(path, wild, fRemote, cbp, cb);
+			}
+			return result;
+		}
+		/// <summary>
+		/// フォルダ構造（ファイルを除く）のコピー
+		/// </summary>
+		public static bool AjcCopyFolderStructEx(string dirFrom, string dirTo, CLorvarenCustCtrl.EFscOpt opt
+			, IntPtr cbp, CLorvarenCustCtrl.FopCbkScpNtc cbNtc, CLorvarenCustCtrl.FopCbkScpQry cbQry)
+		{
+			bool ok;
+			if (Is32Bit()) {
+				ok = A32CopyFolderStructEx(dirFrom, dirTo, opt, cbp, cbNtc, cbQry);
+			} else {
+				ok = A64CopyFolderStructEx(dirFrom, dirTo, opt, cbp, cbNtc, cbQry);
+			}
+			return ok;
+		}
+		/// <summary>
+		/// ワイルドカードに一致するファイルのコピー
+		/// </summary>
+		public static bool AjcCopyFilesEx(string PathFrom, string PathTo, string WildCard, CLorvarenCustCtrl.ECpyfOpt opt
+			, IntPtr cbp, CLorvarenCustCtrl.FopCbkFcpNtc cbNtc, CLorvarenCustCtrl.FopCbkFcpQry cbQry, CLorvarenCustCtrl.FopCbkFcpPgs cbPgs)
+		{
+			bool ok;
+			if (Is32Bit()) {
+				ok = A32CopyFilesEx(PathFrom, PathTo, WildCard, opt, cbp, cbNtc, cbQry, cbPgs);
+			} else {
+				ok = A64CopyFilesEx(PathFrom, PathTo, WildCard, opt, cbp, cbNtc, cbQry, cbPgs);
+			}
+			return ok;
+		}
+		/// <summary>
+		/// フォルダの削除（サブフォルダとファイルを含む）
+		/// </summary>
+		public static bool AjcRemoveFolder(string path, IntPtr cbp, CLorvarenCustCtrl.FopCbkRmvDir cb) {
+			bool ok;
+			if (Is32Bit()) {
+				ok = A32RemoveFolder(path, cbp, cb);
+			} else {
+				ok = A64RemoveFolder(path, cbp, cb);
+			}
+			return ok;
+		}
+		/// <summary>
+		/// フォルダを空にする（フォルダ自体は残す）
+		/// </summary>
+		public static bool AjcCleanFolder(string path, IntPtr cbp, CLorvarenCustCtrl.FopCbkRmvDir cb) {
+			bool ok;
+			if (Is32Bit()) {
+				ok = A32CleanFolder(path, cbp, cb);
+			} else {
+				ok = A64CleanFolder(path, cbp, cb);
+			}
+			return ok;
+		}
+		/// <summary>
+		/// ２つのフォルダのファイル対応リストの列挙
+		/// </summary>
+		public static int AjcEnumFileMatchingListMsil(string path1, string path2, CLorvarenCustCtrl.EFmlOpt opt
+			, IntPtr cbp, CLorvarenCustCtrl.FopCbkFmlQuery cbQuery, CLorvarenCustCtrl.FopCbkFmlEnum cbEnum)
+		{
+			int result;
+			if (Is32Bit()) {
+				result = A32EnumFileMatchingListMsil(path1, path2, opt, cbp, cbQuery, cbEnum);
+			} else {
+				result = A64EnumFileMatchingListMsil(path1, path2, opt, cbp, cbQuery, cbEnum);
 			}
 			return result;
 		}

@@ -6,7 +6,15 @@ namespace CLorvarenCustCtrl
     // Callback delegates that ZentanorLib calls. They keep the default calling convention;
     // strings and characters cross as UTF-16.
 
-    public enum EFileAtt { }
+    /// <summary>Attributes of a file found by the search (bits, the Windows FILE_ATTRIBUTE_* values)</summary>
+    [Flags]
+    public enum EFileAtt
+    {
+        ReadOnly = 0x01,
+        Hidden = 0x02,
+        Directory = 0x10,
+        Normal = 0x80,
+    }
     public enum EPpcNtc { }
     public enum EPpcErr { }
 
@@ -124,4 +132,35 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- File search (CLorvarenFileSearch) -------------------------------------------------------
+    /// <summary>A file found: its nest below the searched folder, folder, name, attributes and time</summary>
+    public class FsrArgFindFile : EventArgs
+    {
+        public int nest;
+        public string PathName;
+        public string FileName;
+        public EFileAtt FileAtt;
+        public uint FTime;          // seconds since 1970
+        public IntPtr cbp;
+    }
+    /// <summary>Notice of a file found; returning false stops the search</summary>
+    public delegate bool FsrEvtFindFile(object sender, FsrArgFindFile e);
+
+    //----- File operations (SLorvarenFop) ----------------------------------------------------------
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkScpNtc(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkScpQry(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkFcpNtc(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkFcpQry(string path, IntPtr cbp);
+    public delegate void FopCbkFcpPgs(long done, long total, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkRmvDir(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkFmlQuery(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkFmlEnum(string path1, string path2, IntPtr cbp);
 }

@@ -290,4 +290,12 @@ namespace CLorvarenCustCtrl
     public enum ESsvServOpt { }
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
+
+    //----- File operations (SLorvarenFop) ----------------------------------------------------------
+    /// <summary>Options of the folder structure copy</summary>
+    public enum EFscOpt { Default = 0 }
+    /// <summary>Options of the file copy (MM = the default)</summary>
+    public enum ECpyfOpt { MM = 0 }
+    /// <summary>Options of the file matching list</summary>
+    public enum EFmlOpt { Default = 0 }
 }

@@ -55,12 +55,12 @@ namespace CLorvarenCustCtrl
 
         public void SetNtcSearchingDir(bool fNotify)
         {
-            CLorvarenApi.TortalixSetNtcSearchingDir(fNotify);
+            CLorvarenApi.AjcSetNtcSearchingDir(fNotify);
         }
 
         public int SearchFiles(string dir, string wild, bool fSubDir, IntPtr cbp)
         {
-            int result = CLorvarenApi.TortalixSearchFiles(dir, wild, fSubDir, cbp, m_FsrCbkFindFile);
+            int result = CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, m_FsrCbkFindFile);
             return result;
         }
 
@@ -77,13 +77,13 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public int SearchFiles(string dir, string wild, bool fSubDir, IntPtr cbp, FsrCbkFindFile cb)
         {
-            int result = CLorvarenApi.TortalixSearchFiles(dir, wild, fSubDir, cbp, cb);
+            int result = CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, cb);
             return result;
         }
 
         public int SearchMyComputer(string path, string wild, bool fRemote, IntPtr cbp)
         {
-            int result = CLorvarenApi.TortalixSearchMyComputer(path, wild, fRemote, cbp, m_FsrCbkFindFile);
+            int result = CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, m_FsrCbkFindFile);
             return result;
         }
 
@@ -94,7 +94,7 @@ namespace CLorvarenCustCtrl
 
         public int SearchMyComputer(string path, string wild, bool fRemote, IntPtr cbp, FsrCbkFindFile cb)
         {
-            int result = CLorvarenApi.TortalixSearchMyComputer(path, wild, fRemote, cbp, cb);
+            int result = CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, cb);
             return result;
         }
 
