@@ -298,4 +298,10 @@ namespace CLorvarenCustCtrl
     public enum ECpyfOpt { MM = 0 }
     /// <summary>Options of the file matching list</summary>
     public enum EFmlOpt { Default = 0 }
+    //----- Time chart ------------------------------------------------------------------------------
+    /// <summary>Time chart: kind of interpolation view (the native side's number)</summary>
+    public enum ETchIpKind { }
+
+    /// <summary>Designer editor of the text-out font (FontTxo) of the time chart and the 3-D graph</summary>
+    public class FontTxoEditor : System.Drawing.Design.UITypeEditor { }
 }
