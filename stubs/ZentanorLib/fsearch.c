@@ -52,37 +52,16 @@ static const WCHAR nofile[1];
 /* UTF-16 to UTF-8 in out (PATH_MAX bytes) */
 static char *to8(char *out, const WCHAR *w)
 {
-	size_t n = 0;
-	uint32_t c;
-	while (w && *w && n + 5 < PATH_MAX) {
-		c = *w++;
-		if (c >= 0xD800 && c < 0xDC00 && *w >= 0xDC00 && *w < 0xE000)
-			c = 0x10000 + ((c - 0xD800) << 10) + (*w++ - 0xDC00);
-		if (c < 0x80) out[n++] = c;
-		else if (c < 0x800) { out[n++] = 0xC0 | c >> 6; out[n++] = 0x80 | (c & 0x3F); }
-		else if (c < 0x10000) { out[n++] = 0xE0 | c >> 12; out[n++] = 0x80 | (c >> 6 & 0x3F); out[n++] = 0x80 | (c & 0x3F); }
-		else { out[n++] = 0xF0 | c >> 18; out[n++] = 0x80 | (c >> 12 & 0x3F); out[n++] = 0x80 | (c >> 6 & 0x3F); out[n++] = 0x80 | (c & 0x3F); }
-	}
-	out[n] = 0;
+	char *s = zwtoutf8(w);
+	snprintf(out, PATH_MAX, "%s", s ? s : "");
+	free(s);
 	return out;
 }
 
 /* UTF-8 to UTF-16 in out (PATH_MAX code units) */
 static WCHAR *to16(WCHAR *out, const char *s)
 {
-	const unsigned char *p = (const unsigned char *)s;
-	size_t n = 0;
-	uint32_t c;
-	int k;
-	while (*p && n + 3 < PATH_MAX) {
-		c = *p++;
-		k = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
-		if (k) c &= 0x3F >> k;
-		while (k-- > 0 && (*p & 0xC0) == 0x80) c = c << 6 | (*p++ & 0x3F);
-		if (c >= 0x10000) { out[n++] = 0xD800 + ((c - 0x10000) >> 10); out[n++] = 0xDC00 + (c & 0x3FF); }
-		else out[n++] = c;
-	}
-	out[n] = 0;
+	zwfromutf8(out, PATH_MAX, s);
 	return out;
 }
 
