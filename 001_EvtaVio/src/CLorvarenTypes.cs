@@ -291,6 +291,13 @@ namespace CLorvarenCustCtrl
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
 
+    //----- File operations (SLorvarenFop) ----------------------------------------------------------
+    /// <summary>Options of the folder structure copy</summary>
+    public enum EFscOpt { Default = 0 }
+    /// <summary>Options of the file copy (MM = the default)</summary>
+    public enum ECpyfOpt { MM = 0 }
+    /// <summary>Options of the file matching list</summary>
+    public enum EFmlOpt { Default = 0 }
     //----- Text file -------------------------------------------------------------------------------
     /// <summary>A file could not be opened for reading</summary>
     public class FileOpenFailureException : Exception
