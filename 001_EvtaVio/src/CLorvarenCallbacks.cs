@@ -124,4 +124,12 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- String pool events ----------------------------------------------------------------------
+    public class SplArgNtcStr : EventArgs
+    {
+        public string str;
+        public IntPtr cbp;
+    }
+    public delegate bool SplEvtNtcStr(object sender, SplArgNtcStr e);
 }

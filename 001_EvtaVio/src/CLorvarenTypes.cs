@@ -213,18 +213,21 @@ namespace CLorvarenCustCtrl
     public enum ESplComp
     {
         SPL_COMP_CASE_SENSITIVE = 0,
+        SPL_COMP_CASE_INSENSITIVE = 1,
     }
 
     /// <summary>String pool: search of a string in the pool</summary>
     public enum ESplInStr
     {
         SPL_STR_INSENSITIVELY = 0,
+        SPL_STR_SENSITIVELY = 1,
     }
 
     /// <summary>String pool: enumeration order</summary>
     public enum ESplSeq
     {
         SPL_SEQ_INPOOLORDER = 0,
+        SPL_SEQ_SORTED = 1,
     }
 
     //----- Communication port ----------------------------------------------------------------------
@@ -290,4 +293,11 @@ namespace CLorvarenCustCtrl
     public enum ESsvServOpt { }
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
+
+    //----- String pool -----------------------------------------------------------------------------
+    /// <summary>The pool refused a string (CLorvarenStrPool.Regist)</summary>
+    public class RegistrationFailureException : Exception
+    {
+        public RegistrationFailureException(string message) : base(message) { }
+    }
 }
