@@ -530,6 +530,10 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CloseProfile();
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern double A32Cos(double degree);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern double A64Cos(double degree);

@@ -175,6 +175,21 @@ public static partial class CLorvarenApi
         A64GetConsoleCursor(out x, out y);
     }
 
+    public static string AjcConInputForMSIL(string InitialText, int FieldLen, int len, ECInGetLineOpt opt,
+        Color fore, Color back, string HelpText, ConCbkNtcArgs cbNtcArgs){
+        // The line gets at most len characters; len 0 sets no length, and 256 are taken then.
+        // The colours are packed as for AjcSetConsoleColor.
+        StringBuilder sb = new StringBuilder((len > 0)? len + 1 : 257);
+        int fc = (fore == Color.Empty)? -1 : fore.B<<16|fore.G<<8|fore.R;
+        int bc = (back == Color.Empty)? -1 : back.B<<16|back.G<<8|back.R;
+        bool r;
+        if(Is32Bit()){r = A32ConInputForMSIL(InitialText, FieldLen, sb, sb.Capacity, opt, fc, bc, HelpText, cbNtcArgs);}
+        else{r = A64ConInputForMSIL(InitialText, FieldLen, sb, sb.Capacity, opt, fc, bc, HelpText, cbNtcArgs);}
+        // false: the input has ended before a line
+        if(!r){return(null);}
+        return(sb.ToString());
+    }
+
     //////////////////////////////////////////////////////
 
     public static string AjcPathCat(string s1, string s2){

@@ -132,4 +132,9 @@ namespace CLorvarenCustCtrl
         public IntPtr cbp;
     }
     public delegate bool SplEvtNtcStr(object sender, SplArgNtcStr e);
+
+    //----- Console ---------------------------------------------------------------------------------
+    /// <summary>Console line input: notified of the line that was entered</summary>
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ConCbkNtcArgs(string args);
 }

@@ -300,4 +300,11 @@ namespace CLorvarenCustCtrl
     {
         public RegistrationFailureException(string message) : base(message) { }
     }
+
+    //----- Console ---------------------------------------------------------------------------------
+    /// <summary>Console line input options</summary>
+    public enum ECInGetLineOpt
+    {
+        A60_BASIC = 0,
+    }
 }
