@@ -137,6 +137,7 @@ namespace CLorvarenCustCtrl
     /// <summary>Console line input: notified of the line that was entered</summary>
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate void ConCbkNtcArgs(string args);
+
     //----- Time chart events -----------------------------------------------------------------------
     public class TchArgRangeChanged : EventArgs { public double low, high; }
     public class TchArgNtcScrollPos : EventArgs { public int pos; }
