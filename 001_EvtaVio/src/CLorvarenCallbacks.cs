@@ -138,6 +138,16 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate void ConCbkNtcArgs(string args);
 
+    //----- Numeric input (CLorvarenInpValue) -------------------------------------------------------
+    public delegate void IvCbkNtcIntValue(int value);
+    public delegate void IvCbkNtcRealValue(double value);
+    public delegate void IvCbkNtcRClick(int x, int y, bool shift, bool ctrl);
+    public class IvArgNtcIntValue : EventArgs { public int value; }
+    public class IvArgNtcRealValue : EventArgs { public double value; }
+    public class IvArgNtcRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public delegate void IvEvtNtcIntValue(object sender, IvArgNtcIntValue e);
+    public delegate void IvEvtNtcRealValue(object sender, IvArgNtcRealValue e);
+    public delegate void IvEvtNtcRClick(object sender, IvArgNtcRClick e);
     //----- Time chart events -----------------------------------------------------------------------
     public class TchArgRangeChanged : EventArgs { public double low, high; }
     public class TchArgNtcScrollPos : EventArgs { public int pos; }
