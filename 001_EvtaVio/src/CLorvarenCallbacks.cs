@@ -163,6 +163,19 @@ namespace CLorvarenCustCtrl
     public delegate bool FopCbkFmlQuery(string path, IntPtr cbp);
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate void FopCbkFmlEnum(string path1, string path2, IntPtr cbp);
+    //----- String pool events ----------------------------------------------------------------------
+    public class SplArgNtcStr : EventArgs
+    {
+        public string str;
+        public IntPtr cbp;
+    }
+    public delegate bool SplEvtNtcStr(object sender, SplArgNtcStr e);
+
+    //----- Console ---------------------------------------------------------------------------------
+    /// <summary>Console line input: notified of the line that was entered</summary>
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ConCbkNtcArgs(string args);
+
     //----- Numeric input (CLorvarenInpValue) -------------------------------------------------------
     public delegate void IvCbkNtcIntValue(int value);
     public delegate void IvCbkNtcRealValue(double value);
