@@ -3678,9 +3678,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64VthPutText(IntPtr hwnd, string pTxt, int lTxt);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32VthSaveFont(IntPtr hwnd);
+        private static extern bool A32VthSavePermInfo(IntPtr hwnd);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64VthSaveFont(IntPtr hwnd);
+        private static extern bool A64VthSavePermInfo(IntPtr hwnd);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32VthSaveProp(IntPtr hwnd, string pProfileSect);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3717,6 +3717,326 @@ namespace EvtaVio
         private static extern bool A32VthTimeStamp(IntPtr hwnd);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64VthTimeStamp(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32VthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64VthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthSetTitleText(IntPtr hwnd, string Text, int tc, int bc, IntPtr tf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthSetTitleText(IntPtr hwnd, string Text, int tc, int bc, IntPtr tf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode, EntryPoint = "A32VthGetDblClickedLineLen")]
+        private static extern int A32VthGetDblClickedLine(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode, EntryPoint = "A64VthGetDblClickedLineLen")]
+        private static extern int A64VthGetDblClickedLine(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32VthGetFontForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64VthGetFontForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetHScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetHScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetLineCount(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetLineCount(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetProp_AcceptFiles(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetProp_AcceptFiles(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CaretH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CaretH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CharHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CharHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CharWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CharWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_LSpace(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_LSpace(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_LineHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_LineHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_MaxLines(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_MaxLines(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_PendSize(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_PendSize(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_TabStep(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_TabStep(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_VramH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_VramH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_VramW(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_VramW(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_WndHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_WndHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_WndWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_WndWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_rgb(IntPtr hwnd, int ix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_rgb(IntPtr hwnd, int ix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_CRCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_CRCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FAST(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FAST(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDFONT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDFONT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDLF(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDLF(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDPITCH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDPITCH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_LFCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_LFCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_LOGFILE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_LOGFILE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOCLSBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOCLSBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOHSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOHSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOSCRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOSCRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOSCRLOUT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOSCRLOUT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOVSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOVSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetVScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetVScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthIsSelected(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthIsSelected(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthPause(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthPause(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSaveIniPropForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSaveIniPropForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchAbove(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchAbove(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchBelow(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchBelow(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetDefFont(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetDefFont(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFindKey(IntPtr hwnd, int vkey);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFindKey(IntPtr hwnd, int vkey);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFindProfileSectW(IntPtr hwnd, String pSect);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFindProfileSectW(IntPtr hwnd, String pSect);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFontForMSIL(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFontForMSIL(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetHScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetHScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_CaretH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_CaretH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_Font(IntPtr hwnd, String pFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_Font(IntPtr hwnd, String pFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_LSpace(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_LSpace(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_MaxLines(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_MaxLines(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_PendSize(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_PendSize(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_TabStep(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_TabStep(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_VramH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_VramH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_VramW(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_VramW(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_WndSize(IntPtr hwnd, int width, int height);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_WndSize(IntPtr hwnd, int width, int height);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_rgb(IntPtr hwnd, int ix, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_rgb(IntPtr hwnd, int ix, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_CRCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_CRCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FAST(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FAST(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDFONT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDFONT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDLF(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDLF(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDPITCH(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDPITCH(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_LFCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_LFCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_LOGFILE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_LOGFILE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOCLSBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOCLSBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOHSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOHSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOSCRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOSCRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOSCRLOUT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOSCRLOUT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOVSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOVSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetTipTextForMSIL(IntPtr hwnd, String pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetTipTextForMSIL(IntPtr hwnd, String pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetVScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetVScrollPos(IntPtr hwnd, int pos);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32WStrCopy(IntPtr pDest, IntPtr pSrc, int lDest);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]

@@ -1079,9 +1079,9 @@ public static partial class CLorvarenApi {
 	public static bool AjcVthSavePermInfo(IntPtr hwnd){
     	bool r;
     	if (Is32Bit())
-       		r = A32VthSaveFont(hwnd);
+       		r = A32VthSavePermInfo(hwnd);
     	else
-       		r = A64VthSaveFont(hwnd);
+       		r = A64VthSavePermInfo(hwnd);
     	return r;
     }
 
@@ -1092,6 +1092,740 @@ public static partial class CLorvarenApi {
     	else
        		A64VthEnablePopupMenu(hwnd, fEnable);
     	}
+
+
+  // VthCreateForMSIL function
+	public static IntPtr AjcVthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick){
+     	IntPtr r;
+     	// As with AjcTchCreateForMSIL, the caller keeps the delegates referenced for the life of the control.
+     	if (Is32Bit())
+      		r = A32VthCreateForMSIL(hOwner, CbkNtcDblClk, CbkNtcKeyIn, CbkNtcVKeyIn, CbkNtcVKeyOut, CbkFileDrop, CbkDirDrop, CbkCharInfo, CbkRClick);
+     	else
+        	r = A64VthCreateForMSIL(hOwner, CbkNtcDblClk, CbkNtcKeyIn, CbkNtcVKeyIn, CbkNtcVKeyOut, CbkFileDrop, CbkDirDrop, CbkCharInfo, CbkRClick);
+     	return r;
+   	}
+
+  // VthSetTitleText function
+	public static bool AjcVthSetTitleText(IntPtr hwnd, string Text, System.Drawing.Color TextColor, System.Drawing.Color BackColor, Font TextFont){
+   		bool r;
+   		// The same rule as AjcTchSetTitleText: COLORREF colours, -1 for Color.Empty, IntPtr.Zero for a null font.
+   		int tc = (TextColor == System.Drawing.Color.Empty) ? -1 : ColorTranslator.ToWin32(TextColor);
+   		int bc = (BackColor == System.Drawing.Color.Empty) ? -1 : ColorTranslator.ToWin32(BackColor);
+   		IntPtr tf = (TextFont == null) ? IntPtr.Zero : TextFont.ToHfont();
+   		if (Is32Bit())
+       		r = A32VthSetTitleText(hwnd, Text, tc, bc, tf);
+   		else
+       		r = A64VthSetTitleText(hwnd, Text, tc, bc, tf);
+   		return r;
+   	}
+
+  // VthGetSty_LOGFILE function
+	public static bool AjcVthGetSty_LOGFILE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_LOGFILE(hwnd);
+   		else
+       		r = A64VthGetSty_LOGFILE(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_LOGFILE function
+	public static void AjcVthSetSty_LOGFILE(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_LOGFILE(hwnd, f);
+   		else
+       		A64VthSetSty_LOGFILE(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDPITCH function
+	public static bool AjcVthGetSty_FIXEDPITCH(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDPITCH(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDPITCH(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDPITCH function
+	public static void AjcVthSetSty_FIXEDPITCH(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDPITCH(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDPITCH(hwnd, f);
+   	}
+
+  // VthGetSty_FAST function
+	public static bool AjcVthGetSty_FAST(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FAST(hwnd);
+   		else
+       		r = A64VthGetSty_FAST(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FAST function
+	public static void AjcVthSetSty_FAST(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FAST(hwnd, f);
+   		else
+       		A64VthSetSty_FAST(hwnd, f);
+   	}
+
+  // VthGetSty_NOCLSBTN function
+	public static bool AjcVthGetSty_NOCLSBTN(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOCLSBTN(hwnd);
+   		else
+       		r = A64VthGetSty_NOCLSBTN(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOCLSBTN function
+	public static void AjcVthSetSty_NOCLSBTN(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOCLSBTN(hwnd, f);
+   		else
+       		A64VthSetSty_NOCLSBTN(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDFONT function
+	public static bool AjcVthGetSty_FIXEDFONT(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDFONT(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDFONT(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDFONT function
+	public static void AjcVthSetSty_FIXEDFONT(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDFONT(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDFONT(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDLF function
+	public static bool AjcVthGetSty_FIXEDLF(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDLF(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDLF(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDLF function
+	public static void AjcVthSetSty_FIXEDLF(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDLF(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDLF(hwnd, f);
+   	}
+
+  // VthGetSty_NOVSCROLL function
+	public static bool AjcVthGetSty_NOVSCROLL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOVSCROLL(hwnd);
+   		else
+       		r = A64VthGetSty_NOVSCROLL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOVSCROLL function
+	public static void AjcVthSetSty_NOVSCROLL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOVSCROLL(hwnd, f);
+   		else
+       		A64VthSetSty_NOVSCROLL(hwnd, f);
+   	}
+
+  // VthGetSty_NOHSCROLL function
+	public static bool AjcVthGetSty_NOHSCROLL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOHSCROLL(hwnd);
+   		else
+       		r = A64VthGetSty_NOHSCROLL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOHSCROLL function
+	public static void AjcVthSetSty_NOHSCROLL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOHSCROLL(hwnd, f);
+   		else
+       		A64VthSetSty_NOHSCROLL(hwnd, f);
+   	}
+
+  // VthGetSty_NOSCRL function
+	public static bool AjcVthGetSty_NOSCRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOSCRL(hwnd);
+   		else
+       		r = A64VthGetSty_NOSCRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOSCRL function
+	public static void AjcVthSetSty_NOSCRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOSCRL(hwnd, f);
+   		else
+       		A64VthSetSty_NOSCRL(hwnd, f);
+   	}
+
+  // VthGetSty_NOBORDER function
+	public static bool AjcVthGetSty_NOBORDER(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOBORDER(hwnd);
+   		else
+       		r = A64VthGetSty_NOBORDER(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOBORDER function
+	public static void AjcVthSetSty_NOBORDER(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOBORDER(hwnd, f);
+   		else
+       		A64VthSetSty_NOBORDER(hwnd, f);
+   	}
+
+  // VthGetSty_NOSCRLOUT function
+	public static bool AjcVthGetSty_NOSCRLOUT(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOSCRLOUT(hwnd);
+   		else
+       		r = A64VthGetSty_NOSCRLOUT(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOSCRLOUT function
+	public static void AjcVthSetSty_NOSCRLOUT(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOSCRLOUT(hwnd, f);
+   		else
+       		A64VthSetSty_NOSCRLOUT(hwnd, f);
+   	}
+
+  // VthGetSty_CRCTRL function
+	public static bool AjcVthGetSty_CRCTRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_CRCTRL(hwnd);
+   		else
+       		r = A64VthGetSty_CRCTRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_CRCTRL function
+	public static void AjcVthSetSty_CRCTRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_CRCTRL(hwnd, f);
+   		else
+       		A64VthSetSty_CRCTRL(hwnd, f);
+   	}
+
+  // VthGetSty_LFCTRL function
+	public static bool AjcVthGetSty_LFCTRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_LFCTRL(hwnd);
+   		else
+       		r = A64VthGetSty_LFCTRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_LFCTRL function
+	public static void AjcVthSetSty_LFCTRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_LFCTRL(hwnd, f);
+   		else
+       		A64VthSetSty_LFCTRL(hwnd, f);
+   	}
+
+  // VthGetSty_SEPARATE function
+	public static bool AjcVthGetSty_SEPARATE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_SEPARATE(hwnd);
+   		else
+       		r = A64VthGetSty_SEPARATE(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_SEPARATE function
+	public static void AjcVthSetSty_SEPARATE(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_SEPARATE(hwnd, f);
+   		else
+       		A64VthSetSty_SEPARATE(hwnd, f);
+   	}
+
+  // VthGetProp_VramW function
+	public static int AjcVthGetProp_VramW(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_VramW(hwnd);
+   		else
+       		r = A64VthGetProp_VramW(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_VramW function
+	public static void AjcVthSetProp_VramW(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_VramW(hwnd, n);
+   		else
+       		A64VthSetProp_VramW(hwnd, n);
+   	}
+
+  // VthGetProp_VramH function
+	public static int AjcVthGetProp_VramH(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_VramH(hwnd);
+   		else
+       		r = A64VthGetProp_VramH(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_VramH function
+	public static void AjcVthSetProp_VramH(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_VramH(hwnd, n);
+   		else
+       		A64VthSetProp_VramH(hwnd, n);
+   	}
+
+  // VthGetProp_CaretH function
+	public static int AjcVthGetProp_CaretH(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CaretH(hwnd);
+   		else
+       		r = A64VthGetProp_CaretH(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_CaretH function
+	public static void AjcVthSetProp_CaretH(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_CaretH(hwnd, n);
+   		else
+       		A64VthSetProp_CaretH(hwnd, n);
+   	}
+
+  // VthGetProp_MaxLines function
+	public static int AjcVthGetProp_MaxLines(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_MaxLines(hwnd);
+   		else
+       		r = A64VthGetProp_MaxLines(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_MaxLines function
+	public static void AjcVthSetProp_MaxLines(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_MaxLines(hwnd, n);
+   		else
+       		A64VthSetProp_MaxLines(hwnd, n);
+   	}
+
+  // VthGetProp_TabStep function
+	public static int AjcVthGetProp_TabStep(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_TabStep(hwnd);
+   		else
+       		r = A64VthGetProp_TabStep(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_TabStep function
+	public static void AjcVthSetProp_TabStep(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_TabStep(hwnd, n);
+   		else
+       		A64VthSetProp_TabStep(hwnd, n);
+   	}
+
+  // VthGetProp_LSpace function
+	public static int AjcVthGetProp_LSpace(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_LSpace(hwnd);
+   		else
+       		r = A64VthGetProp_LSpace(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_LSpace function
+	public static void AjcVthSetProp_LSpace(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_LSpace(hwnd, n);
+   		else
+       		A64VthSetProp_LSpace(hwnd, n);
+   	}
+
+  // VthGetProp_PendSize function
+	public static int AjcVthGetProp_PendSize(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_PendSize(hwnd);
+   		else
+       		r = A64VthGetProp_PendSize(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_PendSize function
+	public static void AjcVthSetProp_PendSize(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_PendSize(hwnd, n);
+   		else
+       		A64VthSetProp_PendSize(hwnd, n);
+   	}
+
+  // VthGetProp_CharWidth function
+	public static int AjcVthGetProp_CharWidth(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CharWidth(hwnd);
+   		else
+       		r = A64VthGetProp_CharWidth(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_CharHeight function
+	public static int AjcVthGetProp_CharHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CharHeight(hwnd);
+   		else
+       		r = A64VthGetProp_CharHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_LineHeight function
+	public static int AjcVthGetProp_LineHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_LineHeight(hwnd);
+   		else
+       		r = A64VthGetProp_LineHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_WndWidth function
+	public static int AjcVthGetProp_WndWidth(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_WndWidth(hwnd);
+   		else
+       		r = A64VthGetProp_WndWidth(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_WndHeight function
+	public static int AjcVthGetProp_WndHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_WndHeight(hwnd);
+   		else
+       		r = A64VthGetProp_WndHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_AcceptFiles function
+	public static bool AjcVthGetProp_AcceptFiles(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_AcceptFiles(hwnd);
+   		else
+       		r = A64VthGetProp_AcceptFiles(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_AcceptFiles function
+	public static void AjcVthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable){
+   		if (Is32Bit())
+       		A32VthSetProp_AcceptFiles(hwnd, fEnable);
+   		else
+       		A64VthSetProp_AcceptFiles(hwnd, fEnable);
+   	}
+
+  // VthSetProp_WndSize function
+	public static void AjcVthSetProp_WndSize(IntPtr hwnd, int width, int height){
+   		if (Is32Bit())
+       		A32VthSetProp_WndSize(hwnd, width, height);
+   		else
+       		A64VthSetProp_WndSize(hwnd, width, height);
+   	}
+
+  // VthSetProp_Font function
+	public static void AjcVthSetProp_Font(IntPtr hwnd, String pFont){
+   		if (Is32Bit())
+       		A32VthSetProp_Font(hwnd, pFont);
+   		else
+       		A64VthSetProp_Font(hwnd, pFont);
+   	}
+
+  // VthGetProp_rgb function
+	public static int AjcVthGetProp_rgb(IntPtr hwnd, int ix){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_rgb(hwnd, ix);
+   		else
+       		r = A64VthGetProp_rgb(hwnd, ix);
+   		return r;
+   	}
+
+  // VthSetProp_rgb function
+	public static void AjcVthSetProp_rgb(IntPtr hwnd, int ix, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_rgb(hwnd, ix, n);
+   		else
+       		A64VthSetProp_rgb(hwnd, ix, n);
+   	}
+
+  // VthSetDefFont function
+	public static void AjcVthSetDefFont(IntPtr hwnd, IntPtr hFont){
+   		if (Is32Bit())
+       		A32VthSetDefFont(hwnd, hFont);
+   		else
+       		A64VthSetDefFont(hwnd, hFont);
+   	}
+
+  // VthSetFontForMSIL function
+	public static void AjcVthSetFontForMSIL(IntPtr hwnd, IntPtr hFont){
+   		if (Is32Bit())
+       		A32VthSetFontForMSIL(hwnd, hFont);
+   		else
+       		A64VthSetFontForMSIL(hwnd, hFont);
+   	}
+
+  // VthGetFontForMSIL function
+	public static IntPtr AjcVthGetFontForMSIL(IntPtr hwnd){
+   		IntPtr r;
+   		if (Is32Bit())
+       		r = A32VthGetFontForMSIL(hwnd);
+   		else
+       		r = A64VthGetFontForMSIL(hwnd);
+   		return r;
+   	}
+
+  // VthSaveIniPropForMSIL function
+	public static void AjcVthSaveIniPropForMSIL(IntPtr hwnd){
+   		if (Is32Bit())
+       		A32VthSaveIniPropForMSIL(hwnd);
+   		else
+       		A64VthSaveIniPropForMSIL(hwnd);
+   	}
+
+  // VthSetTipShowAlways function
+	public static void AjcVthSetTipShowAlways(IntPtr hwnd, bool fShowAlways){
+   		if (Is32Bit())
+       		A32VthSetTipShowAlways(hwnd, fShowAlways);
+   		else
+       		A64VthSetTipShowAlways(hwnd, fShowAlways);
+   	}
+
+  // VthSetTipTextForMSIL function
+	public static void AjcVthSetTipTextForMSIL(IntPtr hwnd, String pTxt){
+   		if (Is32Bit())
+       		A32VthSetTipTextForMSIL(hwnd, pTxt);
+   		else
+       		A64VthSetTipTextForMSIL(hwnd, pTxt);
+   	}
+
+  // VthGetTipTextForMSIL function
+	public static void AjcVthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		if (Is32Bit())
+       		A32VthGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   		else
+       		A64VthGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   	}
+
+  // VthGetLineCount function
+	public static int AjcVthGetLineCount(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetLineCount(hwnd);
+   		else
+       		r = A64VthGetLineCount(hwnd);
+   		return r;
+   	}
+
+  // VthGetLineText function
+	public static int AjcVthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetLineText(hwnd, lno, pBuf, lBuf);
+   		else
+       		r = A64VthGetLineText(hwnd, lno, pBuf, lBuf);
+   		return r;
+   	}
+
+  // VthGetHScrollPos function
+	public static int AjcVthGetHScrollPos(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetHScrollPos(hwnd);
+   		else
+       		r = A64VthGetHScrollPos(hwnd);
+   		return r;
+   	}
+
+  // VthSetHScrollPos function
+	public static void AjcVthSetHScrollPos(IntPtr hwnd, int pos){
+   		if (Is32Bit())
+       		A32VthSetHScrollPos(hwnd, pos);
+   		else
+       		A64VthSetHScrollPos(hwnd, pos);
+   	}
+
+  // VthGetVScrollPos function
+	public static int AjcVthGetVScrollPos(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetVScrollPos(hwnd);
+   		else
+       		r = A64VthGetVScrollPos(hwnd);
+   		return r;
+   	}
+
+  // VthSetVScrollPos function
+	public static void AjcVthSetVScrollPos(IntPtr hwnd, int pos){
+   		if (Is32Bit())
+       		A32VthSetVScrollPos(hwnd, pos);
+   		else
+       		A64VthSetVScrollPos(hwnd, pos);
+   	}
+
+  // VthGetDblClickedLine function
+	public static int AjcVthGetDblClickedLine(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLine(hwnd);
+   		else
+       		r = A64VthGetDblClickedLine(hwnd);
+   		return r;
+   	}
+
+  // VthGetDblClickedLine function
+	public static bool AjcVthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLine(hwnd, pBuf, lBuf);
+   		else
+       		r = A64VthGetDblClickedLine(hwnd, pBuf, lBuf);
+   		return r;
+   	}
+
+  // VthGetDblClickedLineEx function
+	public static bool AjcVthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLineEx(hwnd, out pLine, out pCol);
+   		else
+       		r = A64VthGetDblClickedLineEx(hwnd, out pLine, out pCol);
+   		return r;
+   	}
+
+  // VthSearchBelow function
+	public static int AjcVthSearchBelow(IntPtr hwnd, String pStr, char dlm){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchBelow(hwnd, pStr, dlm);
+   		else
+       		r = A64VthSearchBelow(hwnd, pStr, dlm);
+   		return r;
+   	}
+
+  // VthSearchAbove function
+	public static int AjcVthSearchAbove(IntPtr hwnd, String pStr, char dlm){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchAbove(hwnd, pStr, dlm);
+   		else
+       		r = A64VthSearchAbove(hwnd, pStr, dlm);
+   		return r;
+   	}
+
+  // VthSearchBelowEx function
+	public static int AjcVthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchBelowEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		else
+       		r = A64VthSearchBelowEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		return r;
+   	}
+
+  // VthSearchAboveEx function
+	public static int AjcVthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchAboveEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		else
+       		r = A64VthSearchAboveEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		return r;
+   	}
+
+  // VthSetLFActInPopupMenu function
+	public static void AjcVthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable){
+   		if (Is32Bit())
+       		A32VthSetLFActInPopupMenu(hwnd, fEnable);
+   		else
+       		A64VthSetLFActInPopupMenu(hwnd, fEnable);
+   	}
+
+  // VthSetFindProfileSectW function
+	public static void AjcVthSetFindProfileSectW(IntPtr hwnd, String pSect){
+   		if (Is32Bit())
+       		A32VthSetFindProfileSectW(hwnd, pSect);
+   		else
+       		A64VthSetFindProfileSectW(hwnd, pSect);
+   	}
+
+  // VthSetFindKey function
+	public static void AjcVthSetFindKey(IntPtr hwnd, System.Windows.Forms.Keys key){
+   		if (Is32Bit())
+       		A32VthSetFindKey(hwnd, (int)key);
+   		else
+       		A64VthSetFindKey(hwnd, (int)key);
+   	}
+
+  // VthPause function
+	public static bool AjcVthPause(IntPtr hwnd, bool f){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthPause(hwnd, f);
+   		else
+       		r = A64VthPause(hwnd, f);
+   		return r;
+   	}
+
+  // VthIsSelected function
+	public static bool AjcVthIsSelected(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthIsSelected(hwnd);
+   		else
+       		r = A64VthIsSelected(hwnd);
+   		return r;
+   	}
 
 	}
 

@@ -124,4 +124,27 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- VT100 terminal (CLorvarenVT100) ---------------------------------------------------------
+    public delegate void VthCbkNtcDblClk(bool shift, bool ctrl);
+    public delegate void VthCbkNtcKeyIn(int key, int rep);
+    public delegate void VthCbkNtcVKeyIn(System.Windows.Forms.Keys vkey, int rep);
+    public delegate void VthCbkNtcVKeyOut(System.Windows.Forms.Keys vkey);
+    public delegate void VthCbkFileDrop(int n);
+    public delegate void VthCbkDirDrop(int n);
+    public delegate void VthCbkCharInfo(int LineHeight);
+    public delegate void VthCbkRClick(int x, int y, bool shift, bool ctrl);
+
+    // Arguments of the VthEvt* events (declared in CLorvarenVT100.cs)
+    public class VthArgDblClk : EventArgs { public bool shift, ctrl; }
+    public class VthArgNtcKeyIn : EventArgs { public int key, rep; }
+    public class VthArgNtcVKeyIn : EventArgs { public System.Windows.Forms.Keys vkey; public int rep; }
+    public class VthArgNtcVKeyOut : EventArgs { public System.Windows.Forms.Keys vkey; }
+    public class VthArgFileDrop : EventArgs { public int n; }
+    public class VthArgDirDrop : EventArgs { public int n; }
+    public class VthArgCharInfo : EventArgs { public int LineHeight; }
+    public class VthArgRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+
+    /// <summary>The designer's editor of CLorvarenVT100.FontVt100: the property grid's own text editing.</summary>
+    public class FontVt100Editor : System.Drawing.Design.UITypeEditor { }
 }

@@ -154,7 +154,7 @@ namespace CLorvarenCustCtrl {
 			m_VthCbkCharInfo = new VthCbkCharInfo(cbVthCharInfo);
 			m_VthCbkRClick = new VthCbkRClick(cbVthRClick);
 			// VT作成
-			m_hCtrl = CLorvarenApi.TortalixVthCreateForMSIL(this.Handle,
+			m_hCtrl = CLorvarenApi.AjcVthCreateForMSIL(this.Handle,
 				m_VthCbkNtcDblClk, 
 				m_VthCbkNtcKeyIn, m_VthCbkNtcVKeyIn, m_VthCbkNtcVKeyOut, 
 				m_VthCbkFileDrop, m_VthCbkDirDrop, 
@@ -218,13 +218,13 @@ namespace CLorvarenCustCtrl {
 				} else 
 				{
 					// デフォルトフォント設定＝ウィザードで設定した値を拾って一度使わせる
-					CLorvarenApi.TortalixVthSetDefFont(m_hCtrl, Font.ToHfont());
+					CLorvarenApi.AjcVthSetDefFont(m_hCtrl, Font.ToHfont());
 				}
 				// コントロールが明確になっているので初期値を記憶させる
-				CLorvarenApi.TortalixVthSaveIniPropForMSIL(m_hCtrl);	// IPを言語ファイルで上書きできるようにこのタイミングで記憶させないと駄目
+				CLorvarenApi.AjcVthSaveIniPropForMSIL(m_hCtrl);	// IPを言語ファイルで上書きできるようにこのタイミングで記憶させないと駄目
 			}
 			// VTのウィンドウサイズを設定
-			CLorvarenApi.TortalixVthSetProp_WndSize(m_hCtrl, Size.Width, Size.Height);
+			CLorvarenApi.AjcVthSetProp_WndSize(m_hCtrl, Size.Width, Size.Height);
 		}
 
 		//-------------------------------------
@@ -247,8 +247,8 @@ namespace CLorvarenCustCtrl {
 				// VRamHeight. The height is applied before max lines.
 				if( (m_SvVRamHeight != -1) && (m_SvMaxLines != -1) ) {
 					// ここで固定長描画範囲と固定長バッファを確定する
-					CLorvarenApi.TortalixVthSetProp_VramH(m_hCtrl, m_SvVRamHeight);
-					CLorvarenApi.TortalixVthSetProp_MaxLines(m_hCtrl, m_SvMaxLines);
+					CLorvarenApi.AjcVthSetProp_VramH(m_hCtrl, m_SvVRamHeight);
+					CLorvarenApi.AjcVthSetProp_MaxLines(m_hCtrl, m_SvMaxLines);
 					if( this.DesignMode ) {
 						GenDummyData();	// ダミーデータ作り直し
 					}
@@ -303,7 +303,7 @@ namespace CLorvarenCustCtrl {
 			    base.Enabled = value;
 				// Also switches every child window of this control, so the VT window follows the
 				// same enabled state.
-				EvtaVio.CLorvarenApi.TortalixEnableCtrlsInWnd(this.Handle, value);
+				EvtaVio.CLorvarenApi.AjcEnableCtrlsInWnd(this.Handle, value);
 		    }
 		}
 
@@ -335,7 +335,7 @@ namespace CLorvarenCustCtrl {
 				m_Font = value;
 		        // Every assignment is forwarded to the VT right away. The constructor assigns the
 		        // default string here so that the VT gets it too.
-		        CLorvarenApi.TortalixVthSetProp_Font(m_hCtrl, m_Font);
+		        CLorvarenApi.AjcVthSetProp_Font(m_hCtrl, m_Font);
 			}
 		}
 		//-------------------------------------
@@ -344,12 +344,12 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Digits of VRAM width")]
 		public int VRamWidth {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_VramW(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_VramW(m_hCtrl));
 		    }
 		    set {
 		        // In the designer, changing the width rebuilds the dummy text so that the preview
 		        // uses it.
-		        CLorvarenApi.TortalixVthSetProp_VramW(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_VramW(m_hCtrl, value);
 			    if( this.DesignMode ) {
 			        GenDummyData();	// ダミーデータ作り直し
 			    }
@@ -367,7 +367,7 @@ namespace CLorvarenCustCtrl {
 				if( !m_Fixed_VRamHeight_And_MaxLines ) {
 					hVram = m_SvVRamHeight;
 				} else {
-					hVram = CLorvarenApi.TortalixVthGetProp_VramH(m_hCtrl);
+					hVram = CLorvarenApi.AjcVthGetProp_VramH(m_hCtrl);
 				}
 		        return(hVram);
 		    }
@@ -377,7 +377,7 @@ namespace CLorvarenCustCtrl {
 				m_SvVRamHeight = value;
 				if( IsFixed_VRamHeight_And_MaxLines() ) {
 					// 確定済みなら設定
-					CLorvarenApi.TortalixVthSetProp_VramH(m_hCtrl, value);
+					CLorvarenApi.AjcVthSetProp_VramH(m_hCtrl, value);
 					if( this.DesignMode ) {
 						GenDummyData();	// ダミーデータ作り直し
 					}
@@ -390,10 +390,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Caret height")]
 		public int CaretHeight {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_CaretH(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_CaretH(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetProp_CaretH(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_CaretH(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -402,7 +402,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Caret display")]
 		public bool ShowCaret {
 		    set {
-				CLorvarenApi.TortalixVthShowCaret(m_hCtrl, value);
+				CLorvarenApi.AjcVthShowCaret(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -417,7 +417,7 @@ namespace CLorvarenCustCtrl {
 			if( !m_Fixed_VRamHeight_And_MaxLines ) {
 				maxLines = m_SvMaxLines;
 			} else {
-				maxLines = CLorvarenApi.TortalixVthGetProp_MaxLines(m_hCtrl);
+				maxLines = CLorvarenApi.AjcVthGetProp_MaxLines(m_hCtrl);
 			}
 		        return(maxLines);
 		    }
@@ -425,7 +425,7 @@ namespace CLorvarenCustCtrl {
 				m_SvMaxLines = value;
 				if( IsFixed_VRamHeight_And_MaxLines() ) {
 					// 確定済みなら設定
-					CLorvarenApi.TortalixVthSetProp_MaxLines(m_hCtrl, value);
+					CLorvarenApi.AjcVthSetProp_MaxLines(m_hCtrl, value);
 					if( this.DesignMode ) {
 						GenDummyData();	// ダミーデータ作り直し
 					}
@@ -438,10 +438,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Width of TAB")]
 		public int TabStep {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_TabStep(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_TabStep(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetProp_TabStep(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_TabStep(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -450,10 +450,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("line spacing pixels")]
 		public int LineSpace {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_LSpace(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_LSpace(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetProp_LSpace(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_LSpace(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -462,10 +462,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Data buffering size (bytes)")]
 		public int PendingBufferSize {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_PendSize(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_PendSize(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetProp_PendSize(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_PendSize(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -474,7 +474,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Charcter width (Pixels)")]
 		public int CharWidth {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_CharWidth(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_CharWidth(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -483,7 +483,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Charcter height (Pixels)")]
 		public int CharHeight {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_CharHeight(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_CharHeight(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -492,7 +492,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Line height (Pixels)")]
 		public int LineHeight {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_LineHeight(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_LineHeight(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -501,10 +501,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Text color (Palette number(0-7))")]
 		public int ForegroundColor {
 			get {
-		        return(CLorvarenApi.TortalixVthGetColor(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetColor(m_hCtrl));
 		    }
 		    set {
-				CLorvarenApi.TortalixVthSetColor(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetColor(m_hCtrl, value);
 			    if( this.DesignMode ) {
 			        GenDummyData();
 			    }
@@ -516,10 +516,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Text background color (Palette number(0-7))")]
 		public int BackgroundColor {
 			get {
-		        return(CLorvarenApi.TortalixVthGetBkColor(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetBkColor(m_hCtrl));
 		    }
 		    set {
-				CLorvarenApi.TortalixVthSetBkColor(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetBkColor(m_hCtrl, value);
 			    if( this.DesignMode ) {
 			        GenDummyData();
 			    }
@@ -531,10 +531,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Window background color (Palette number(0-7))")]
 		public int WndBkColor {
 			get {
-		        return(CLorvarenApi.TortalixVthGetWndBkColor(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetWndBkColor(m_hCtrl));
 		    }
 		    set {
-				CLorvarenApi.TortalixVthSetWndBkColor(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetWndBkColor(m_hCtrl, value);
 			    if( this.DesignMode ) {
 			        GenDummyData();
 			    }
@@ -546,10 +546,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Allow derop the file/folder")]
 		public bool AcceptFiles {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_AcceptFiles(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_AcceptFiles(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetProp_AcceptFiles(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetProp_AcceptFiles(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -562,7 +562,7 @@ namespace CLorvarenCustCtrl {
 		    }
 		    set {
 				m_EnablePopupMenu = value;
-				CLorvarenApi.TortalixVthEnablePopupMenu(m_hCtrl, value);
+				CLorvarenApi.AjcVthEnablePopupMenu(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -575,7 +575,7 @@ namespace CLorvarenCustCtrl {
 		    }
 		    set {
 				m_ToolTipShowAlways = value;
-				CLorvarenApi.TortalixVthSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+				CLorvarenApi.AjcVthSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 		    }
 		}
 		//-------------------------------------
@@ -584,10 +584,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("File output control display")]
 		public bool EnableLogFile {
 			get {
-		        return(CLorvarenApi.TortalixVthGetSty_LOGFILE(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_LOGFILE(m_hCtrl));
 		    }
 		    set {
-				CLorvarenApi.TortalixVthSetSty_LOGFILE(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetSty_LOGFILE(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -596,10 +596,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Display characters at a fixed pitch. (Only when fixed pitch font is set)")]
 		public bool FixedPitch {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_FIXEDPITCH(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_FIXEDPITCH(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_FIXEDPITCH(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_FIXEDPITCH(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -608,10 +608,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Executes drawing processing at high speed. Text color and background color cannot be set.")]
 		public bool Fast {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_FAST(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_FAST(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_FAST(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_FAST(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -623,10 +623,10 @@ namespace CLorvarenCustCtrl {
 		        // The VT stores the negated style NOCLSBTN, so both the getter and the setter
 		        // invert the value. ShowVScroll, ShowHScroll, EnableAutoScroll, ShowBorder and
 		        // EnableScrollOut follow the same pattern.
-		        return(!CLorvarenApi.TortalixVthGetSty_NOCLSBTN(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOCLSBTN(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOCLSBTN(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOCLSBTN(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -635,10 +635,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Font to fixed. (Don't include font settings in pop-up menus)")]
 		public bool FixedFont {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_FIXEDFONT(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_FIXEDFONT(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_FIXEDFONT(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_FIXEDFONT(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -647,10 +647,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Line feed action to fixed. (No L/F setting items in popup menu)")]
 		public bool FixedLF {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_FIXEDLF(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_FIXEDLF(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_FIXEDLF(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_FIXEDLF(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -659,10 +659,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Show vertical scrollbar.")]
 		public bool ShowVScroll {
 		    get {
-		        return(!CLorvarenApi.TortalixVthGetSty_NOVSCROLL(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOVSCROLL(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOVSCROLL(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOVSCROLL(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -671,10 +671,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Show horizontal scrollbar.")]
 		public bool ShowHScroll {
 		    get {
-		        return(!CLorvarenApi.TortalixVthGetSty_NOHSCROLL(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOHSCROLL(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOHSCROLL(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOHSCROLL(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -683,10 +683,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Enable auto scroll (It is scrolled to the end for each drawing)")]
 		public bool EnableAutoScroll {
 		    get {
-		        return(!CLorvarenApi.TortalixVthGetSty_NOSCRL(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOSCRL(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOSCRL(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOSCRL(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -695,10 +695,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Outer frame display")]
 		public bool ShowBorder {
 		    get {
-		        return(!CLorvarenApi.TortalixVthGetSty_NOBORDER(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOBORDER(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOBORDER(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOBORDER(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -707,10 +707,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Enable scroll out")]
 		public bool EnableScrollOut {
 		    get {
-		        return(!CLorvarenApi.TortalixVthGetSty_NOSCRLOUT(m_hCtrl));
+		        return(!CLorvarenApi.AjcVthGetSty_NOSCRLOUT(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_NOSCRLOUT(m_hCtrl, !value);
+		        CLorvarenApi.AjcVthSetSty_NOSCRLOUT(m_hCtrl, !value);
 		    }
 		}
 		//-------------------------------------
@@ -719,10 +719,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Line feed by C/R(0x0D)")]
 		public bool LineFeedByCR {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_CRCTRL(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_CRCTRL(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_CRCTRL(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_CRCTRL(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -731,10 +731,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Line feed by L/F(0x0A)")]
 		public bool LineFeedByLF {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_LFCTRL(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_LFCTRL(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_LFCTRL(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_LFCTRL(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -743,10 +743,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Distinguishes between the display of VRAM / Buffering data (Displays scrolled out line darkly)")]
 		public bool Separate {
 		    get {
-		        return(CLorvarenApi.TortalixVthGetSty_SEPARATE(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetSty_SEPARATE(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetSty_SEPARATE(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetSty_SEPARATE(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -763,7 +763,7 @@ namespace CLorvarenCustCtrl {
 				} else {
 					// The VT gets the buffer capacity, 2048, as its size limit.
 					StringBuilder tip = new StringBuilder(2048);
-					CLorvarenApi.TortalixVthGetTipTextForMSIL(m_hCtrl, tip, tip.Capacity);
+					CLorvarenApi.AjcVthGetTipTextForMSIL(m_hCtrl, tip, tip.Capacity);
 					return(tip.ToString());
 				}
 				return(TipText);
@@ -776,14 +776,14 @@ namespace CLorvarenCustCtrl {
 
 				// デザインモードでなければ;
 				StringBuilder src = new StringBuilder(2048);
-				CLorvarenApi.TortalixVthGetTipTextForMSIL(m_hCtrl, src, src.Capacity);
+				CLorvarenApi.AjcVthGetTipTextForMSIL(m_hCtrl, src, src.Capacity);
 				// The VT's current tip is read back so that an unchanged value causes no update.
 				if( value != src.ToString() ) {
 					// 変化あり
-			        CLorvarenApi.TortalixVthSetTipTextForMSIL(m_hCtrl, value);
+			        CLorvarenApi.AjcVthSetTipTextForMSIL(m_hCtrl, value);
 					// Show-always is applied again after every text change so that the tip keeps
 					// the ToolTipShowAlways setting.
-					CLorvarenApi.TortalixVthSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+					CLorvarenApi.AjcVthSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 				}
 		    }
 		}
@@ -793,7 +793,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Line count")]
 		public int LineCount {
 			get {
-		        return(CLorvarenApi.TortalixVthGetLineCount(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetLineCount(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -802,10 +802,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Horizontal scroll position")]
 		public int ScrollPosH {
 			get {
-		        return(CLorvarenApi.TortalixVthGetHScrollPos(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetHScrollPos(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetHScrollPos(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetHScrollPos(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -814,10 +814,10 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Vartical scroll position")]
 		public int ScrollPosV {
 			get {
-		        return(CLorvarenApi.TortalixVthGetVScrollPos(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetVScrollPos(m_hCtrl));
 		    }
 		    set {
-		        CLorvarenApi.TortalixVthSetVScrollPos(m_hCtrl, value);
+		        CLorvarenApi.AjcVthSetVScrollPos(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -826,7 +826,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Window height(Lines)")]
 		public int WndHeight {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_WndHeight(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_WndHeight(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -835,7 +835,7 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Window width(Chars)")]
 		public int WndWidth {
 			get {
-		        return(CLorvarenApi.TortalixVthGetProp_WndWidth(m_hCtrl));
+		        return(CLorvarenApi.AjcVthGetProp_WndWidth(m_hCtrl));
 		    }
 		}
 		//-------------------------------------
@@ -844,8 +844,8 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Cursor position in buffer")]
 		public int CursouLine {
 			get {
-				int line, pos;
-				CLorvarenApi.TortalixVthGetCursorPosInfo(m_hCtrl, out line, out pos);
+				int line = 0, pos = 0;
+				CLorvarenApi.AjcVthGetCursorPos(m_hCtrl, ref line, ref pos);
 				return(line);
 		    }
 		}
@@ -855,8 +855,8 @@ namespace CLorvarenCustCtrl {
 		[Category("LorvarenVT100"), Description("Cursor position in buffer")]
 		public int CursorPos {
 			get {
-				int line, pos;
-				CLorvarenApi.TortalixVthGetCursorPosInfo(m_hCtrl, out line, out pos);
+				int line = 0, pos = 0;
+				CLorvarenApi.AjcVthGetCursorPos(m_hCtrl, ref line, ref pos);
 				return(pos);
 		    }
 		}
@@ -871,7 +871,7 @@ namespace CLorvarenCustCtrl {
 		    }
 		    set {
 				m_LFActInPopupMenu = value;
-				CLorvarenApi.TortalixVthSetLFActInPopupMenu(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetLFActInPopupMenu(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -899,7 +899,7 @@ namespace CLorvarenCustCtrl {
 		    }
 		    set {
 				m_StrFindInfoSect = value;
-				CLorvarenApi.TortalixVthSetFindProfileSectW(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetFindProfileSectW(m_hCtrl, value);
 		    }
 		}
 		//-------------------------------------
@@ -912,7 +912,7 @@ namespace CLorvarenCustCtrl {
 		    }
 		    set {
 				m_StrFindKey = value;
-				CLorvarenApi.TortalixVthSetFindKey(m_hCtrl, value);
+				CLorvarenApi.AjcVthSetFindKey(m_hCtrl, value);
 		    }
 		}
 
@@ -936,8 +936,8 @@ namespace CLorvarenCustCtrl {
 		public void PutByte(int ch)
 		{
 			// The cast keeps only the low 8 bits, so 0x141 is sent as 0x41. This overload picks
-			// the byte form of TortalixVthPutChar.
-			CLorvarenApi.TortalixVthPutChar(m_hCtrl, (byte)ch);
+			// the byte form of AjcVthPutChar.
+			CLorvarenApi.AjcVthPutChar(m_hCtrl, (byte)ch);
 		}
 
 		//-------------------------------------
@@ -947,7 +947,7 @@ namespace CLorvarenCustCtrl {
 		{
 			// The cast keeps only the low 16 bits, so one UTF-16 code unit is sent. A character
 			// above 0xFFFF has to be sent as two calls.
-			CLorvarenApi.TortalixVthPutChar(m_hCtrl, (ushort)ch);
+			CLorvarenApi.AjcVthPutChar(m_hCtrl, (ushort)ch);
 		}
 
 		//-------------------------------------
@@ -956,7 +956,7 @@ namespace CLorvarenCustCtrl {
 		public void PutText(String text)
 		{
 			// A length of -1 sends the whole string.
-			CLorvarenApi.TortalixVthPutText(m_hCtrl, text, -1);
+			CLorvarenApi.AjcVthPutText(m_hCtrl, text, -1);
 		}
 
 		//-------------------------------------
@@ -965,7 +965,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void PutText(String text, int len)
 		{
-			CLorvarenApi.TortalixVthPutText(m_hCtrl, text, len);
+			CLorvarenApi.AjcVthPutText(m_hCtrl, text, len);
 		}
 
 		//-------------------------------------
@@ -974,7 +974,7 @@ namespace CLorvarenCustCtrl {
 		public void PutFormat(String format, params object[] args)
 		{
 			// The text is formatted first and then sent whole, with a length of -1.
-			CLorvarenApi.TortalixVthPutText(m_hCtrl, CLorvarenApi.MakeFormatString(format, args), -1);
+			CLorvarenApi.AjcVthPutText(m_hCtrl, CLorvarenApi.MakeFormatString(format, args), -1);
 		}
 
 		//-------------------------------------
@@ -982,15 +982,15 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void PrintTimeStamp()
 		{
-			CLorvarenApi.TortalixVthTimeStamp(m_hCtrl);
+			CLorvarenApi.AjcVthTimeStamp(m_hCtrl);
 		}
 
 		//-------------------------------------
 		// VT100にバイナリデータの16進ダンプを送る
 		//-------------------------------------
-		public void PrintHexDump(Byte[] bin)
+		public unsafe void PrintHexDump(Byte[] bin)
 		{
-			CLorvarenApi.TortalixVthHexDump(m_hCtrl, bin);
+			fixed (byte* p = bin) CLorvarenApi.AjcVthHexDump(m_hCtrl, p, bin.Length);
 		}
 
 		//-------------------------------------
@@ -998,7 +998,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void PrintHexDump(IntPtr pData, int lData)
 		{
-			CLorvarenApi.TortalixVthHexDump(m_hCtrl, pData, lData);
+			CLorvarenApi.AjcVthHexDump(m_hCtrl, pData, lData);
 		}
 
 		//-------------------------------------
@@ -1006,7 +1006,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public unsafe void PrintHexDump(void* pData, int lData)
 		{
-			CLorvarenApi.TortalixVthHexDump(m_hCtrl, pData, lData);
+			CLorvarenApi.AjcVthHexDump(m_hCtrl, pData, lData);
 		}
 
 		//-------------------------------------
@@ -1014,7 +1014,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void Locate(int line, int col)
 		{
-			CLorvarenApi.TortalixVthLocate(m_hCtrl, line, col);
+			CLorvarenApi.AjcVthLocate(m_hCtrl, line, col);
 		}
 
 		//-------------------------------------
@@ -1027,7 +1027,7 @@ namespace CLorvarenCustCtrl {
 			int rgb8 = color.R;
 			rgb8 |= color.G << 8;
 			rgb8 |= color.B << 16;
-			CLorvarenApi.TortalixVthSetProp_rgb(m_hCtrl, ix, rgb8);
+			CLorvarenApi.AjcVthSetProp_rgb(m_hCtrl, ix, rgb8);
 		}
 		
 		//-------------------------------------
@@ -1035,7 +1035,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public Color GetPaletteColor(int ix)
 		{
-			int rgb = CLorvarenApi.TortalixVthGetProp_rgb(m_hCtrl, ix);
+			int rgb = CLorvarenApi.AjcVthGetProp_rgb(m_hCtrl, ix);
 			// Unpacks the 0x00BBGGRR layout written by SetPaletteColor. The returned colour is
 			// always fully opaque.
 			Color color = Color.FromArgb((rgb & 0xff), (rgb >> 8) & 0xff, (rgb >> 16) & 0xff);
@@ -1047,7 +1047,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void Select(int slp, int scp, int elp, int ecp)
 		{
-			CLorvarenApi.TortalixVthSelect(m_hCtrl, slp, scp, elp, ecp);
+			CLorvarenApi.AjcVthSelect(m_hCtrl, slp, scp, elp, ecp);
 		}
 
 		//-------------------------------------
@@ -1055,7 +1055,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void SelectAll()
 		{
-			CLorvarenApi.TortalixVthSelectAll(m_hCtrl);
+			CLorvarenApi.AjcVthSelectAll(m_hCtrl);
 		}
 
 		//-------------------------------------
@@ -1063,7 +1063,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void Copy()
 		{
-			CLorvarenApi.TortalixVthCopyText(m_hCtrl);
+			CLorvarenApi.AjcVthCopyText(m_hCtrl);
 		}
 
 		//-------------------------------------
@@ -1073,7 +1073,7 @@ namespace CLorvarenCustCtrl {
 		{
 			// Clears the buffered text and the selection. GenDummyData relies on this before it
 			// writes the sample lines.
-			CLorvarenApi.TortalixVthClearAllText(m_hCtrl);
+			CLorvarenApi.AjcVthClearAllText(m_hCtrl);
 		}
 
 		//-------------------------------------
@@ -1081,7 +1081,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public String GetDroppedFile()
 		{
-			return(CLorvarenApi.TortalixVthGetDroppedFile(m_hCtrl));
+			return(CLorvarenApi.AjcVthGetDroppedFile(m_hCtrl));
 		}
 
 		//-------------------------------------
@@ -1089,7 +1089,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public String GetDroppedDir()
 		{
-			return(CLorvarenApi.TortalixVthGetDroppedDir(m_hCtrl));
+			return(CLorvarenApi.AjcVthGetDroppedDir(m_hCtrl));
 		}
 
 		//-------------------------------------
@@ -1101,7 +1101,7 @@ namespace CLorvarenCustCtrl {
 			m_TitleText = TitleText;
 			// Color.Empty and a null font leave the title colours and font to the VT. The
 			// overloads below differ only in which of these they pass.
-			CLorvarenApi.TortalixVthSetTitleText(m_hCtrl, TitleText, Color.Empty, Color.Empty, null);
+			CLorvarenApi.AjcVthSetTitleText(m_hCtrl, TitleText, Color.Empty, Color.Empty, null);
 		}
 
 		//-------------------------------------
@@ -1110,7 +1110,7 @@ namespace CLorvarenCustCtrl {
 		public void SetTitleText(String TitleText, Color TextColor)
 		{
 			m_TitleText = TitleText;
-			CLorvarenApi.TortalixVthSetTitleText(m_hCtrl, TitleText, TextColor, Color.Empty, null);
+			CLorvarenApi.AjcVthSetTitleText(m_hCtrl, TitleText, TextColor, Color.Empty, null);
 		}
 
 		//-------------------------------------
@@ -1119,7 +1119,7 @@ namespace CLorvarenCustCtrl {
 		public void SetTitleText(String TitleText, Color TextColor, Color BackColor)
 		{
 			m_TitleText = TitleText;
-			CLorvarenApi.TortalixVthSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
+			CLorvarenApi.AjcVthSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
 		}
 
 		//-------------------------------------
@@ -1128,7 +1128,7 @@ namespace CLorvarenCustCtrl {
 		public void SetTitleText(String TitleText, Color TextColor, Color BackColor, Font TextFont)
 		{
 			m_TitleText = TitleText;
-			CLorvarenApi.TortalixVthSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
+			CLorvarenApi.AjcVthSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
 		}
 
 		//-------------------------------------
@@ -1136,7 +1136,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void SaveToProfile(String section)
 		{
-			CLorvarenApi.TortalixVthSaveProp(m_hCtrl, section);
+			CLorvarenApi.AjcVthSaveProp(m_hCtrl, section);
 		}
 
 		//-------------------------------------
@@ -1145,7 +1145,7 @@ namespace CLorvarenCustCtrl {
 		public void LoadFromProfile(String section)
 		{
 			// IntPtr.Zero is passed as the third argument, so only the section name is used.
-			CLorvarenApi.TortalixVthLoadProp(m_hCtrl, section, IntPtr.Zero);
+			CLorvarenApi.AjcVthLoadProp(m_hCtrl, section, IntPtr.Zero);
 		}
 
 		//-------------------------------------
@@ -1153,7 +1153,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void SavePermInfoToProfile()
 		{
-			CLorvarenApi.TortalixVthSavePermInfo(m_hCtrl);
+			CLorvarenApi.AjcVthSavePermInfo(m_hCtrl);
 		}
 
 		//-------------------------------------
@@ -1162,7 +1162,7 @@ namespace CLorvarenCustCtrl {
 		public void LoadPermInfoFromProfile(String section)
 		{
 			// コントロール名を渡す
-			CLorvarenApi.TortalixVthLoadPermInfo(m_hCtrl, section, this.Name);
+			CLorvarenApi.AjcVthLoadPermInfo(m_hCtrl, section, this.Name);
 		}
 
 		//-------------------------------------
@@ -1176,7 +1176,7 @@ namespace CLorvarenCustCtrl {
 			// line longer than VRamWidth does not fit.
 			int nBufLen = VRamWidth + 1;
 			StringBuilder text = new StringBuilder(nBufLen);
-			CLorvarenApi.TortalixVthGetLineText(m_hCtrl, pos, text, nBufLen);
+			CLorvarenApi.AjcVthGetLineText(m_hCtrl, pos, text, nBufLen);
 			return(text.ToString());
 		}
 
@@ -1191,10 +1191,10 @@ namespace CLorvarenCustCtrl {
 			// There are two calls. The first returns the length of the double-clicked line, and
 			// the second fills a buffer of that size. A length of 0 gives "", meaning no line
 			// could be taken.
-			nBufLen = CLorvarenApi.TortalixVthGetDblClickedLine(m_hCtrl);
+			nBufLen = CLorvarenApi.AjcVthGetDblClickedLine(m_hCtrl);
 			// 行長分のバッファを確保して文字列取得
 			StringBuilder text = new StringBuilder(nBufLen);
-			CLorvarenApi.TortalixVthGetDblClickedLine(m_hCtrl, text, nBufLen);
+			CLorvarenApi.AjcVthGetDblClickedLine(m_hCtrl, text, nBufLen);
 			return(text.ToString());
 		}
 
@@ -1208,7 +1208,7 @@ namespace CLorvarenCustCtrl {
 			int lpos = 0;
 			int cpos = 0;
 			// Only the line position is returned. The character position is discarded.
-			CLorvarenApi.TortalixVthGetDblClickedLineEx(m_hCtrl, out lpos, out cpos);
+			CLorvarenApi.AjcVthGetDblClickedLineEx(m_hCtrl, out lpos, out cpos);
 			return(lpos);
 		}
 
@@ -1218,12 +1218,12 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public int SearchBelow(string str, char delimiter)
 		{
-		    return(CLorvarenApi.TortalixVthSearchBelow(m_hCtrl, str, delimiter));
+		    return(CLorvarenApi.AjcVthSearchBelow(m_hCtrl, str, delimiter));
 		}
 		// 
 		public int SearchBelow(string str, string dlm, string any, string enc, bool fTrim, bool fIgnoreWidth)
 		{
-		    return(CLorvarenApi.TortalixVthSearchBelowEx(m_hCtrl, str, dlm, any, enc, fTrim, fIgnoreWidth));
+		    return(CLorvarenApi.AjcVthSearchBelowEx(m_hCtrl, str, dlm, any, enc, fTrim, fIgnoreWidth));
 		}
 		//-------------------------------------
 		// 上方向への文字列検索
@@ -1231,12 +1231,12 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public int SearchAbove(string str, char delimiter)
 		{
-		    return(CLorvarenApi.TortalixVthSearchAbove(m_hCtrl, str, delimiter));
+		    return(CLorvarenApi.AjcVthSearchAbove(m_hCtrl, str, delimiter));
 		}
 		// 
 		public int SearchAbove(string str, string dlm, string any, string enc, bool fTrim, bool fIgnoreWidth)
 		{
-		    return(CLorvarenApi.TortalixVthSearchAboveEx(m_hCtrl, str, dlm, any, enc, fTrim, fIgnoreWidth));
+		    return(CLorvarenApi.AjcVthSearchAboveEx(m_hCtrl, str, dlm, any, enc, fTrim, fIgnoreWidth));
 		}
 		
 		//-------------------------------------
@@ -1245,7 +1245,7 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void Pause(bool fPause)
 		{
-		    CLorvarenApi.TortalixVthPause(m_hCtrl, fPause);
+		    CLorvarenApi.AjcVthPause(m_hCtrl, fPause);
 		}
 
 		//-------------------------------------
@@ -1253,14 +1253,14 @@ namespace CLorvarenCustCtrl {
 		//-------------------------------------
 		public void SetFont(Font font) {
 			// ToHfont makes a new GDI font handle from the given font each time it is called.
-			CLorvarenApi.TortalixVthSetFontForMSIL(m_hCtrl, font.ToHfont());
+			CLorvarenApi.AjcVthSetFontForMSIL(m_hCtrl, font.ToHfont());
 		}
 		
 		//-------------------------------------
 		// フォントを取得する
 		//-------------------------------------
 		public Font GetFont() {
-			IntPtr hfont = CLorvarenApi.TortalixVthGetFontForMSIL(m_hCtrl);
+			IntPtr hfont = CLorvarenApi.AjcVthGetFontForMSIL(m_hCtrl);
 			// Builds a new managed Font from the handle the VT reports.
 			Font font = Font.FromHfont(hfont);
 			return(font);
@@ -1280,7 +1280,7 @@ namespace CLorvarenCustCtrl {
 					PutText("0123456789\r\n");
 					// 0x0411 is the Japanese language ID. The extra sample lines are shown only
 					// for that language.
-					if( CLorvarenApi.TortalixGetLangId() == 0x00000411 )  // 日本語
+					if( (int)CLorvarenApi.AjcGetLangId() == 0x00000411 )  // 日本語
 					{
 						PutText("\n");
 						PutText("ＶＴ１００エミュレーションウインド\n");
@@ -1437,7 +1437,7 @@ namespace CLorvarenCustCtrl {
 				case Keys.Down:
 					// Arrow keys count as input keys only while text is selected. Otherwise they
 					// are left to the form's own key handling, such as moving focus.
-					if( CLorvarenApi.TortalixVthIsSelected(m_hCtrl) ) {
+					if( CLorvarenApi.AjcVthIsSelected(m_hCtrl) ) {
 						// 選択されているのであればカーソルを入力対象にする
 						e.IsInputKey = true;
 					}
