@@ -147,4 +147,25 @@ namespace CLorvarenCustCtrl
 
     /// <summary>The designer's editor of CLorvarenVT100.FontVt100: the property grid's own text editing.</summary>
     public class FontVt100Editor : System.Drawing.Design.UITypeEditor { }
+    //----- Numeric input (CLorvarenInpValue) -------------------------------------------------------
+    public delegate void IvCbkNtcIntValue(int value);
+    public delegate void IvCbkNtcRealValue(double value);
+    public delegate void IvCbkNtcRClick(int x, int y, bool shift, bool ctrl);
+    public class IvArgNtcIntValue : EventArgs { public int value; }
+    public class IvArgNtcRealValue : EventArgs { public double value; }
+    public class IvArgNtcRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public delegate void IvEvtNtcIntValue(object sender, IvArgNtcIntValue e);
+    public delegate void IvEvtNtcRealValue(object sender, IvArgNtcRealValue e);
+    public delegate void IvEvtNtcRClick(object sender, IvArgNtcRClick e);
+    //----- Time chart events -----------------------------------------------------------------------
+    public class TchArgRangeChanged : EventArgs { public double low, high; }
+    public class TchArgNtcScrollPos : EventArgs { public int pos; }
+    public class TchArgFileDrop : EventArgs { public int n; }
+    public class TchArgDirDrop : EventArgs { public int n; }
+    public class TchArgRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public delegate void TchEvtRangeChanged(object sender, TchArgRangeChanged e);
+    public delegate void TchEvtNtcScrollPos(object sender, TchArgNtcScrollPos e);
+    public delegate void TchEvtFileDrop(object sender, TchArgFileDrop e);
+    public delegate void TchEvtDirDrop(object sender, TchArgDirDrop e);
+    public delegate void TchEvtRClick(object sender, TchArgRClick e);
 }
