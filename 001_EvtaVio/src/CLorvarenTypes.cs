@@ -171,25 +171,56 @@ namespace CLorvarenCustCtrl
     {
     }
 
-    /// <summary>C tokenizer: token code</summary>
+    /// <summary>C tokenizer: token code (reserved words from 0x100 and delimiters from 0x200, in
+    /// the order of the stand-in's tables; the C++ ones count only with optCPlusPlus)</summary>
     public enum ECtkCode
     {
+        EOF = 0, SPACE, NEWLINE, COMMENT, OTHER,
+        USRSYM = 0x10, VALUE, CHAR, STRING, PATHNAME,
+        RSV_AUTO = 0x100, RSV_BREAK, RSV_CASE, RSV_CHAR, RSV_CONST, RSV_CONTINUE, RSV_DEFAULT,
+        RSV_DO, RSV_DOUBLE, RSV_ELSE, RSV_ENUM, RSV_EXTERN, RSV_FLOAT, RSV_FOR, RSV_GOTO, RSV_IF,
+        RSV_INT, RSV_LONG, RSV_REGISTER, RSV_RETURN, RSV_SHORT, RSV_SIGNED, RSV_SIZEOF,
+        RSV_STATIC, RSV_STRUCT, RSV_SWITCH, RSV_TYPEDEF, RSV_UNION, RSV_UNSIGNED, RSV_VOID,
+        RSV_VOLATILE, RSV_WHILE,
+        RSV_ASM, RSV_BOOL, RSV_CATCH, RSV_CLASS, RSV_CONST_CAST, RSV_DELETE, RSV_DYNAMIC_CAST,
+        RSV_EXPLICIT, RSV_FALSE, RSV_FRIEND, RSV_INLINE, RSV_MUTABLE, RSV_NAMESPACE, RSV_NEW,
+        RSV_OPERATOR, RSV_PRIVATE, RSV_PROTECTED, RSV_PUBLIC, RSV_REINTERPRET_CAST,
+        RSV_STATIC_CAST, RSV_TEMPLATE, RSV_THIS, RSV_THROW, RSV_TRUE, RSV_TRY, RSV_TYPEID,
+        RSV_TYPENAME, RSV_USING, RSV_VIRTUAL, RSV_WCHAR_T,
+        DLM_LBRACKET = 0x200, DLM_RBRACKET, DLM_LPAREN, DLM_RPAREN, DLM_LBRACE, DLM_RBRACE,
+        DLM_DOT, DLM_ARROW, DLM_INC, DLM_DEC, DLM_AMP, DLM_STAR, DLM_PLUS, DLM_MINUS, DLM_TILDE,
+        DLM_NOT, DLM_SLASH, DLM_PERCENT, DLM_SHL, DLM_SHR, DLM_LT, DLM_GT, DLM_LE, DLM_GE,
+        DLM_EQ, DLM_NE, DLM_XOR, DLM_OR, DLM_ANDAND, DLM_OROR, DLM_QUEST, DLM_COLON, DLM_SEMI,
+        DLM_ELLIPSIS, DLM_ASSIGN, DLM_MUL_ASSIGN, DLM_DIV_ASSIGN, DLM_MOD_ASSIGN, DLM_ADD_ASSIGN,
+        DLM_SUB_ASSIGN, DLM_SHL_ASSIGN, DLM_SHR_ASSIGN, DLM_AND_ASSIGN, DLM_XOR_ASSIGN,
+        DLM_OR_ASSIGN, DLM_COMMA, DLM_SHARP, DLM_SHARP2,
+        DLM_SCOPE, DLM_DOTSTAR, DLM_ARROWSTAR,
     }
 
     /// <summary>C tokenizer: number suffix</summary>
     public enum ECtkSuf
     {
+        NONE = 0, U, L, UL, LL, ULL, F,
     }
 
     /// <summary>C tokenizer: token flags</summary>
     [Flags]
     public enum ECtkFlg
     {
+        NONE = 0x00,
+        HEX = 0x01,
+        OCT = 0x02,
+        REAL = 0x04,
+        WIDE = 0x08,
     }
 
-    /// <summary>C tokenizer: error</summary>
+    /// <summary>C tokenizer: error (an unterminated literal or comment)</summary>
     public enum ECtkError
     {
+        NONE = 0,
+        STRING = 1,
+        CHAR = 2,
+        COMMENT = 3,
     }
 
     /// <summary>C preprocessor options</summary>

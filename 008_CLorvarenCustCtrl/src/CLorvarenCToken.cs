@@ -87,7 +87,7 @@ namespace CLorvarenCustCtrl
             // Delete() or an earlier Disposed may already have zeroed the handle.
             if (m_hCtk != 0)						// Need reentrant.
             {
-                CLorvarenApi.TortalixCtkDelete(m_hCtk);			// INTERNAL destroy.
+                CLorvarenApi.AjcCtkDelete(m_hCtk);			// INTERNAL destroy.
                 m_hCtk = 0;
             }
         }
@@ -128,7 +128,7 @@ Description("Include C++ tokens.")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 1u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 1u) == 0 ? false : true;
             }
             set
             {
@@ -136,11 +136,11 @@ Description("Include C++ tokens.")]
                 // write it back so the other bits are kept. Example: flag 5 with optIncSpace set
                 // to true becomes 7. Bit 32 is not used by any property here and passes through
                 // unchanged.
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 1u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 1u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~1u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~1u);
             }
         }
 
@@ -150,15 +150,15 @@ Description("Include spaces/line breaks/comments in tokens.")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 2u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 2u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 2u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 2u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~2u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~2u);
             }
         }
 
@@ -168,15 +168,15 @@ Description("Include dollar sign ($) as symbol text.")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 4u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 4u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 4u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 4u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~4u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~4u);
             }
         }
 
@@ -186,15 +186,15 @@ Description("Include at sign (@) as symbol character.")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 8u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 8u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 8u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 8u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~8u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~8u);
             }
         }
 
@@ -204,15 +204,15 @@ Description("Include multibyte characters as symbol characters.")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 16u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 16u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 16u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 16u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~16u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~16u);
             }
         }
 
@@ -222,15 +222,15 @@ Description("Treat symbol + Dot(.) + number string as one symbol (Ex. P3.12).")]
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 64u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 64u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 64u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 64u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~64u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~64u);
             }
         }
 
@@ -240,15 +240,15 @@ Description("Allow hexadecimal numbers in assembler notation (ending H, ex. 0FFH
         {
             get
             {
-                return (CLorvarenApi.TortalixCtkGetFlag(m_hCtk) & 128u) == 0 ? false : true;
+                return (CLorvarenApi.AjcCtkGetFlag(m_hCtk) & 128u) == 0 ? false : true;
             }
             set
             {
-                uint dw = CLorvarenApi.TortalixCtkGetFlag(m_hCtk);
+                uint dw = CLorvarenApi.AjcCtkGetFlag(m_hCtk);
                 if (value)
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw | 128u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw | 128u);
                 else
-                    CLorvarenApi.TortalixCtkSetFlag(m_hCtk, dw & ~128u);
+                    CLorvarenApi.AjcCtkSetFlag(m_hCtk, dw & ~128u);
             }
         }
         #endregion
@@ -258,28 +258,28 @@ Description("Allow hexadecimal numbers in assembler notation (ending H, ex. 0FFH
 Description("Current token code.")]
         public ECtkCode CurToken
         {
-            get { return CLorvarenApi.TortalixCtkGetCurToken(m_hCtk); }
+            get { return CLorvarenApi.AjcCtkGetCurToken(m_hCtk); }
         }
 
         [Category("LorvarenCToken"),
 Description("Current suffix of numeric value.")]
         public ECtkSuf CurSuffix
         {
-            get { return CLorvarenApi.TortalixCtkGetCurSuffix(m_hCtk); }
+            get { return CLorvarenApi.AjcCtkGetCurSuffix(m_hCtk); }
         }
 
         [Category("LorvarenCToken"),
 Description("Current flag of token.")]
         public ECtkFlg CurFlag
         {
-            get { return CLorvarenApi.TortalixCtkGetCurFlag(m_hCtk); }
+            get { return CLorvarenApi.AjcCtkGetCurFlag(m_hCtk); }
         }
 
         [Category("LorvarenCToken"),
 Description("Current Line number.")]
         public int CurLineNumber
         {
-            get { return CLorvarenApi.TortalixCtkGetCurLineNumber(m_hCtk); }
+            get { return CLorvarenApi.AjcCtkGetCurLineNumber(m_hCtk); }
         }
 
         [Category("LorvarenCToken"),
@@ -288,14 +288,14 @@ Description("Current digit position of token.")]
         {
             // The tab width is passed on each read, so changing TabWidth changes the reported
             // column of the current token without re-reading input.
-            get { return CLorvarenApi.TortalixCtkGetCurPosition(m_hCtk, m_TabWidth); }
+            get { return CLorvarenApi.AjcCtkGetCurPosition(m_hCtk, m_TabWidth); }
         }
 
         [Category("LorvarenCToken"),
 Description("Current error code.")]
         public ECtkError CurError
         {
-            get { return CLorvarenApi.TortalixCtkGetCurError(m_hCtk); }
+            get { return CLorvarenApi.AjcCtkGetCurError(m_hCtk); }
         }
         #endregion
 
@@ -319,7 +319,7 @@ Description("Callback object parameter.")]
         #region [CLR/UI] Basic Method
         // Basic, Control, Option methods.
 
-        #region [INTERNAL]Create TortalixCtkCreate() // Create, Reset, Delete, SetCallBack()
+        #region [INTERNAL]Create AjcCtkCreate() // Create, Reset, Delete, SetCallBack()
 
         nint Create()
         {
@@ -327,13 +327,13 @@ Description("Callback object parameter.")]
             // the garbage collector cannot reclaim it while the native tokenizer still holds its
             // function pointer.
             m_CtkCbkGetS = new CtkCbkGetS(cbGetS);	// Set MBC
-            nint r = CLorvarenApi.TortalixCtkCreate(m_CtkCbkGetS, 0);
+            nint r = CLorvarenApi.AjcCtkCreate(m_CtkCbkGetS, IntPtr.Zero);
             return r;
         }
 
         public void Reset()
         {
-            CLorvarenApi.TortalixCtkReset(m_hCtk);
+            CLorvarenApi.AjcCtkReset(m_hCtk);
         }
 
         /// <summary>
@@ -342,12 +342,12 @@ Description("Callback object parameter.")]
         /// </summary>
         public void SetCallBack(CtkCbkGetS cbGetS)
         {
-            CLorvarenApi.TortalixCtkSetCallBack(m_hCtk, cbGetS, 0);
+            CLorvarenApi.AjcCtkSetCallBack(m_hCtk, cbGetS, IntPtr.Zero);
         }
 
         public void SetCallBack(CtkCbkGetS cbGetS, nint cbp)
         {
-            CLorvarenApi.TortalixCtkSetCallBack(m_hCtk, cbGetS, cbp);
+            CLorvarenApi.AjcCtkSetCallBack(m_hCtk, cbGetS, cbp);
         }
         #endregion
 
@@ -356,13 +356,13 @@ Description("Callback object parameter.")]
         {
             // Stacked handles are deleted from the top down, each step making the slot below
             // active, before the remaining active handle is deleted.
-            while (m_StkIx > 1)
+            while (m_StkIx > 0)
             {
-                CLorvarenApi.TortalixCtkDelete(m_Stack[m_StkIx]);
+                CLorvarenApi.AjcCtkDelete(m_hCtk);
                 m_StkIx--;
                 m_hCtk = m_Stack[m_StkIx];
             }
-            CLorvarenApi.TortalixCtkDelete(m_hCtk);
+            CLorvarenApi.AjcCtkDelete(m_hCtk);
             // Zeroing the handle makes the Disposed handler skip its own delete, so the native
             // instance is never freed twice.
             m_hCtk = 0;
@@ -372,19 +372,19 @@ Description("Callback object parameter.")]
         public bool GetToken(out string syl)
         {
             // Advances the tokenizer. PeekToken returns the same kind of result without advancing.
-            return CLorvarenApi.TortalixCtkGetToken(m_hCtk, out syl);
+            return CLorvarenApi.AjcCtkGetToken(m_hCtk, out syl);
         }
         #endregion
         #region [CLR] PeekToken() // returns bool.
         public bool PeekToken(out string syl)
         {
-            return CLorvarenApi.TortalixCtkPeekToken(m_hCtk, out syl);
+            return CLorvarenApi.AjcCtkPeekToken(m_hCtk, out syl);
         }
         #endregion
         #region [CLR] TokenString() // returns string
         public string TokenString(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkGetTokenString(tkn);
+            return CLorvarenApi.AjcCtkGetTokenString(tkn);
         }
         #endregion
 
@@ -393,10 +393,10 @@ Description("Callback object parameter.")]
         {
             if (m_StkIx < m_StkMax - 1)
             {
-                // Push makes the replicated handle the active one, so later tokens and options
-                // work on the copy. At most m_StkMax - 1 (31) pushes fit before this throws.
-                m_Stack[m_StkIx] = m_hCtk = CLorvarenApi.TortalixCtkGetReplicatedHandle(m_hCtk);
-                m_StkIx++;
+                // Push stacks the active handle and makes its replica the active one, so later
+                // tokens and options work on the copy until Pop. At most m_StkMax - 1 (31) pushes fit before this throws.
+                m_Stack[m_StkIx++] = m_hCtk;
+                m_hCtk = CLorvarenApi.AjcCtkGetReplicatedHandle(m_hCtk);
             }
             else
                 throw new InvalidOperationException("Instance stack overflow.");
@@ -407,7 +407,7 @@ Description("Callback object parameter.")]
             // reads the handle taken from the stack.
             if (m_StkIx > 0)
             {
-                CLorvarenApi.TortalixCtkDelete(m_Stack[m_StkIx]);
+                CLorvarenApi.AjcCtkDelete(m_hCtk);
                 m_StkIx--;
                 m_hCtk = m_Stack[m_StkIx];
             }
@@ -418,47 +418,47 @@ Description("Callback object parameter.")]
         #region Is Symbols
         public bool IsUserSymbol(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsUsrSym(tkn);
+            return CLorvarenApi.AjcCtkIsUsrSym(tkn);
         }
 
         public bool IsReservedSymbol(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsRsvSym(tkn);
+            return CLorvarenApi.AjcCtkIsRsvSym(tkn);
         }
 
         public bool IsIsNumericValue(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsValue(tkn);
+            return CLorvarenApi.AjcCtkIsValue(tkn);
         }
 
         public bool IsString(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsString(tkn);
+            return CLorvarenApi.AjcCtkIsString(tkn);
         }
 
         public bool IsPathName(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsPathName(tkn);
+            return CLorvarenApi.AjcCtkIsPathName(tkn);
         }
 
         public bool IsDelimiter(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsDelimit(tkn);
+            return CLorvarenApi.AjcCtkIsDelimit(tkn);
         }
 
         public bool IsSymbol(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsSymbol(tkn);
+            return CLorvarenApi.AjcCtkIsSymbol(tkn);
         }
 
         public bool IsValSym(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsValSym(tkn);
+            return CLorvarenApi.AjcCtkIsValSym(tkn);
         }
 
         public bool IsSpace(ECtkCode tkn)
         {
-            return CLorvarenApi.TortalixCtkIsSpace(tkn);
+            return CLorvarenApi.AjcCtkIsSpace(tkn);
         }
         #endregion
         #endregion [Basic Method]
