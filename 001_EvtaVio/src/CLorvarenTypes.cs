@@ -321,4 +321,35 @@ namespace CLorvarenCustCtrl
     public enum ESsvServOpt { }
     public enum ESsvErrorCode { }
     public enum ESctErrorCode { }
+
+    //----- Text file -------------------------------------------------------------------------------
+    /// <summary>A file could not be opened for reading</summary>
+    public class FileOpenFailureException : Exception
+    {
+        public FileOpenFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A file could not be created or opened for appending</summary>
+    public class FileCreationFailureException : Exception
+    {
+        public FileCreationFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A write, flush or attach failed</summary>
+    public class FileAccessFailureException : Exception
+    {
+        public FileAccessFailureException(string message) : base(message) { }
+    }
+
+    /// <summary>A close or detach failed</summary>
+    public class FileCloseFailureException : Exception
+    {
+        public FileCloseFailureException(string message) : base(message) { }
+    }
+    //----- Time chart ------------------------------------------------------------------------------
+    /// <summary>Time chart: kind of interpolation view (the native side's number)</summary>
+    public enum ETchIpKind { }
+
+    /// <summary>Designer editor of the text-out font (FontTxo) of the time chart and the 3-D graph</summary>
+    public class FontTxoEditor : System.Drawing.Design.UITypeEditor { }
 }
