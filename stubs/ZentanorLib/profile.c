@@ -169,6 +169,21 @@ const char *zprofget(const char *sec, const char *key)
 	return NULL;
 }
 
+void zprofputnum(const char *sec, const char *key, double value)
+{
+	char b[40];
+	snprintf(b, sizeof b, "%.17g", value);
+	zprofput(sec, key, b);
+}
+
+double zprofgetnum(const char *sec, const char *key, double def)
+{
+	const char *v = zprofget(sec, key);
+	char *end;
+	double d = v ? strtod(v, &end) : 0;
+	return v && *v && *end == 0 ? d : def;
+}
+
 /* UTF-16 arguments to UTF-8, then the UTF-8 form */
 static void put16(const WCHAR *sec, const WCHAR *key, const char *value)
 {

@@ -33,11 +33,6 @@ typedef struct {
 } TchLine;
 
 typedef struct {
-	int key, x, y;
-	WCHAR *text;
-} TchText;
-
-typedef struct {
 	TchRangeCbk cbRange;
 	int started, paused;
 	int noBorder, noScaleLine, noScaleValue, noFilter, noScrollBar;
@@ -54,8 +49,7 @@ typedef struct {
 	/* samples: points[maxBuf][maxItem] as a ring, NAN = no value */
 	double *points, *sum;
 	int *cnt, head, count, aveCount;
-	TchText *texts;
-	int nTexts, nextKey;
+	ZTexts texts;
 	char *permSect, *permPrefix;
 } Tch;
 
@@ -247,58 +241,23 @@ EXPORT BOOL A64TchGetDroppedFile(Tch *t, WCHAR *buf) { (void)t; (void)buf; retur
 EXPORT BOOL A64TchGetDroppedDir(Tch *t, WCHAR *buf) { (void)t; (void)buf; return 0; }
 
 /* texts */
-EXPORT int A64TchTextOutW(Tch *t, int x, int y, const WCHAR *s)
-{
-	TchText *n;
-	if (!t || !s) return -1;
-	n = realloc(t->texts, sizeof(TchText) * (t->nTexts + 1));
-	if (!n) return -1;
-	t->texts = n;
-	n[t->nTexts].key = t->nextKey;
-	n[t->nTexts].x = x; n[t->nTexts].y = y;
-	n[t->nTexts].text = malloc((zwlen(s) + 1) * sizeof(WCHAR));
-	zwcopy(n[t->nTexts].text, zwlen(s) + 1, s);
-	t->nTexts++;
-	return t->nextKey++;
-}
-
-EXPORT BOOL A64TchClearAllText(Tch *t)
-{
-	if (!t) return 0;
-	while (t->nTexts > 0) free(t->texts[--t->nTexts].text);
-	return 1;
-}
-
-EXPORT BOOL A64TchClearText(Tch *t, int key)
-{
-	int i;
-	if (t && key < 0) return A64TchClearAllText(t);
-	for (i = 0; t && i < t->nTexts; i++)
-		if (t->texts[i].key == key) {
-			free(t->texts[i].text);
-			memmove(t->texts + i, t->texts + i + 1, sizeof(TchText) * (t->nTexts - i - 1));
-			t->nTexts--;
-			return 1;
-		}
-	return 0;
-}
+EXPORT int A64TchTextOutW(Tch *t, int x, int y, const WCHAR *s) { return t ? ztextadd(&t->texts, s) : -1; }
+EXPORT BOOL A64TchClearText(Tch *t, int key) { return t ? ztextdel(&t->texts, key) : 0; }
+EXPORT BOOL A64TchClearAllText(Tch *t) { return t ? ztextdel(&t->texts, -1) : 0; }
 
 /* profile: a number under "<prefix>key" in the section */
 static void putnum(const char *sec, const char *prefix, const char *key, double v)
 {
-	char k[256], b[40];
+	char k[256];
 	snprintf(k, sizeof k, "%s%s", prefix, key);
-	snprintf(b, sizeof b, "%.17g", v);
-	zprofput(sec, k, b);
+	zprofputnum(sec, k, v);
 }
 
 static double getnum(const char *sec, const char *prefix, const char *key, double def)
 {
 	char k[256];
-	const char *v;
 	snprintf(k, sizeof k, "%s%s", prefix, key);
-	v = zprofget(sec, k);
-	return v && *v ? strtod(v, NULL) : def;
+	return zprofgetnum(sec, k, def);
 }
 
 /* the settings that the user changes while the chart runs: range and filters */

@@ -43,5 +43,14 @@ size_t zwfromutf8(WCHAR *dst, size_t cap, const char *src);
    when the key is missing (valid until the next change of the store). */
 void zprofput(const char *sec, const char *key, const char *value);
 const char *zprofget(const char *sec, const char *key);
+/* a number as "%.17g" text; the number stored, or def when it is missing */
+void zprofputnum(const char *sec, const char *key, double value);
+double zprofgetnum(const char *sec, const char *key, double def);
+
+/* Texts that a window control keeps (ctltext.c): ztextadd returns the key of the text (0, 1, ...),
+   or -1; ztextdel removes the text of a key, or all of them for a negative key. */
+typedef struct { WCHAR **text; int *key, n, next; } ZTexts;
+int ztextadd(ZTexts *t, const WCHAR *s);
+BOOL ztextdel(ZTexts *t, int key);
 
 #endif
