@@ -146,4 +146,14 @@ namespace CLorvarenCustCtrl
     public delegate void TchEvtFileDrop(object sender, TchArgFileDrop e);
     public delegate void TchEvtDirDrop(object sender, TchArgDirDrop e);
     public delegate void TchEvtRClick(object sender, TchArgRClick e);
+
+    //----- 3-D graph events ------------------------------------------------------------------------
+    public class G3dArgFileDrop : EventArgs { public int n; }
+    public class G3dArgDirDrop : EventArgs { public int n; }
+    public class G3dArgRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+    public class G3dArgPltLst : EventArgs { public int max, num; public PlotInfo[] p; }
+    public delegate void G3dEvtFileDrop(object sender, G3dArgFileDrop e);
+    public delegate void G3dEvtDirDrop(object sender, G3dArgDirDrop e);
+    public delegate void G3dEvtRClick(object sender, G3dArgRClick e);
+    public delegate void G3dEvtPltLst(object sender, G3dArgPltLst e);
 }

@@ -321,4 +321,29 @@ namespace CLorvarenCustCtrl
 
     /// <summary>Designer editor of the text-out font (FontTxo) of the time chart and the 3-D graph</summary>
     public class FontTxoEditor : System.Drawing.Design.UITypeEditor { }
+
+    //----- 3-D graph -------------------------------------------------------------------------------
+    /// <summary>3-D graph: axis of a plane view (ZP: Z plus, ZM: Z minus)</summary>
+    public enum EAJCPLANEAXIS
+    {
+        PLANE_X = 0,
+        PLANE_Y = 1,
+        PLANE_ZP = 2,
+        PLANE_ZM = 3,
+    }
+
+    /// <summary>3-D graph: 2D or 3D display</summary>
+    public enum EDIMMODE
+    {
+        Dim2D,
+        Dim3D,
+    }
+
+    /// <summary>3-D graph: a plot point given with the plot-click event</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct PlotInfo
+    {
+        public int ix;
+        public AJC3DVEC v;
+    }
 }

@@ -75,7 +75,7 @@ namespace CLorvarenCustCtrl
 
 		// Initial creation
 
-			m_hCtrl = EvtaVio.CLorvarenApi.TortalixG3dCreateForMSIL(this.Handle,
+			m_hCtrl = EvtaVio.CLorvarenApi.AjcG3dCreateForMSIL(this.Handle,
 												 m_G3dCbkFileDrop,
 												 m_G3dCbkDirDrop,
 												 m_G3dCbkRClick,
@@ -94,7 +94,7 @@ namespace CLorvarenCustCtrl
 			int width	= this.Size.Width;
 			int height	= this.Size.Height;
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetProp_WndSize(m_hCtrl, width, height);
+			EvtaVio.CLorvarenApi.AjcG3dSetProp_WndSize(m_hCtrl, width, height);
 
 			// m_fFirst makes the block below run only on the first resize. Later resizes only push
 			// the new window size.
@@ -112,7 +112,7 @@ namespace CLorvarenCustCtrl
 					// Setting Mode2D only records the flag. The native side is switched to 2D
 					// here, once, outside design mode.
 					if( m_2DMode )
-						EvtaVio.CLorvarenApi.TortalixG3dSetProp_Set2dMode(m_hCtrl);
+						EvtaVio.CLorvarenApi.AjcG3dSetProp_Set2dMode(m_hCtrl);
 				}
 			}
 		}
@@ -139,7 +139,7 @@ namespace CLorvarenCustCtrl
 				// A null value is stored here and then throws at ToHfont. Every set creates a new
 				// GDI font handle for the native side.
 				m_TxoFont = value;
-				EvtaVio.CLorvarenApi.TortalixG3dSetTextFont(m_hCtrl, value.ToHfont());		// Convert to HFONT
+				EvtaVio.CLorvarenApi.AjcG3dSetTextFont(m_hCtrl, value.ToHfont());		// Convert to HFONT
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace CLorvarenCustCtrl
 				base.Enabled=value;
 
 				// Passes the same state on to the windows inside this control's window.
-				EvtaVio.CLorvarenApi.TortalixEnableCtrlsInWnd( this.Handle, value );
+				EvtaVio.CLorvarenApi.AjcEnableCtrlsInWnd( this.Handle, value );
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace CLorvarenCustCtrl
 						double zr = RadiusZ;
 
 						ViewVolumeRatio = 1.0;
-						EvtaVio.CLorvarenApi.TortalixG2dInit(m_hCtrl, xc-xr, yc-yr, xc+xr, yc+yr, 58368);
+						EvtaVio.CLorvarenApi.AjcG2dInit(m_hCtrl, xc-xr, yc-yr, xc+xr, yc+yr, 58368);
 
 						// Mode2D is set after the native init and before GenDummyData, so the
 						// sample points are built with 2D scaling and a zero z.
@@ -236,7 +236,7 @@ namespace CLorvarenCustCtrl
 
 						ViewVolumeRatio = 0.7;
 						// The 3D range is centre ± radius on all three axes.
-						EvtaVio.CLorvarenApi.TortalixG3dInit(m_hCtrl, xc-xr, yc-yr, zc-zr, xc+xr, yc+yr, zc+zr, 28687);
+						EvtaVio.CLorvarenApi.AjcG3dInit(m_hCtrl, xc-xr, yc-yr, zc-zr, xc+xr, yc+yr, zc+zr, 28687);
 
 						Mode2D = false;
 						GenDummyData();
@@ -258,80 +258,80 @@ namespace CLorvarenCustCtrl
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Section scale display (Specifies a display-surface by 'ShowScale - XY / XZ / YZ' )")]
 		public bool ShowRectScale{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_RECTSCALE(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_RECTSCALE(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_RECTSCALE(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_RECTSCALE(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("X axis scale value display")]
 		public bool ShowScaleValueX{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALEVALUE_X(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALEVALUE_X(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALEVALUE_X(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALEVALUE_X(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Y axis scale value display")]
 		public bool ShowScaleValueY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALEVALUE_Y(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALEVALUE_Y(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALEVALUE_Y(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALEVALUE_Y(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Y axis scale value display")]
 		public bool ShowScaleValueZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALEVALUE_Z(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALEVALUE_Z(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALEVALUE_Z(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALEVALUE_Z(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("concentric circle scale display (Specifies a display-surface by 'ShowScale - XY / XZ / YZ' )")]
 		public bool ShowEllipseScale{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_ELPSSCALE(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_ELPSSCALE(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_ELPSSCALE(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_ELPSSCALE(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Scale value display on XY plane")]
 		public bool ShowScaleXY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALE_XY(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALE_XY(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALE_XY(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALE_XY(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Scale value display on XZ plane")]
 		public bool ShowScaleXZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALE_XZ(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALE_XZ(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALE_XZ(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALE_XZ(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Scale value display on YZ plane")]
 		public bool ShowScaleYZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SCALE_YZ(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SCALE_YZ(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SCALE_YZ(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SCALE_YZ(m_hCtrl);
 			}
 		}
 
@@ -340,7 +340,7 @@ namespace CLorvarenCustCtrl
 			set{
 				// The native flag has the opposite meaning, so the value is negated in both
 				// directions. The same holds for ShowBorder, ShowFilter and EnableAngle.
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_NODEPTHCTRL(m_hCtrl, !value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_NODEPTHCTRL(m_hCtrl, !value);
 
 				if( DesignMode )
 				{
@@ -348,118 +348,118 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return !EvtaVio.CLorvarenApi.TortalixG3dGetSty_NODEPTHCTRL(m_hCtrl);
+				return !EvtaVio.CLorvarenApi.AjcG3dGetSty_NODEPTHCTRL(m_hCtrl);
 			}
 		}
 	
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Outer frame display")]
 		public bool ShowBorder{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_NOBORDER(m_hCtrl, !value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_NOBORDER(m_hCtrl, !value);
 			}
 			get{
-				return !EvtaVio.CLorvarenApi.TortalixG3dGetSty_NOBORDER(m_hCtrl);
+				return !EvtaVio.CLorvarenApi.AjcG3dGetSty_NOBORDER(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Filter check-box display")]
 		public bool ShowFilter{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_NOFILTER(m_hCtrl, !value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_NOFILTER(m_hCtrl, !value);
 			}
 			get{
-				return !EvtaVio.CLorvarenApi.TortalixG3dGetSty_NOFILTER(m_hCtrl);
+				return !EvtaVio.CLorvarenApi.AjcG3dGetSty_NOFILTER(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Permission of viewpoint setting by drag operation")]
 		public bool EnableAngle{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_NOANGLE(m_hCtrl, !value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_NOANGLE(m_hCtrl, !value);
 			}
 			get{
-				return !EvtaVio.CLorvarenApi.TortalixG3dGetSty_NOANGLE(m_hCtrl);
+				return !EvtaVio.CLorvarenApi.AjcG3dGetSty_NOANGLE(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Sphere scale display")]
 		public bool ShowSphereScale{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SPHERESCALE(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SPHERESCALE(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SPHERESCALE(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SPHERESCALE(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("X axis display")]
 		public bool ShowAxisX{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SHOWAXIS_X(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SHOWAXIS_X(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SHOWAXIS_X(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SHOWAXIS_X(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Y axis display")]
 		public bool ShowAxisY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SHOWAXIS_Y(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SHOWAXIS_Y(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SHOWAXIS_Y(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SHOWAXIS_Y(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Z axis display")]
 		public bool ShowAxisZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetSty_SHOWAXIS_Z(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetSty_SHOWAXIS_Z(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetSty_SHOWAXIS_Z(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetSty_SHOWAXIS_Z(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Rotation angle of X axis")]
 		public double RotateX{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Rot_x(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Rot_x(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Rot_x(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Rot_x(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Rotation angle of Y axis")]
 		public double RotateY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Rot_y(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Rot_y(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Rot_y(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Rot_y(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Rotation angle of Z axis")]
 		public double RotateZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Rot_z(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Rot_z(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Rot_z(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Rot_z(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Center position of X axis")]
 		public double CenterX{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Cent_x(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Cent_x(m_hCtrl, value);
 
 				// In 2D mode the native side is put back into 2D after each centre change.
 				if( m_2DMode )
-					EvtaVio.CLorvarenApi.TortalixG3dSetProp_Set2dMode(m_hCtrl);
+					EvtaVio.CLorvarenApi.AjcG3dSetProp_Set2dMode(m_hCtrl);
 
 				// At design time every centre or radius change rebuilds the sample points, so they
 				// follow the new range.
@@ -469,17 +469,17 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Cent_x(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Cent_x(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Center position of Y axis")]
 		public double CenterY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Cent_y(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Cent_y(m_hCtrl, value);
 
 				if( m_2DMode )
-					EvtaVio.CLorvarenApi.TortalixG3dSetProp_Set2dMode(m_hCtrl);
+					EvtaVio.CLorvarenApi.AjcG3dSetProp_Set2dMode(m_hCtrl);
 
 				if( DesignMode )
 				{
@@ -487,17 +487,17 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Cent_y(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Cent_y(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Center position of Z axis")]
 		public double CenterZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_Cent_z(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_Cent_z(m_hCtrl, value);
 
 				if( m_2DMode )
-					EvtaVio.CLorvarenApi.TortalixG3dSetProp_Set2dMode(m_hCtrl);
+					EvtaVio.CLorvarenApi.AjcG3dSetProp_Set2dMode(m_hCtrl);
 
 				if( DesignMode )
 				{
@@ -505,14 +505,14 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_Cent_z(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_Cent_z(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Radius of X axis")]
 		public double RadiusX{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_xr(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_xr(m_hCtrl, value);
 
 				if( DesignMode )
 				{
@@ -520,14 +520,14 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_xr(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_xr(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Radius of Y axis")]
 		public double RadiusY{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_yr(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_yr(m_hCtrl, value);
 
 				if( DesignMode )
 				{
@@ -535,14 +535,14 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_yr(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_yr(m_hCtrl);
 			}
 		}
 		
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Radius of Z axis")]
 		public double RadiusZ{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_zr(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_zr(m_hCtrl, value);
 
 				if( DesignMode )
 				{
@@ -550,67 +550,67 @@ namespace CLorvarenCustCtrl
 				}
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_zr(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_zr(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("view volume ratio")]
 		public double ViewVolumeRatio{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_ratio(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_ratio(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_ratio(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_ratio(m_hCtrl);
 			}
 		}
 		
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Pixel size of plot data")]
 		public int PlotSize{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_PlotSize(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_PlotSize(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_PlotSize(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_PlotSize(m_hCtrl);
 			}
 		}
 		
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Pixel size of last plot data")]
 		public int PlotSizeE{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_PlotSizeE(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_PlotSizeE(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_PlotSizeE(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_PlotSizeE(m_hCtrl);
 			}
 		}
 		
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Displays line among the plot data")]
 		public bool PlotLine{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_fPlotLine(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_fPlotLine(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_fPlotLine(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_fPlotLine(m_hCtrl);
 			}
 		}
 		
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Keeps aspect ratio at 1")]
 		public bool Aspect1{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_fAspect1(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_fAspect1(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_fAspect1(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_fAspect1(m_hCtrl);
 			}
 		}
 
 		[Category("Lorvaren3D-Graphic"),DescriptionAttribute("Allow derop the file/folder")]
 		public bool AcceptFiles{
 			set{
-				EvtaVio.CLorvarenApi.TortalixG3dSetProp_AcceptFiles(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dSetProp_AcceptFiles(m_hCtrl, value);
 			}
 			get{
-				return EvtaVio.CLorvarenApi.TortalixG3dGetProp_AcceptFiles(m_hCtrl);
+				return EvtaVio.CLorvarenApi.AjcG3dGetProp_AcceptFiles(m_hCtrl);
 			}
 		}
 
@@ -620,7 +620,7 @@ namespace CLorvarenCustCtrl
 				// The getter returns this cached value, not a value read back from the native
 				// side.
 				m_EnablePopupMenu = value;
-				EvtaVio.CLorvarenApi.TortalixG3dEnablePopupMenu(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dEnablePopupMenu(m_hCtrl, value);
 			}
 			get{
 				return m_EnablePopupMenu;
@@ -631,12 +631,12 @@ namespace CLorvarenCustCtrl
 		public bool ToolTipShowAlways{
 			set{
 				m_ToolTipShowAlways = value;
-				EvtaVio.CLorvarenApi.TortalixG3dSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+				EvtaVio.CLorvarenApi.AjcG3dSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 
 				// The show-always flag is applied to every filter check-box tooltip, one for each
 				// of the 16 slots.
 				for( int ix = 0; ix < m_TipFilter.Length; ++ix )
-					EvtaVio.CLorvarenApi.TortalixG3dSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
+					EvtaVio.CLorvarenApi.AjcG3dSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
 			}
 			get{
 				return m_ToolTipShowAlways;
@@ -658,12 +658,12 @@ namespace CLorvarenCustCtrl
 					// only replaced when it differs, and the show-always flag is reapplied after
 					// each replace.
 					StringBuilder	sb = new StringBuilder(2048);
-					EvtaVio.CLorvarenApi.TortalixG3dGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+					EvtaVio.CLorvarenApi.AjcG3dGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
 
 					if( value != sb.ToString() )
 					{
-						EvtaVio.CLorvarenApi.TortalixG3dSetTipTextForMSIL(m_hCtrl, value);
-						EvtaVio.CLorvarenApi.TortalixG3dSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
+						EvtaVio.CLorvarenApi.AjcG3dSetTipTextForMSIL(m_hCtrl, value);
+						EvtaVio.CLorvarenApi.AjcG3dSetTipShowAlways(m_hCtrl, m_ToolTipShowAlways);
 					}
 				}
 			}
@@ -677,7 +677,7 @@ namespace CLorvarenCustCtrl
 				else
 				{
 					StringBuilder	sb = new StringBuilder(2048);
-					EvtaVio.CLorvarenApi.TortalixG3dGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
+					EvtaVio.CLorvarenApi.AjcG3dGetTipTextForMSIL(m_hCtrl, sb, sb.Capacity);
 					ret = sb.ToString();
 				}
 				
@@ -698,8 +698,8 @@ namespace CLorvarenCustCtrl
 			{
 				if( s != GetToolTipFilter(ix) )
 				{
-					EvtaVio.CLorvarenApi.TortalixG3dSetChkBoxTipTextForMSIL(m_hCtrl, ix, s);
-					EvtaVio.CLorvarenApi.TortalixG3dSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
+					EvtaVio.CLorvarenApi.AjcG3dSetChkBoxTipTextForMSIL(m_hCtrl, ix, s);
+					EvtaVio.CLorvarenApi.AjcG3dSetChkBoxTipShowAlways(m_hCtrl, ix, m_ToolTipShowAlways);
 				}
 			}
 		}
@@ -717,7 +717,7 @@ namespace CLorvarenCustCtrl
 			else
 			{
 				StringBuilder	sb = new StringBuilder(2048);
-				EvtaVio.CLorvarenApi.TortalixG3dGetChkBoxTipTextForMSIL(m_hCtrl, ix, sb, sb.Capacity);
+				EvtaVio.CLorvarenApi.AjcG3dGetChkBoxTipTextForMSIL(m_hCtrl, ix, sb, sb.Capacity);
 				ret = sb.ToString();
 			}
 
@@ -889,7 +889,7 @@ namespace CLorvarenCustCtrl
 			set{
 				// As with EnablePopupMenu, the getter returns the value last set here.
 				m_EnableMesDraw = value;
-				EvtaVio.CLorvarenApi.TortalixG3dEnableMesDraw(m_hCtrl, value);
+				EvtaVio.CLorvarenApi.AjcG3dEnableMesDraw(m_hCtrl, value);
 			}
 			get{
 				return m_EnableMesDraw;
@@ -915,7 +915,7 @@ namespace CLorvarenCustCtrl
 				// The axis is always stored, but it is only sent to the native side in 2D mode,
 				// together with the other stored axis.
 				if( m_2DMode )
-					EvtaVio.CLorvarenApi.TortalixG3dSetPlane(m_hCtrl, (int)m_PlaneHoriAxis, (int)m_PlaneVertAxis);
+					EvtaVio.CLorvarenApi.AjcG3dSetPlane(m_hCtrl, (int)m_PlaneHoriAxis, (int)m_PlaneVertAxis);
 			}
 			get{
 				return m_PlaneHoriAxis;
@@ -927,7 +927,7 @@ namespace CLorvarenCustCtrl
 			set{
 				m_PlaneVertAxis = value;
 				if( m_2DMode )
-					EvtaVio.CLorvarenApi.TortalixG3dSetPlane(m_hCtrl, (int)m_PlaneHoriAxis, (int)m_PlaneVertAxis);
+					EvtaVio.CLorvarenApi.AjcG3dSetPlane(m_hCtrl, (int)m_PlaneHoriAxis, (int)m_PlaneVertAxis);
 			}
 			get{
 				return m_PlaneVertAxis;
@@ -944,17 +944,17 @@ namespace CLorvarenCustCtrl
 		{
 			// In 2D mode the z value is ignored and stored as 0.0.
 			if( m_2DMode )
-				EvtaVio.CLorvarenApi.TortalixG3dPutPlotData(m_hCtrl, id, x, y, 0.0);
+				EvtaVio.CLorvarenApi.AjcG3dPutPlotData(m_hCtrl, id, x, y, 0.0);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dPutPlotData(m_hCtrl, id, x, y, z);
+				EvtaVio.CLorvarenApi.AjcG3dPutPlotData(m_hCtrl, id, x, y, z);
 		}
 
-		public void PutData(int id, TORTALIX3DVEC v)
+		public void PutData(int id, AJC3DVEC v)
 		{
 			if( m_2DMode )
-				EvtaVio.CLorvarenApi.TortalixG3dPutPlotData(m_hCtrl, id, v.x, v.y, 0.0);
+				EvtaVio.CLorvarenApi.AjcG3dPutPlotData(m_hCtrl, id, v.x, v.y, 0.0);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dPutPlotData(m_hCtrl, id, v.x, v.y, v.z);
+				EvtaVio.CLorvarenApi.AjcG3dPutPlotData(m_hCtrl, id, v.x, v.y, v.z);
 		}
 
 		/// <summary>
@@ -962,12 +962,12 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		public void PutData(int id, double x, double y)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dPutPlotData(m_hCtrl, id, x, y);
+			EvtaVio.CLorvarenApi.AjcG2dPutPlotData(m_hCtrl, id, x, y);
 		}
 
-		public void PutData(int id, TORTALIX2DVEC v)
+		public void PutData(int id, AJC2DVEC v)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dPutPlotData(m_hCtrl, id, v.x, v.y);
+			EvtaVio.CLorvarenApi.AjcG2dPutPlotData(m_hCtrl, id, v.x, v.y);
 		}
 		
 		// Range
@@ -978,15 +978,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetRange(m_hCtrl, x1, y1, z1, x2, y2, z2);
+			EvtaVio.CLorvarenApi.AjcG3dSetRange(m_hCtrl, x1, y1, z1, x2, y2, z2);
 		}
 		
-		public void SetRange(TORTALIX3DVEC v1, TORTALIX3DVEC v2)
+		public void SetRange(AJC3DVEC v1, AJC3DVEC v2)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetRange(m_hCtrl, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
+			EvtaVio.CLorvarenApi.AjcG3dSetRange(m_hCtrl, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
 		}
 		
 		// Range 2D
@@ -995,24 +995,24 @@ namespace CLorvarenCustCtrl
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetRange(m_hCtrl, x1, y1, x2, y2);
+			EvtaVio.CLorvarenApi.AjcG2dSetRange(m_hCtrl, x1, y1, x2, y2);
 		}
 
-		public void SetRange(TORTALIX2DVEC v1, TORTALIX2DVEC v2)
+		public void SetRange(AJC2DVEC v1, AJC2DVEC v2)
 		{
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetRange(m_hCtrl, v1.x, v1.y, v2.x, v2.y);
+			EvtaVio.CLorvarenApi.AjcG2dSetRange(m_hCtrl, v1.x, v1.y, v2.x, v2.y);
 		}
 
 		// Adjustment range automatically
 		public void AdjustRange()
 		{
 			if( m_2DMode )
-				EvtaVio.CLorvarenApi.TortalixG2dAdjustRange(m_hCtrl);
+				EvtaVio.CLorvarenApi.AjcG2dAdjustRange(m_hCtrl);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dAdjustRange(m_hCtrl);
+				EvtaVio.CLorvarenApi.AjcG3dAdjustRange(m_hCtrl);
 		}
 		
 		// Center
@@ -1021,15 +1021,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetCenter(m_hCtrl, xc, yc, zc);
+			EvtaVio.CLorvarenApi.AjcG3dSetCenter(m_hCtrl, xc, yc, zc);
 		}
 
-		public void SetCenter(TORTALIX3DVEC vc)
+		public void SetCenter(AJC3DVEC vc)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetCenter(m_hCtrl, vc.x, vc.y, vc.z);
+			EvtaVio.CLorvarenApi.AjcG3dSetCenter(m_hCtrl, vc.x, vc.y, vc.z);
 		}
 		
 		// Center 2D
@@ -1038,15 +1038,15 @@ namespace CLorvarenCustCtrl
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetCenter(m_hCtrl, xc, yc);
+			EvtaVio.CLorvarenApi.AjcG2dSetCenter(m_hCtrl, xc, yc);
 		}
 
-		public void SetCenter(TORTALIX2DVEC vc)
+		public void SetCenter(AJC2DVEC vc)
 		{
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetCenter(m_hCtrl, vc.x, vc.y);
+			EvtaVio.CLorvarenApi.AjcG2dSetCenter(m_hCtrl, vc.x, vc.y);
 		}
 		
 		// Radius
@@ -1055,15 +1055,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetWidth(m_hCtrl, xr, yr, zr);
+			EvtaVio.CLorvarenApi.AjcG3dSetWidth(m_hCtrl, xr, yr, zr);
 		}
 
-		public void SetRadius(TORTALIX3DVEC r)
+		public void SetRadius(AJC3DVEC r)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetWidth(m_hCtrl, r.x, r.y, r.z);
+			EvtaVio.CLorvarenApi.AjcG3dSetWidth(m_hCtrl, r.x, r.y, r.z);
 		}
 		
 		// Radius 2D
@@ -1072,21 +1072,21 @@ namespace CLorvarenCustCtrl
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetWidth(m_hCtrl, xr, yr);
+			EvtaVio.CLorvarenApi.AjcG2dSetWidth(m_hCtrl, xr, yr);
 		}
 
-		public void SetRadius(TORTALIX2DVEC r)
+		public void SetRadius(AJC2DVEC r)
 		{
 			if( ! m_2DMode )
 				throw new System.InvalidOperationException("2D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG2dSetWidth(m_hCtrl, r.x, r.y);
+			EvtaVio.CLorvarenApi.AjcG2dSetWidth(m_hCtrl, r.x, r.y);
 		}
 
 		// Align the size of X/Y/Z
 		public void SetSameRadius()
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dSetSameRangeWidth(m_hCtrl);
+			EvtaVio.CLorvarenApi.AjcG3dSetSameRangeWidth(m_hCtrl);
 		}
 		#endregion
 
@@ -1096,26 +1096,26 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dPixel(m_hCtrl, id, x, y, z, pixelSize);
+			EvtaVio.CLorvarenApi.AjcG3dPixel(m_hCtrl, id, x, y, z, pixelSize);
 		}
 		
-		public void Pixel(int id, TORTALIX3DVEC v, int pixelSize)
+		public void Pixel(int id, AJC3DVEC v, int pixelSize)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dPixel(m_hCtrl, id, v.x, v.y, v.z, pixelSize);
+			EvtaVio.CLorvarenApi.AjcG3dPixel(m_hCtrl, id, v.x, v.y, v.z, pixelSize);
 		}
 
 		// 2D
 		public void Pixel(int id, double x, double y, int pixelSize)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dPixel(m_hCtrl, id, x, y, pixelSize);
+			EvtaVio.CLorvarenApi.AjcG2dPixel(m_hCtrl, id, x, y, pixelSize);
 		}
 
-		public void Pixel(int id, TORTALIX2DVEC v, int pixelSize)
+		public void Pixel(int id, AJC2DVEC v, int pixelSize)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dPixel(m_hCtrl, id, v.x, v.y, pixelSize);
+			EvtaVio.CLorvarenApi.AjcG2dPixel(m_hCtrl, id, v.x, v.y, pixelSize);
 		}
 		
 		// Line(Absolute)
@@ -1124,7 +1124,7 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dLine(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
+			EvtaVio.CLorvarenApi.AjcG3dLine(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
 		}
 		
 		public void Line(int id, double x1, double y1, double z1, double x2, double y2, double z2, bool fArrow)
@@ -1133,28 +1133,28 @@ namespace CLorvarenCustCtrl
 				throw new System.InvalidOperationException("3D mode only");
 
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG3dArrow(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
+				EvtaVio.CLorvarenApi.AjcG3dArrow(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dLine(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
+				EvtaVio.CLorvarenApi.AjcG3dLine(m_hCtrl, id, x1, y1, z1, x2, y2, z2);
 		}
 		
-		public void Line(int id, TORTALIX3DVEC v1, TORTALIX3DVEC v2)
+		public void Line(int id, AJC3DVEC v1, AJC3DVEC v2)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dLine(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
+			EvtaVio.CLorvarenApi.AjcG3dLine(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
 		}
 
-		public void Line(int id, TORTALIX3DVEC v1, TORTALIX3DVEC v2, bool fArrow)
+		public void Line(int id, AJC3DVEC v1, AJC3DVEC v2, bool fArrow)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG3dArrow(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
+				EvtaVio.CLorvarenApi.AjcG3dArrow(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dLine(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
+				EvtaVio.CLorvarenApi.AjcG3dLine(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z);
 		}
 		
 		// MoveTo
@@ -1163,15 +1163,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 			
-			EvtaVio.CLorvarenApi.TortalixG3dMoveTo(m_hCtrl, id, x, y, z);
+			EvtaVio.CLorvarenApi.AjcG3dMoveTo(m_hCtrl, id, x, y, z);
 		}
 		
-		public void MoveTo(int id, TORTALIX3DVEC v)
+		public void MoveTo(int id, AJC3DVEC v)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 			
-			EvtaVio.CLorvarenApi.TortalixG3dMoveTo(m_hCtrl, id, v.x, v.y, v.z);
+			EvtaVio.CLorvarenApi.AjcG3dMoveTo(m_hCtrl, id, v.x, v.y, v.z);
 		}
 		
 		// LineTo
@@ -1180,7 +1180,7 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dLineTo(m_hCtrl, id, x, y, z);
+			EvtaVio.CLorvarenApi.AjcG3dLineTo(m_hCtrl, id, x, y, z);
 		}
 
 		public void LineTo(int id, double x, double y, double z, bool fArrow)
@@ -1189,92 +1189,92 @@ namespace CLorvarenCustCtrl
 				throw new System.InvalidOperationException("3D mode only");
 			
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG3dArrowTo(m_hCtrl, id, x, y, z);
+				EvtaVio.CLorvarenApi.AjcG3dArrowTo(m_hCtrl, id, x, y, z);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dLineTo(m_hCtrl, id, x, y, z);
+				EvtaVio.CLorvarenApi.AjcG3dLineTo(m_hCtrl, id, x, y, z);
 		}
 		
-		public void LineTo(int id, TORTALIX3DVEC v)
+		public void LineTo(int id, AJC3DVEC v)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dLineTo(m_hCtrl, id, v.x, v.y, v.z);
+			EvtaVio.CLorvarenApi.AjcG3dLineTo(m_hCtrl, id, v.x, v.y, v.z);
 		}
 		
-		public void LineTo(int id, TORTALIX3DVEC v, bool fArrow)
+		public void LineTo(int id, AJC3DVEC v, bool fArrow)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 			
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG3dArrowTo(m_hCtrl, id, v.x, v.y, v.z);
+				EvtaVio.CLorvarenApi.AjcG3dArrowTo(m_hCtrl, id, v.x, v.y, v.z);
 			else
-				EvtaVio.CLorvarenApi.TortalixG3dLineTo(m_hCtrl, id, v.x, v.y, v.z);
+				EvtaVio.CLorvarenApi.AjcG3dLineTo(m_hCtrl, id, v.x, v.y, v.z);
 		}
 		
 		public void Line(int id, double x1, double y1, double x2, double y2)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dLine(m_hCtrl, id, x1, y1, x2, y2);
+			EvtaVio.CLorvarenApi.AjcG2dLine(m_hCtrl, id, x1, y1, x2, y2);
 		}
 		
 		public void Line(int id, double x1, double y1, double x2, double y2, bool fArrow)
 		{
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG2dArrow(m_hCtrl, id, x1, y1, x2, y2);
+				EvtaVio.CLorvarenApi.AjcG2dArrow(m_hCtrl, id, x1, y1, x2, y2);
 			else
-				EvtaVio.CLorvarenApi.TortalixG2dLine(m_hCtrl, id, x1, y1, x2, y2);
+				EvtaVio.CLorvarenApi.AjcG2dLine(m_hCtrl, id, x1, y1, x2, y2);
 		}
 		
-		public void Line(int id, TORTALIX2DVEC v1, TORTALIX2DVEC v2)
+		public void Line(int id, AJC2DVEC v1, AJC2DVEC v2)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dLine(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
+			EvtaVio.CLorvarenApi.AjcG2dLine(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
 		}
 
-		public void Line(int id, TORTALIX2DVEC v1, TORTALIX2DVEC v2, bool fArrow)
+		public void Line(int id, AJC2DVEC v1, AJC2DVEC v2, bool fArrow)
 		{
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG2dArrow(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
+				EvtaVio.CLorvarenApi.AjcG2dArrow(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
 			else
-				EvtaVio.CLorvarenApi.TortalixG2dLine(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
+				EvtaVio.CLorvarenApi.AjcG2dLine(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y);
 		}
 		
 		// MoveTo
 		public void MoveTo(int id, double x, double y)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dMoveTo(m_hCtrl, id, x, y);
+			EvtaVio.CLorvarenApi.AjcG2dMoveTo(m_hCtrl, id, x, y);
 		}
 		
-		public void MoveTo(int id, TORTALIX2DVEC v)
+		public void MoveTo(int id, AJC2DVEC v)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dMoveTo(m_hCtrl, id, v.x, v.y);
+			EvtaVio.CLorvarenApi.AjcG2dMoveTo(m_hCtrl, id, v.x, v.y);
 		}
 
 		// LineTo
 		public void LineTo(int id, double x, double y)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dLineTo(m_hCtrl, id, x, y);
+			EvtaVio.CLorvarenApi.AjcG2dLineTo(m_hCtrl, id, x, y);
 		}
 
 		public void LineTo(int id, double x, double y, bool fArrow)
 		{
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG2dArrowTo(m_hCtrl, id, x, y);
+				EvtaVio.CLorvarenApi.AjcG2dArrowTo(m_hCtrl, id, x, y);
 			else
-				EvtaVio.CLorvarenApi.TortalixG2dLineTo(m_hCtrl, id, x, y);
+				EvtaVio.CLorvarenApi.AjcG2dLineTo(m_hCtrl, id, x, y);
 		}
 
-		public void LineTo(int id, TORTALIX2DVEC v)
+		public void LineTo(int id, AJC2DVEC v)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dLineTo(m_hCtrl, id, v.x, v.y);
+			EvtaVio.CLorvarenApi.AjcG2dLineTo(m_hCtrl, id, v.x, v.y);
 		}
 
-		public void LineTo(int id, TORTALIX2DVEC v, bool fArrow)
+		public void LineTo(int id, AJC2DVEC v, bool fArrow)
 		{
 			if( fArrow )
-				EvtaVio.CLorvarenApi.TortalixG2dArrowTo(m_hCtrl, id, v.x, v.y);
+				EvtaVio.CLorvarenApi.AjcG2dArrowTo(m_hCtrl, id, v.x, v.y);
 			else
-				EvtaVio.CLorvarenApi.TortalixG2dLineTo(m_hCtrl, id, v.x, v.y);
+				EvtaVio.CLorvarenApi.AjcG2dLineTo(m_hCtrl, id, v.x, v.y);
 		}
 
 		// Triangle
@@ -1283,25 +1283,25 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dTriangle(m_hCtrl, id, x1, y1, z1, x2, y2, z2, x3, y3, z3);
+			EvtaVio.CLorvarenApi.AjcG3dTriangle(m_hCtrl, id, x1, y1, z1, x2, y2, z2, x3, y3, z3);
 		}
 		
-		public void Triangle(int id, TORTALIX3DVEC v1, TORTALIX3DVEC v2, TORTALIX3DVEC v3)
+		public void Triangle(int id, AJC3DVEC v1, AJC3DVEC v2, AJC3DVEC v3)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dTriangle(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z, v3.x, v3.y, v3.z);
+			EvtaVio.CLorvarenApi.AjcG3dTriangle(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z, v3.x, v3.y, v3.z);
 		}
 
 		public void Triangle(int id, double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dTriangle(m_hCtrl, id, x1, y1, x2, y2, x3, y3);
+			EvtaVio.CLorvarenApi.AjcG2dTriangle(m_hCtrl, id, x1, y1, x2, y2, x3, y3);
 		}
 		
-		public void Triangle(int id, TORTALIX2DVEC v1, TORTALIX2DVEC v2, TORTALIX2DVEC v3)
+		public void Triangle(int id, AJC2DVEC v1, AJC2DVEC v2, AJC2DVEC v3)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dTriangle(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y, v3.x, v3.y);
+			EvtaVio.CLorvarenApi.AjcG2dTriangle(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y, v3.x, v3.y);
 		}
 		
 		// Square
@@ -1310,25 +1310,25 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSquare(m_hCtrl, id, x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4);
+			EvtaVio.CLorvarenApi.AjcG3dSquare(m_hCtrl, id, x1, y1, z1, x2, y2, z2, x3, y3, z3, x4, y4, z4);
 		}
 
-		public void Square(int id, TORTALIX3DVEC v1, TORTALIX3DVEC v2, TORTALIX3DVEC v3, TORTALIX3DVEC v4)
+		public void Square(int id, AJC3DVEC v1, AJC3DVEC v2, AJC3DVEC v3, AJC3DVEC v4)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSquare(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z, v3.x, v3.y, v3.z, v4.x, v4.y, v4.z);
+			EvtaVio.CLorvarenApi.AjcG3dSquare(m_hCtrl, id, v1.x, v1.y, v1.z, v2.x, v2.y, v2.z, v3.x, v3.y, v3.z, v4.x, v4.y, v4.z);
 		}
 
 		public void Square(int id, double x1, double y1, double x2, double y2, double x3, double y3, double x4, double y4)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dSquare(m_hCtrl, id, x1, y1, x2, y2, x3, y3, x4, y4);
+			EvtaVio.CLorvarenApi.AjcG2dSquare(m_hCtrl, id, x1, y1, x2, y2, x3, y3, x4, y4);
 		}
 
-		public void Square(int id, TORTALIX2DVEC v1, TORTALIX2DVEC v2, TORTALIX2DVEC v3, TORTALIX2DVEC v4)
+		public void Square(int id, AJC2DVEC v1, AJC2DVEC v2, AJC2DVEC v3, AJC2DVEC v4)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dSquare(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y, v3.x, v3.y, v4.x, v4.y);
+			EvtaVio.CLorvarenApi.AjcG2dSquare(m_hCtrl, id, v1.x, v1.y, v2.x, v2.y, v3.x, v3.y, v4.x, v4.y);
 		}
 		
 		// Cube
@@ -1337,15 +1337,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dCube(m_hCtrl, id, xc, yc, zc, xr, yr, zr, division);
+			EvtaVio.CLorvarenApi.AjcG3dCube(m_hCtrl, id, xc, yc, zc, xr, yr, zr, division);
 		}
 
-		public void Cube(int id, TORTALIX3DVEC vc, TORTALIX3DVEC vr, int division)
+		public void Cube(int id, AJC3DVEC vc, AJC3DVEC vr, int division)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dCube(m_hCtrl, id, vc.x, vc.y, vc.z, vr.x, vr.y, vr.z, division);
+			EvtaVio.CLorvarenApi.AjcG3dCube(m_hCtrl, id, vc.x, vc.y, vc.z, vr.x, vr.y, vr.z, division);
 		}
 		
 		// Sphere
@@ -1354,15 +1354,15 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSphere(m_hCtrl, id, xc, yc, zc, xr, yr, zr, slice, stack);
+			EvtaVio.CLorvarenApi.AjcG3dSphere(m_hCtrl, id, xc, yc, zc, xr, yr, zr, slice, stack);
 		}
 
-		public void Sphere(int id, TORTALIX3DVEC vc, TORTALIX3DVEC vr, int slice, int stack)
+		public void Sphere(int id, AJC3DVEC vc, AJC3DVEC vr, int slice, int stack)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSphere(m_hCtrl, id, vc.x, vc.y, vc.z, vr.x, vr.y, vr.z, slice, stack);
+			EvtaVio.CLorvarenApi.AjcG3dSphere(m_hCtrl, id, vc.x, vc.y, vc.z, vr.x, vr.y, vr.z, slice, stack);
 		}
 		#endregion
 
@@ -1390,7 +1390,7 @@ namespace CLorvarenCustCtrl
 
 			// A false result from the native call is turned into an exception, and the message
 			// names the same axis used for both directions.
-			if( ! EvtaVio.CLorvarenApi.TortalixG3dSetPlane(m_hCtrl, (int)HoriAxis, (int)VertAxis) )
+			if( ! EvtaVio.CLorvarenApi.AjcG3dSetPlane(m_hCtrl, (int)HoriAxis, (int)VertAxis) )
 				throw new System.InvalidOperationException("The same axis is assigned horizontally and vertically.");
 		}
 
@@ -1403,30 +1403,30 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dDefPlane(m_hCtrl, id,
+			EvtaVio.CLorvarenApi.AjcG3dDefPlane(m_hCtrl, id,
 										xc, yc, zc,
 										xv, yv, zv,
 										xo, yo, zo);
 		}
 		
-		public void DefPlane(int id, TORTALIX3DLVEC vl)
+		public void DefPlane(int id, AJC3DLVEC vl)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
 			// Without an explicit offset, the offset passed is the origin (0,0,0).
-			EvtaVio.CLorvarenApi.TortalixG3dDefPlane(m_hCtrl, id,
+			EvtaVio.CLorvarenApi.AjcG3dDefPlane(m_hCtrl, id,
 										vl.p.x, vl.p.y, vl.p.z,
 										vl.v.x, vl.v.y, vl.v.z, 
 										0.0, 0.0, 0.0);
 		}
 		
-		public void DefPlane(int id, TORTALIX3DLVEC vl, TORTALIX3DVEC vo)
+		public void DefPlane(int id, AJC3DLVEC vl, AJC3DVEC vo)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dDefPlane(m_hCtrl, id,
+			EvtaVio.CLorvarenApi.AjcG3dDefPlane(m_hCtrl, id,
 										vl.p.x, vl.p.y, vl.p.z,
 										vl.v.x, vl.v.y, vl.v.z, 
 										vo.x, vo.y, vo.z);
@@ -1435,12 +1435,12 @@ namespace CLorvarenCustCtrl
 		// Ellipse 2D
 		public void Ellipse(int id, double xc, double yc, double xr, double yr)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dEllipse(m_hCtrl, id, xc, yc, xr, yr);
+			EvtaVio.CLorvarenApi.AjcG2dEllipse(m_hCtrl, id, xc, yc, xr, yr);
 		}
 
-		public void Ellipse(int id, TORTALIX2DVEC vc, TORTALIX2DVEC vr)
+		public void Ellipse(int id, AJC2DVEC vc, AJC2DVEC vr)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dEllipse(m_hCtrl, id, vc.x, vc.y, vr.x, vr.y);
+			EvtaVio.CLorvarenApi.AjcG2dEllipse(m_hCtrl, id, vc.x, vc.y, vr.x, vr.y);
 		}
 
 		// Star 2D
@@ -1448,22 +1448,22 @@ namespace CLorvarenCustCtrl
 		{
 			// The short overloads draw a five-point star with r2 = 0, no rotation and no inscribed
 			// line.
-			EvtaVio.CLorvarenApi.TortalixG2dStarEx(m_hCtrl, id, xc, yc, r, 0.0, 5, 0.0, false);
+			EvtaVio.CLorvarenApi.AjcG2dStarEx(m_hCtrl, id, xc, yc, r, 0.0, 5, 0.0, false);
 		}
 		
-		public void Star(int id, TORTALIX2DVEC vc, double r)
+		public void Star(int id, AJC2DVEC vc, double r)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dStarEx(m_hCtrl, id, vc.x, vc.y, r, 0.0, 5, 0.0, false);
+			EvtaVio.CLorvarenApi.AjcG2dStarEx(m_hCtrl, id, vc.x, vc.y, r, 0.0, 5, 0.0, false);
 		}
 		
 		public void Star(int id, double xc, double yc, double r1, double r2, int nVertex, double rot, bool fInsclibedLine)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dStarEx(m_hCtrl, id, xc, yc, r1, r2, nVertex, rot, fInsclibedLine);
+			EvtaVio.CLorvarenApi.AjcG2dStarEx(m_hCtrl, id, xc, yc, r1, r2, nVertex, rot, fInsclibedLine);
 		}
 		
-		public void Star(int id, TORTALIX2DVEC vc, double r1, double r2, int nVertex, double rot, bool fInsclibedLine)
+		public void Star(int id, AJC2DVEC vc, double r1, double r2, int nVertex, double rot, bool fInsclibedLine)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dStarEx(m_hCtrl, id, vc.x, vc.y, r1, r2, nVertex, rot, fInsclibedLine);
+			EvtaVio.CLorvarenApi.AjcG2dStarEx(m_hCtrl, id, vc.x, vc.y, r1, r2, nVertex, rot, fInsclibedLine);
 		}
 		#endregion
 
@@ -1471,24 +1471,24 @@ namespace CLorvarenCustCtrl
 		// Filter
 		public void SetFilter(int ix, bool fEnable)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dSetFilter(m_hCtrl , ix, fEnable);
+			EvtaVio.CLorvarenApi.AjcG3dSetFilter(m_hCtrl , ix, fEnable);
 		}
 
 		// Filter
 		public bool GetFilter(int ix)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dGetFilter(m_hCtrl , ix);
+			return EvtaVio.CLorvarenApi.AjcG3dGetFilter(m_hCtrl , ix);
 		}
 
 		// MaxPlot
 		public void SetMaxPlot(int ix, int n)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dSetProp_MaxPlot(m_hCtrl , ix, n);
+			EvtaVio.CLorvarenApi.AjcG3dSetProp_MaxPlot(m_hCtrl , ix, n);
 		}
 		
 		public int GetMaxPlot(int ix)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dGetProp_MaxPlot(m_hCtrl , ix);
+			return EvtaVio.CLorvarenApi.AjcG3dGetProp_MaxPlot(m_hCtrl , ix);
 		}
 
 		// ItemColorP
@@ -1500,12 +1500,12 @@ namespace CLorvarenCustCtrl
 
 			// Packs the colour as red in the low byte, then green, then blue, e.g. R=0x12, G=0x34,
 			// B=0x56 gives 0x563412. Alpha is dropped.
-			EvtaVio.CLorvarenApi.TortalixG3dSetProp_rgbP(m_hCtrl , ix, r | (g << 8) | (b << 16) );
+			EvtaVio.CLorvarenApi.AjcG3dSetProp_rgbP(m_hCtrl , ix, r | (g << 8) | (b << 16) );
 		}
 
 		public Color GetItemColorP(int ix)
 		{
-			int rgb = EvtaVio.CLorvarenApi.TortalixG3dGetProp_rgbP(m_hCtrl , ix);
+			int rgb = EvtaVio.CLorvarenApi.AjcG3dGetProp_rgbP(m_hCtrl , ix);
 			
 			// This reverses the packing used by SetItemColorP. Color.FromArgb with three values
 			// always gives alpha 255.
@@ -1520,12 +1520,12 @@ namespace CLorvarenCustCtrl
 			int g = color.G;
 			int b = color.B;
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetProp_rgbN(m_hCtrl , ix, r | (g << 8) | (b << 16) );
+			EvtaVio.CLorvarenApi.AjcG3dSetProp_rgbN(m_hCtrl , ix, r | (g << 8) | (b << 16) );
 		}
 		
 		public Color GetItemColorN(int ix)
 		{
-			int rgb = EvtaVio.CLorvarenApi.TortalixG3dGetProp_rgbN(m_hCtrl , ix);
+			int rgb = EvtaVio.CLorvarenApi.AjcG3dGetProp_rgbN(m_hCtrl , ix);
 			
 			Color	ret = Color.FromArgb( (int)(rgb & 0xff), (int)(rgb >> 8) & 0x00ff, (int)(rgb >> 16) & 0x0000ff);
 			
@@ -1540,17 +1540,17 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngle(m_hCtrl, rtx, rty, rtz);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngle(m_hCtrl, rtx, rty, rtz);
 		}
 		
 		// SetAngle(Rotation angle)
-		public void SetAngle(TORTALIX3DVEC perspective)
+		public void SetAngle(AJC3DVEC perspective)
 		{
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
 			// The vector is passed by reference to the native call.
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngleV(m_hCtrl, ref perspective);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngleV(m_hCtrl, ref perspective);
 		}
 		
 		// Viewpoint XY(From the Z of the front)
@@ -1559,7 +1559,7 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngleXY(m_hCtrl);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngleXY(m_hCtrl);
 		}
 		
 		// Viewpoint XZ(From the top)
@@ -1568,7 +1568,7 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngleXZ(m_hCtrl);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngleXZ(m_hCtrl);
 		}
 		
 		// Viewpoint YZ(From the X right side surface)
@@ -1577,7 +1577,7 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngleYZ(m_hCtrl);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngleYZ(m_hCtrl);
 		}
 		
 		// Viewpoint 3D(From the XYZ positive direction)
@@ -1586,18 +1586,18 @@ namespace CLorvarenCustCtrl
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
-			EvtaVio.CLorvarenApi.TortalixG3dSetAngle3D(m_hCtrl);
+			EvtaVio.CLorvarenApi.AjcG3dSetAngle3D(m_hCtrl);
 		}
 
 		// Drag & Drop
 		public string GetDroppedFile()
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dGetDroppedFile(m_hCtrl);
+			return EvtaVio.CLorvarenApi.AjcG3dGetDroppedFile(m_hCtrl);
 		}
 
 		public string GetDroppedDir()
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dGetDroppedDir(m_hCtrl);
+			return EvtaVio.CLorvarenApi.AjcG3dGetDroppedDir(m_hCtrl);
 		}
 		#endregion
 		
@@ -1608,53 +1608,53 @@ namespace CLorvarenCustCtrl
 			// Every overload first records the text so that the TitleText getter returns it.
 			// Color.Empty and a null font are passed where no colour or font is given.
 			m_TitleText = TitleText;
-			EvtaVio.CLorvarenApi.TortalixG3dSetTitleText(m_hCtrl, TitleText, Color.Empty, Color.Empty, null);
+			EvtaVio.CLorvarenApi.AjcG3dSetTitleText(m_hCtrl, TitleText, Color.Empty, Color.Empty, null);
 		}
 
 		public void SetTitleText(string TitleText, Color TextColor)
 		{
 			m_TitleText = TitleText;
-			EvtaVio.CLorvarenApi.TortalixG3dSetTitleText(m_hCtrl, TitleText, TextColor, Color.Empty, null);
+			EvtaVio.CLorvarenApi.AjcG3dSetTitleText(m_hCtrl, TitleText, TextColor, Color.Empty, null);
 		}
 
 		public void SetTitleText(string TitleText, Color TextColor, Color BackColor)
 		{
 			m_TitleText = TitleText;
-			EvtaVio.CLorvarenApi.TortalixG3dSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
+			EvtaVio.CLorvarenApi.AjcG3dSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, null);
 		}
 
 		public void SetTitleText(string TitleText, Color TextColor, Color BackColor, Font TextFont)
 		{
 			m_TitleText = TitleText;
-			EvtaVio.CLorvarenApi.TortalixG3dSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
+			EvtaVio.CLorvarenApi.AjcG3dSetTitleText(m_hCtrl, TitleText, TextColor, BackColor, TextFont);
 		}
 
 		// Profile
 		public void SaveToProfile(string section)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dSavePropEx(m_hCtrl, section);
+			EvtaVio.CLorvarenApi.AjcG3dSavePropEx(m_hCtrl, section);
 		}
 		
 		public void LoadFromProfile(string section)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dLoadPropEx(m_hCtrl, section, (IntPtr)0);
+			EvtaVio.CLorvarenApi.AjcG3dLoadPropEx(m_hCtrl, section, (IntPtr)0);
 		}
 		
 		// Partial fill 2D
 		public void FillB(int idFill, int idBorder, double x, double y)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dFillB(m_hCtrl, idFill, idBorder, x, y );
+			EvtaVio.CLorvarenApi.AjcG2dFillB(m_hCtrl, idFill, idBorder, x, y );
 		}
 
 		public void FillS(int idFill, double x, double y)
 		{
-			EvtaVio.CLorvarenApi.TortalixG2dFillS(m_hCtrl, idFill, x, y );
+			EvtaVio.CLorvarenApi.AjcG2dFillS(m_hCtrl, idFill, x, y );
 		}
 
 		// Pixel obtained
 		public Color GetPixel(double x, double y)
 		{
-			int		rgb = EvtaVio.CLorvarenApi.TortalixG2dGetPixel(m_hCtrl, x, y );
+			int		rgb = EvtaVio.CLorvarenApi.AjcG2dGetPixel(m_hCtrl, x, y );
 			// The value is unpacked the same way as the item colours: red in the low byte, then
 			// green, then blue.
 			Color	ret = Color.FromArgb( (int)(rgb & 0xff), (int)(rgb >> 8) & 0x00ff, (int)(rgb >> 16) & 0x0000ff);
@@ -1666,55 +1666,55 @@ namespace CLorvarenCustCtrl
 		#region 7. Pasue
 		public void Pause(bool fPause)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dPause(m_hCtrl, fPause );
+			EvtaVio.CLorvarenApi.AjcG3dPause(m_hCtrl, fPause );
 		}
 		#endregion
 
 		#region 8. TextOut
 		public int TextOut(int x, int y, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOutW(m_hCtrl, x, y, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOutW(m_hCtrl, x, y, text );
 		}
 
-		public int TextOut(TORTALIX2DVEC v, string text)
+		public int TextOut(AJC2DVEC v, string text)
 		{
 			// Without an alignment argument, text is anchored at its left and top.
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut2DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, v.x, v.y, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut2DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, v.x, v.y, text );
 		}
 		
-		public int TextOut(EAJCTXOMD md, TORTALIX2DVEC v, string text)
+		public int TextOut(EAJCTXOMD md, AJC2DVEC v, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut2DForMSIL(m_hCtrl, md, v.x, v.y, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut2DForMSIL(m_hCtrl, md, v.x, v.y, text );
 		}
 
 		public int TextOut(double x, double y, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut2DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, x, y, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut2DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, x, y, text );
 		}
 		
 		public int TextOut(EAJCTXOMD md, double x, double y, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut2DForMSIL(m_hCtrl, md, x, y, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut2DForMSIL(m_hCtrl, md, x, y, text );
 		}
 
-		public int TextOut(TORTALIX3DVEC v, string text)
+		public int TextOut(AJC3DVEC v, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut3DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, v.x, v.y, v.z, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut3DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, v.x, v.y, v.z, text );
 		}
 		
-		public int TextOut(EAJCTXOMD md, TORTALIX3DVEC v, string text)
+		public int TextOut(EAJCTXOMD md, AJC3DVEC v, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut3DForMSIL(m_hCtrl, md, v.x, v.y, v.z, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut3DForMSIL(m_hCtrl, md, v.x, v.y, v.z, text );
 		}
 
 		public int TextOut(double x, double y, double z, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut3DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, x, y, z, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut3DForMSIL(m_hCtrl, EAJCTXOMD.HRMD_LEFT|EAJCTXOMD.VRMD_TOP, x, y, z, text );
 		}
 		
 		public int TextOut(EAJCTXOMD md, double x, double y, double z, string text)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dTextOut3DForMSIL(m_hCtrl, md, x, y, z, text );
+			return EvtaVio.CLorvarenApi.AjcG3dTextOut3DForMSIL(m_hCtrl, md, x, y, z, text );
 		}
 		#endregion
 
@@ -1722,53 +1722,53 @@ namespace CLorvarenCustCtrl
 		// Purge - Plot
 		public void PurgePlot(int id)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dClearPlot(m_hCtrl, id );
+			EvtaVio.CLorvarenApi.AjcG3dClearPlot(m_hCtrl, id );
 		}
 		
 		public void PurgePlot()
 		{
 			// The parameterless purges clear ids 0 to 15.
 			for( int i = 0; i < 16; ++i )
-				EvtaVio.CLorvarenApi.TortalixG3dClearPlot(m_hCtrl, i );
+				EvtaVio.CLorvarenApi.AjcG3dClearPlot(m_hCtrl, i );
 		}
 		
 		// Purge - Shape
 		public void PurgeShape(int id)
 		{
-			EvtaVio.CLorvarenApi.TortalixG3dClearShape(m_hCtrl, id );
+			EvtaVio.CLorvarenApi.AjcG3dClearShape(m_hCtrl, id );
 		}
 		
 		public void PurgeShape()
 		{
 			for( int i = 0; i < 16; ++i )
-				EvtaVio.CLorvarenApi.TortalixG3dClearShape(m_hCtrl, i );
+				EvtaVio.CLorvarenApi.AjcG3dClearShape(m_hCtrl, i );
 		}
 		
 		// Purge - Text
 		public bool PurgeText(int key)
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dClearText(m_hCtrl, key );
+			return EvtaVio.CLorvarenApi.AjcG3dClearText(m_hCtrl, key );
 		}
 		
 		public bool PurgeText()
 		{
-			return EvtaVio.CLorvarenApi.TortalixG3dClearAllText(m_hCtrl );
+			return EvtaVio.CLorvarenApi.AjcG3dClearAllText(m_hCtrl );
 		}
 		
 		// Purge - All
 		public void PurgeData(int id)
 		{
 			// Clears both the plots and the shapes of one id. Text is left in place.
-			EvtaVio.CLorvarenApi.TortalixG3dClearPlot(m_hCtrl, id );
-			EvtaVio.CLorvarenApi.TortalixG3dClearShape(m_hCtrl, id );
+			EvtaVio.CLorvarenApi.AjcG3dClearPlot(m_hCtrl, id );
+			EvtaVio.CLorvarenApi.AjcG3dClearShape(m_hCtrl, id );
 		}
 		
 		public void PurgeData()
 		{
 			for( int i = 0; i < 16; ++i )
 			{
-				EvtaVio.CLorvarenApi.TortalixG3dClearPlot(m_hCtrl, i );
-				EvtaVio.CLorvarenApi.TortalixG3dClearShape(m_hCtrl, i );
+				EvtaVio.CLorvarenApi.AjcG3dClearPlot(m_hCtrl, i );
+				EvtaVio.CLorvarenApi.AjcG3dClearShape(m_hCtrl, i );
 			}
 		}
 		
@@ -1792,7 +1792,7 @@ namespace CLorvarenCustCtrl
 
 			if( m_ShowDummyData )
 			{
-				TORTALIX3DVEC v;
+				AJC3DVEC v;
 
 				// The loop runs for angles 10, 40, …, 340, which gives 12 points on a circle
 				// around the centre, all with plot id 0.
@@ -1875,7 +1875,7 @@ namespace CLorvarenCustCtrl
 				{
 					// Each entry gets the index returned for item i of pItem plus the coordinates
 					// it reports.
-					_G3dArgPltLst.p[i].ix = EvtaVio.CLorvarenApi.TortalixG3dGetPlotEvtInfo( pItem, i, out x, out y, out z );
+					_G3dArgPltLst.p[i].ix = EvtaVio.CLorvarenApi.AjcG3dGetPlotEvtInfo( pItem, i, out x, out y, out z );
 					_G3dArgPltLst.p[i].v.x = x;
 					_G3dArgPltLst.p[i].v.y = y;
 					_G3dArgPltLst.p[i].v.z = z;
