@@ -88,10 +88,7 @@ namespace CLorvarenCustCtrl.Tests
         [Fact]
         public void SettingsComeBackFromTheProfile()
         {
-            string ini = Path.Combine(Path.GetTempPath(), "tch" + Guid.NewGuid().ToString("N") + ".ini");
-            string saved = CLorvarenApi.AjcGetIniFilePath();
-            CLorvarenApi.AjcSetIniFilePath(ini);
-            try
+            using (new TempIni())
             {
                 using (var tch = new CLorvarenTimeChart())
                 {
@@ -115,11 +112,6 @@ namespace CLorvarenCustCtrl.Tests
                     tch.LoadPermInfoFromProfile("Perm");
                     Assert.False(tch.GetFilter(2));
                 }
-            }
-            finally
-            {
-                CLorvarenApi.AjcSetIniFilePath(saved);
-                File.Delete(ini);
             }
         }
     }

@@ -99,10 +99,7 @@ namespace CLorvarenCustCtrl.Tests
         [Fact]
         public void SettingsReadBackAndComeBackFromTheProfile()
         {
-            string ini = Path.Combine(Path.GetTempPath(), "vt" + Guid.NewGuid().ToString("N") + ".ini");
-            string saved = CLorvarenApi.AjcGetIniFilePath();
-            CLorvarenApi.AjcSetIniFilePath(ini);
-            try
+            using (new TempIni())
             {
                 vt.ForegroundColor = 3;
                 vt.BackgroundColor = 4;
@@ -146,11 +143,6 @@ namespace CLorvarenCustCtrl.Tests
                     vt2.LoadPermInfoFromProfile("VtPerm");
                     Assert.True(vt2.LineFeedByCR);
                 }
-            }
-            finally
-            {
-                CLorvarenApi.AjcSetIniFilePath(saved);
-                File.Delete(ini);
             }
         }
 
