@@ -541,6 +541,7 @@ namespace EvtaVio
         private static extern bool A32CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
