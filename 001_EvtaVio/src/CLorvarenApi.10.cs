@@ -530,6 +530,22 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CloseProfile();
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32LoadWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64LoadWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32SaveWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64SaveWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32LoadWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64LoadWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern double A32Cos(double degree);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern double A64Cos(double degree);

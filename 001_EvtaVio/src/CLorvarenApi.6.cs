@@ -790,6 +790,58 @@ namespace EvtaVio {
 			}
 		}
 		/// <summary>
+		/// ウィンドウ位置をプロファイルから読む
+		/// </summary>
+		/// <param name="hWnd">ウィンドウハンドル</param>
+		/// <param name="sec"> セクション 名</param>
+		/// <param name="prefix">キーの接頭辞</param>
+		public static void AjcLoadWndPosEx(IntPtr hWnd, string sec, string prefix) {
+			if (Is32Bit()) {
+				A32LoadWndPosEx(hWnd, sec, prefix);
+			} else {
+				A64LoadWndPosEx(hWnd, sec, prefix);
+			}
+		}
+		/// <summary>
+		/// ウィンドウ位置をプロファイルへ書く
+		/// </summary>
+		/// <param name="hWnd">ウィンドウハンドル</param>
+		/// <param name="sec"> セクション 名</param>
+		/// <param name="prefix">キーの接頭辞</param>
+		public static void AjcSaveWndPosEx(IntPtr hWnd, string sec, string prefix) {
+			if (Is32Bit()) {
+				A32SaveWndPosEx(hWnd, sec, prefix);
+			} else {
+				A64SaveWndPosEx(hWnd, sec, prefix);
+			}
+		}
+		/// <summary>
+		/// ウィンドウ位置と大きさをプロファイルから読む
+		/// </summary>
+		/// <param name="hWnd">ウィンドウハンドル</param>
+		/// <param name="sec"> セクション 名</param>
+		/// <param name="prefix">キーの接頭辞</param>
+		public static void AjcLoadWndRectEx(IntPtr hWnd, string sec, string prefix) {
+			if (Is32Bit()) {
+				A32LoadWndRectEx(hWnd, sec, prefix);
+			} else {
+				A64LoadWndRectEx(hWnd, sec, prefix);
+			}
+		}
+		/// <summary>
+		/// ウィンドウ位置と大きさをプロファイルへ書く
+		/// </summary>
+		/// <param name="hWnd">ウィンドウハンドル</param>
+		/// <param name="sec"> セクション 名</param>
+		/// <param name="prefix">キーの接頭辞</param>
+		public static void AjcSaveWndRectEx(IntPtr hWnd, string sec, string prefix) {
+			if (Is32Bit()) {
+				A32SaveWndRectEx(hWnd, sec, prefix);
+			} else {
+				A64SaveWndRectEx(hWnd, sec, prefix);
+			}
+		}
+		/// <summary>
 		/// バージョン文字列取得
 		/// </summary>
 		/// <returns> バージョン文字列</returns>

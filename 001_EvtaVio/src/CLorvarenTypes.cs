@@ -321,4 +321,19 @@ namespace CLorvarenCustCtrl
 
     /// <summary>Designer editor of the text-out font (FontTxo) of the time chart and the 3-D graph</summary>
     public class FontTxoEditor : System.Drawing.Design.UITypeEditor { }
+
+    //----- Profile and registry (SLorvarenReg) ------------------------------------------------------
+    /// <summary>Where the profile is kept</summary>
+    public enum EProfileDev { Inifile = 0, Registry = 1 }
+
+    /// <summary>How the registry mode writes: kept, or in memory only until CloseProfile</summary>
+    public enum ERegRecMode { Persistent = 0, Volatile = 1 }
+
+    /// <summary>Options of SLorvarenReg.SaveAllCtrls (bit flags)</summary>
+    [Flags]
+    public enum ESaveAllOpt { None = 0, WithoutProtected = 0x01 }
+
+    /// <summary>Options of SLorvarenReg.LoadAllCtrls (bit flags)</summary>
+    [Flags]
+    public enum ELoadAllOpt { None = 0, DoOnClickChange = 0x01 }
 }

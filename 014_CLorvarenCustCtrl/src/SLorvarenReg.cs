@@ -24,16 +24,16 @@ namespace CLorvarenCustCtrl
         {
             // Any value other than Inifile selects the registry.
             if (ProfileDev == EProfileDev.Inifile)
-                CLorvarenApi.TortalixSetProfileIsRegistory(false);
+                CLorvarenApi.AjcSetProfileIsRegistory(false);
             else
-                CLorvarenApi.TortalixSetProfileIsRegistory(true);
+                CLorvarenApi.AjcSetProfileIsRegistory(true);
         }
 
         /// <summary>Profile 読込み先が何か調べる</summary>
         /// <returns>レジストリ:Registry、INIファイル:Inifile </returns>
         public static EProfileDev GetProfileDev()
         {
-            if (CLorvarenApi.TortalixGetProfileIsRegistory())
+            if (CLorvarenApi.AjcGetProfileIsRegistory())
                 return EProfileDev.Registry;
             else
                 return EProfileDev.Inifile;
@@ -45,33 +45,33 @@ namespace CLorvarenCustCtrl
         {
             // Any value other than Volatile selects persistent writes.
             if (mode == ERegRecMode.Volatile)
-                CLorvarenApi.TortalixSetRegOptionVolatile(true);
+                CLorvarenApi.AjcSetRegOptionVolatile(true);
             else
-                CLorvarenApi.TortalixSetRegOptionVolatile(false);
+                CLorvarenApi.AjcSetRegOptionVolatile(false);
         }
 
         /// <summary><see cref="SetRegistoryMode"/>の現在のモードを確認する</summary>
         /// <returns>ユーザレジストリ書込モード</returns>
         public static ERegRecMode GetRegistoryMode()
         {
-            if (CLorvarenApi.TortalixGetRegOptionVolatile())
+            if (CLorvarenApi.AjcGetRegOptionVolatile())
                 return ERegRecMode.Volatile;
             else
                 return ERegRecMode.Persistent;
         }
 
         /// <summary>トップキーを変更する</summary>
-        /// <param name="TopKey"><see cref="ETortalixHKey"/>列挙型値</param>
-        public static void SetRegTopKey(ETortalixHKey TopKey)
+        /// <param name="TopKey"><see cref="EAjcHKey"/>列挙型値</param>
+        public static void SetRegTopKey(EAjcHKey TopKey)
         {
-            CLorvarenApi.TortalixSetRegTopKey(TopKey);
+            CLorvarenApi.AjcSetRegTopKey(TopKey);
         }
 
         /// <summary>トップキーを得る</summary>
-        /// <returns><see cref="ETortalixHKey"/></returns>
-        public static ETortalixHKey GetRegTopKey()
+        /// <returns><see cref="EAjcHKey"/></returns>
+        public static EAjcHKey GetRegTopKey()
         {
-            return CLorvarenApi.TortalixGetRegTopKey();
+            return CLorvarenApi.AjcGetRegTopKey();
         }
 
         /// <summary>ルートパスを変更する</summary>
@@ -79,42 +79,42 @@ namespace CLorvarenCustCtrl
         /// <remarks>トップキーの中に入るため、ルートパスが無いと、参照・変更を許しません。</remarks>
         public static void SetRegRootPath(string RootPath)
         {
-            CLorvarenApi.TortalixSetRegRootPath(RootPath);
+            CLorvarenApi.AjcSetRegRootPath(RootPath);
         }
 
         /// <summary>ルートパスを得る</summary>
         /// <returns>ルートパス</returns>
         public static string GetRegRootPath()
         {
-            return CLorvarenApi.TortalixGetRegRootPath();
+            return CLorvarenApi.AjcGetRegRootPath();
         }
 
         /// <summary>途中のパスを変更する</summary>
         /// <param name="MidPath">途中のパス</param>
         public static void SetRegMidPath(string MidPath)
         {
-            CLorvarenApi.TortalixSetRegMidPath(MidPath);
+            CLorvarenApi.AjcSetRegMidPath(MidPath);
         }
 
         /// <summary>途中のパスを得る</summary>
         /// <returns>途中のパス</returns>
         public static string GetRegMidPath()
         {
-            return CLorvarenApi.TortalixGetRegMidPath();
+            return CLorvarenApi.AjcGetRegMidPath();
         }
 
         /// <summary>INIファイルのパスを変更する</summary>
         /// <param name="IniPath">INIファイルのパス</param>
         public static void SetIniFilePath(string IniPath)
         {
-            CLorvarenApi.TortalixSetIniFilePath(IniPath);
+            CLorvarenApi.AjcSetIniFilePath(IniPath);
         }
 
         /// <summary>INIファイルのパスを得る</summary>
         /// <returns>INIファイルのパス</returns>
         public static string GetIniFilePath()
         {
-            return CLorvarenApi.TortalixGetIniFilePath();
+            return CLorvarenApi.AjcGetIniFilePath();
         }
 
         /// <summary>Profile読込み-ブール値</summary>
@@ -126,7 +126,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixGetProfileBool(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfileBool(sec, key, defValue);
             return ret;
         }
 
@@ -139,7 +139,7 @@ namespace CLorvarenCustCtrl
         {
             uint ret;
 
-            ret = CLorvarenApi.TortalixGetProfile(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfile(sec, key, defValue);
             return ret;
         }
 
@@ -152,7 +152,7 @@ namespace CLorvarenCustCtrl
         {
             int ret;
 
-            ret = CLorvarenApi.TortalixGetProfile(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfile(sec, key, defValue);
             return ret;
         }
 
@@ -165,7 +165,7 @@ namespace CLorvarenCustCtrl
         {
             uint ret;
 
-            ret = CLorvarenApi.TortalixGetProfileHex(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfileHex(sec, key, defValue);
             return ret;
         }
 
@@ -178,7 +178,7 @@ namespace CLorvarenCustCtrl
         {
             double ret;
 
-            ret = CLorvarenApi.TortalixGetProfile(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfile(sec, key, defValue);
             return ret;
         }
 
@@ -191,7 +191,7 @@ namespace CLorvarenCustCtrl
         {
             ulong ret;
 
-            ret = CLorvarenApi.TortalixGetProfile(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfile(sec, key, defValue);
             return ret;
         }
 
@@ -204,7 +204,7 @@ namespace CLorvarenCustCtrl
         {
             long ret;
 
-            ret = CLorvarenApi.TortalixGetProfile(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfile(sec, key, defValue);
             return ret;
         }
 
@@ -217,7 +217,7 @@ namespace CLorvarenCustCtrl
         {
             ulong ret;
 
-            ret = CLorvarenApi.TortalixGetProfileH64(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfileH64(sec, key, defValue);
             return ret;
         }
 
@@ -230,7 +230,7 @@ namespace CLorvarenCustCtrl
         {
             string ret;
 
-            ret = CLorvarenApi.TortalixGetProfileStr(sec, key, defValue);
+            ret = CLorvarenApi.AjcGetProfileStr(sec, key, defValue);
             return ret;
         }
 
@@ -240,7 +240,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, bool value)
         {
-            CLorvarenApi.TortalixPutProfileBool(sec, key, value);
+            CLorvarenApi.AjcPutProfileBool(sec, key, value);
         }
 
         /// <summary>Profile 書込み-C#の32BitUINT</summary>
@@ -249,7 +249,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, uint value)
         {
-            CLorvarenApi.TortalixPutProfile(sec, key, value);
+            CLorvarenApi.AjcPutProfile(sec, key, value);
         }
 
         /// <summary>Profile 書込み-C#の32BitInt</summary>
@@ -258,7 +258,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, int value)
         {
-            CLorvarenApi.TortalixPutProfile(sec, key, value);
+            CLorvarenApi.AjcPutProfile(sec, key, value);
         }
 
         /// <summary>Profile 書込み-16進32Bit 0xXXXXXXXX</summary>
@@ -267,7 +267,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void WriteHex(string sec, string key, uint value)
         {
-            CLorvarenApi.TortalixPutProfileHex(sec, key, value);
+            CLorvarenApi.AjcPutProfileHex(sec, key, value);
         }
 
         /// <summary>Profile 書込み-実数値</summary>
@@ -276,7 +276,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, double value)
         {
-            CLorvarenApi.TortalixPutProfile(sec, key, value);
+            CLorvarenApi.AjcPutProfile(sec, key, value);
         }
 
         /// <summary>Profile 書込み-C#の64BitUINT</summary>
@@ -285,7 +285,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, ulong value)
         {
-            CLorvarenApi.TortalixPutProfile(sec, key, value);
+            CLorvarenApi.AjcPutProfile(sec, key, value);
         }
 
         /// <summary>Profile 書込み-C#の64BitInt</summary>
@@ -294,7 +294,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, long value)
         {
-            CLorvarenApi.TortalixPutProfile(sec, key, value);
+            CLorvarenApi.AjcPutProfile(sec, key, value);
         }
 
         /// <summary>Profile 書込み-16進64Bit 0xXXXXXXXXXXXXXXXX</summary>
@@ -303,7 +303,7 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void WriteH64(string sec, string key, ulong value)
         {
-            CLorvarenApi.TortalixPutProfileH64(sec, key, value);
+            CLorvarenApi.AjcPutProfileH64(sec, key, value);
         }
 
         /// <summary>Profile 書込み-文字列</summary>
@@ -312,14 +312,14 @@ namespace CLorvarenCustCtrl
         /// <param name="value">書込む値</param>
         public static void Write(string sec, string key, string value)
         {
-            CLorvarenApi.TortalixPutProfileStr(sec, key, value);
+            CLorvarenApi.AjcPutProfileStr(sec, key, value);
         }
 
         /// <summary>Profile セクション削除</summary>
         /// <param name="sec">Profile 指定キーのセクション</param>
         public static void DelSect(string sec)
         {
-            CLorvarenApi.TortalixDelProfileSect(sec);
+            CLorvarenApi.AjcDelProfileSect(sec);
         }
 
         /// <summary>Profile キー削除</summary>
@@ -327,28 +327,28 @@ namespace CLorvarenCustCtrl
         /// <param name="key">Profile 指定セクションのキー</param>
         public static void DelKey(string sec, string key)
         {
-            CLorvarenApi.TortalixDelProfileKey(sec, key);
+            CLorvarenApi.AjcDelProfileKey(sec, key);
         }
 
         /// <summary>Profile セクション削除(下層サブキー含む)</summary>
         /// <param name="sec">Profile 指定キーのセクション</param>
         public static void RemoveSect(string sec)
         {
-            CLorvarenApi.TortalixRemoveProfileSect(sec);
+            CLorvarenApi.AjcRemoveProfileSect(sec);
         }
 
         /// <summary>Profile セクション内を、空きキー削除でクリーニングする。</summary>
         /// <param name="sec">Profile 指定キーのセクション</param>
         public static void CleanupSect(string sec)
         {
-            CLorvarenApi.TortalixCleanupProfileSect(sec);
+            CLorvarenApi.AjcCleanupProfileSect(sec);
         }
 
         /// <summary>Profile　IOのクローズ</summary>
         public static void Close()
         {
             // Closes the profile I/O held by CLorvarenApi.
-            CLorvarenApi.TortalixCloseProfile();
+            CLorvarenApi.AjcCloseProfile();
         }
 
         /// <summary>ウインドウの位置(左上方の座標)をProfileから読む。　セクション"WndPos"、キー接頭辞"WP"</summary>
@@ -404,7 +404,7 @@ namespace CLorvarenCustCtrl
         /// <param name="prefix">キーの接頭辞</param>
         public static void LoadWndPos(IntPtr Handle, string sec, string prefix)
         {
-            CLorvarenApi.TortalixLoadWndPosEx(Handle, sec, prefix);
+            CLorvarenApi.AjcLoadWndPosEx(Handle, sec, prefix);
         }
 
         /// <summary>ウインドウの位置(左上方の座標)をProfileへ書く。　セクション"WndPos"、キー接頭辞"WP"</summary>
@@ -460,7 +460,7 @@ namespace CLorvarenCustCtrl
         /// <param name="prefix">キーの接頭辞</param>
         public static void SaveWndPos(IntPtr Handle, string sec, string prefix)
         {
-            CLorvarenApi.TortalixSaveWndPosEx(Handle, sec, prefix);
+            CLorvarenApi.AjcSaveWndPosEx(Handle, sec, prefix);
         }
 
         /// <summary>ウインドウの位置と大きさ(左上方の座標と幅と高さ)をProfileから読む。　セクション"WndRect"、キー接頭辞"WP"</summary>
@@ -516,7 +516,7 @@ namespace CLorvarenCustCtrl
         /// <param name="prefix">キーの接頭辞</param>
         public static void LoadWndRect(IntPtr Handle, string sec, string prefix)
         {
-            CLorvarenApi.TortalixLoadWndRectEx(Handle, sec, prefix);
+            CLorvarenApi.AjcLoadWndRectEx(Handle, sec, prefix);
         }
 
         /// <summary>ウインドウの位置と大きさ(左上方の座標と幅と高さ)をProfileへ書く。　セクション"WndRect"、キー接頭辞"WP"</summary>
@@ -570,7 +570,7 @@ namespace CLorvarenCustCtrl
         /// <param name="prefix">キーの接頭辞</param>
         public static void SaveWndRect(IntPtr Handle, string sec, string prefix)
         {
-            CLorvarenApi.TortalixSaveWndRectEx(Handle, sec, prefix);
+            CLorvarenApi.AjcSaveWndRectEx(Handle, sec, prefix);
         }
 
         /// <summary>
@@ -1084,10 +1084,9 @@ namespace CLorvarenCustCtrl
         {
             string ret = null;
 
-            // type must be assigned before it is passed by ref. Its initial value is the enum's
-            // default.
+            // type starts at the enum's default; the call then sets it.
             type = new ERegType();
-            ret = CLorvarenApi.TortalixRegHkCuEnvGet(name, ref type);
+            ret = CLorvarenApi.AjcRegHkCuEnvGet(name, out type);
 
             return ret;
         }
@@ -1105,7 +1104,7 @@ namespace CLorvarenCustCtrl
 
             // Only the value is returned; the stored type is discarded.
             ERegType type = new ERegType();
-            ret = CLorvarenApi.TortalixRegHkCuEnvGet(name, ref type);
+            ret = CLorvarenApi.AjcRegHkCuEnvGet(name, out type);
 
             return ret;
         }
@@ -1121,10 +1120,9 @@ namespace CLorvarenCustCtrl
         {
             string ret = null;
 
-            // type must be assigned before it is passed by ref. Its initial value is the enum's
-            // default.
+            // type starts at the enum's default; the call then sets it.
             type = new ERegType();
-            ret = CLorvarenApi.TortalixRegHkLmEnvGet(name, ref type);
+            ret = CLorvarenApi.AjcRegHkLmEnvGet(name, out type);
 
             return ret;
         }
@@ -1142,7 +1140,7 @@ namespace CLorvarenCustCtrl
 
             // Only the value is returned; the stored type is discarded.
             ERegType type = new ERegType();
-            ret = CLorvarenApi.TortalixRegHkLmEnvGet(name, ref type);
+            ret = CLorvarenApi.AjcRegHkLmEnvGet(name, out type);
 
             return ret;
         }
@@ -1158,7 +1156,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvPut(name, type, text);
+            ret = CLorvarenApi.AjcRegHkCuEnvPut(name, type, text);
             return ret;
         }
 
@@ -1175,7 +1173,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // The value is always written with type Strings.
-            ret = CLorvarenApi.TortalixRegHkCuEnvPut(name, ERegType.Strings, text);
+            ret = CLorvarenApi.AjcRegHkCuEnvPut(name, ERegType.Strings, text);
             return ret;
         }
 
@@ -1189,7 +1187,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvPut(name, type, text);
+            ret = CLorvarenApi.AjcRegHkLmEnvPut(name, type, text);
             return ret;
         }
 
@@ -1206,7 +1204,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // The value is always written with type Strings.
-            ret = CLorvarenApi.TortalixRegHkLmEnvPut(name, ERegType.Strings, text);
+            ret = CLorvarenApi.AjcRegHkLmEnvPut(name, ERegType.Strings, text);
             return ret;
         }
 
@@ -1218,7 +1216,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvDel(name);
+            ret = CLorvarenApi.AjcRegHkCuEnvDel(name);
             return ret;
         }
 
@@ -1230,7 +1228,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvDel(name);
+            ret = CLorvarenApi.AjcRegHkLmEnvDel(name);
             return ret;
         }
 
@@ -1249,7 +1247,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // Appends at the end and stores the value with type Strings.
-            ret = CLorvarenApi.TortalixRegHkCuEnvAddItem(name, item, dlm, false, ERegType.Strings);
+            ret = CLorvarenApi.AjcRegHkCuEnvAddItem(name, item, dlm, false, ERegType.Strings);
             return ret;
         }
 
@@ -1267,7 +1265,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvAddItem(name, item, dlm, fFront, ERegType.Strings);
+            ret = CLorvarenApi.AjcRegHkCuEnvAddItem(name, item, dlm, fFront, ERegType.Strings);
             return ret;
         }
 
@@ -1286,7 +1284,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvAddItem(name, item, dlm, false, type);
+            ret = CLorvarenApi.AjcRegHkCuEnvAddItem(name, item, dlm, false, type);
             return ret;
         }
 
@@ -1305,7 +1303,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvAddItem(name, item, dlm, fFront, type);
+            ret = CLorvarenApi.AjcRegHkCuEnvAddItem(name, item, dlm, fFront, type);
             return ret;
         }
 
@@ -1324,7 +1322,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // Appends at the end and stores the value with type Strings.
-            ret = CLorvarenApi.TortalixRegHkLmEnvAddItem(name, item, dlm, false, ERegType.Strings);
+            ret = CLorvarenApi.AjcRegHkLmEnvAddItem(name, item, dlm, false, ERegType.Strings);
             return ret;
         }
 
@@ -1343,7 +1341,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvAddItem(name, item, dlm, fFront, ERegType.Strings);
+            ret = CLorvarenApi.AjcRegHkLmEnvAddItem(name, item, dlm, fFront, ERegType.Strings);
             return ret;
         }
 
@@ -1362,7 +1360,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvAddItem(name, item, dlm, false, type);
+            ret = CLorvarenApi.AjcRegHkLmEnvAddItem(name, item, dlm, false, type);
             return ret;
         }
 
@@ -1381,7 +1379,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvAddItem(name, item, dlm, fFront, type);
+            ret = CLorvarenApi.AjcRegHkLmEnvAddItem(name, item, dlm, fFront, type);
             return ret;
         }
 
@@ -1400,7 +1398,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkCuEnvDelItem(name, item, dlm, fErase);
+            ret = CLorvarenApi.AjcRegHkCuEnvDelItem(name, item, dlm, fErase);
             return ret;
         }
 
@@ -1417,7 +1415,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // Uses ';' as the separator and leaves the variable in place even if it ends up empty.
-            ret = CLorvarenApi.TortalixRegHkCuEnvDelItem(name, item, ';', false);
+            ret = CLorvarenApi.AjcRegHkCuEnvDelItem(name, item, ';', false);
             return ret;
         }
 
@@ -1435,7 +1433,7 @@ namespace CLorvarenCustCtrl
         {
             bool ret;
 
-            ret = CLorvarenApi.TortalixRegHkLmEnvDelItem(name, item, dlm, fErase);
+            ret = CLorvarenApi.AjcRegHkLmEnvDelItem(name, item, dlm, fErase);
             return ret;
         }
 
@@ -1453,7 +1451,7 @@ namespace CLorvarenCustCtrl
             bool ret;
 
             // Uses ';' as the separator and leaves the variable in place even if it ends up empty.
-            ret = CLorvarenApi.TortalixRegHkLmEnvDelItem(name, item, ';', false);
+            ret = CLorvarenApi.AjcRegHkLmEnvDelItem(name, item, ';', false);
             return ret;
         }
 
@@ -1474,7 +1472,7 @@ namespace CLorvarenCustCtrl
             // Copies the system environment settings stored in the registry into this process's
             // environment. Call it after a system variable has been changed and before anything
             // that reads the process environment.
-            CLorvarenApi.TortalixRegEnableEnvironment();
+            CLorvarenApi.AjcRegEnableEnvironment();
         }
     }
 }

@@ -13,6 +13,15 @@
  * - Values are text: int, uint, long, ulong in decimal, double as "%.17g", bool as 1 or 0 (a
  *   stored "true"/"false" reads too), Hex as 8 and H64 as 16 upper-case hex digits. A key that is
  *   missing, or whose text is not a number of that kind, gives the caller's default.
+ * - Registry environment items: section "Environment" of the location HKEY_CURRENT_USER (user) or
+ *   HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Session Manager (machine), always
+ *   files; a variable is "name=type:text" (ERegType Strings = 1). Put returns TRUE when the
+ *   variable was there (updated), FALSE when new; Del TRUE when it was there. Items of a delimited
+ *   list compare without case and empty ones drop; AddItem moves an item that is there and returns
+ *   TRUE then; DelItem returns TRUE. Path items are items of "Path" with ';'. EnableEnvironment
+ *   sets the machine's variables and then the user's in the process (a user Path follows the
+ *   machine's after ';').
+ * - Load/SaveWndPos(Ex) and Load/SaveWndRect(Ex) do nothing (Mono's handles are not native windows).
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -110,64 +119,82 @@ static void location(char *buf, size_t cap)
 		snprintf(buf, cap, "%s", s_ini ? s_ini : "");
 }
 
-static Store *store(void)
+/* the file of a registry location under $HOME/.zentanor-registry (malloc'd) */
+static char *regfile(const char *loc)
 {
-	char loc[4096], *c;
+	char dir[4096], *file, *c;
+	const char *home = getenv("HOME");
+	snprintf(dir, sizeof dir, "%s/.zentanor-registry", home && *home ? home : "/tmp");
+	mkdir(dir, 0700);
+	file = malloc(strlen(dir) + strlen(loc) + 6);
+	sprintf(file, "%s/%s.ini", dir, loc);
+	for (c = file + strlen(dir) + 1; *c; c++) if (*c == '\\' || *c == '/') *c = '_';
+	return file;
+}
+
+/* the store of a location, loaded from file (taken over; NULL = memory only) when first used */
+static Store *storeat(const char *loc, char *file)
+{
 	Store *st;
-	location(loc, sizeof loc);
 	for (st = s_stores; st; st = st->next)
-		if (strcmp(st->location, loc) == 0) return st;
+		if (strcmp(st->location, loc) == 0) { free(file); return st; }
 	st = calloc(1, sizeof(Store));
 	st->location = dup8(loc);
-	if (!s_registry && s_ini) {
-		st->file = dup8(s_ini);
-	} else if (s_registry && !s_volatile) {
-		char dir[4096];
-		const char *home = getenv("HOME");
-		snprintf(dir, sizeof dir, "%s/.zentanor-registry", home && *home ? home : "/tmp");
-		mkdir(dir, 0700);
-		for (c = loc; *c; c++) if (*c == '\\' || *c == '/') *c = '_';
-		st->file = malloc(strlen(dir) + strlen(loc) + 6);
-		sprintf(st->file, "%s/%s.ini", dir, loc);
-	}
+	st->file = file;
 	load(st);
 	st->next = s_stores;
 	s_stores = st;
 	return st;
 }
 
-void zprofput(const char *sec, const char *key, const char *value)
+static Store *store(void)
 {
-	Store *st = store();
+	char loc[4096];
+	location(loc, sizeof loc);
+	if (!s_registry) return storeat(loc, s_ini ? dup8(s_ini) : NULL);
+	return storeat(loc, s_volatile ? NULL : regfile(loc));
+}
+
+/* value NULL deletes the key; returns TRUE when the key was there before */
+static BOOL setkey(Store *st, const char *sec, const char *key, const char *value)
+{
 	Sect *s = findsect(st, sec ? sec : "", value != NULL);
 	Key **p;
-	if (!s) return;
+	if (!s) return 0;
 	for (p = &s->keys; *p; p = &(*p)->next)
 		if (strcasecmp((*p)->name, key) == 0) break;
 	if (!value) {
 		Key *k = *p;
-		if (!k) return;
+		if (!k) return 0;
 		*p = k->next;
 		free(k->name); free(k->value); free(k);
-	} else if (*p) {
+		save(st);
+		return 1;
+	}
+	if (*p) {
 		free((*p)->value);
 		(*p)->value = dup8(value);
-	} else {
-		*p = calloc(1, sizeof(Key));
-		(*p)->name = dup8(key);
-		(*p)->value = dup8(value);
+		save(st);
+		return 1;
 	}
+	*p = calloc(1, sizeof(Key));
+	(*p)->name = dup8(key);
+	(*p)->value = dup8(value);
 	save(st);
+	return 0;
 }
 
-const char *zprofget(const char *sec, const char *key)
+static const char *getkey(Store *st, const char *sec, const char *key)
 {
-	Sect *s = findsect(store(), sec ? sec : "", 0);
+	Sect *s = findsect(st, sec ? sec : "", 0);
 	Key *k;
 	for (k = s ? s->keys : NULL; k; k = k->next)
 		if (strcasecmp(k->name, key) == 0) return k->value;
 	return NULL;
 }
+
+void zprofput(const char *sec, const char *key, const char *value) { setkey(store(), sec, key, value); }
+const char *zprofget(const char *sec, const char *key) { return getkey(store(), sec, key); }
 
 /* UTF-16 arguments to UTF-8, then the UTF-8 form */
 static void put16(const WCHAR *sec, const WCHAR *key, const char *value)
@@ -338,3 +365,119 @@ EXPORT BOOL A64GetProfilePath(WCHAR *buf, int len)
 	if (buf && len > 0) zwfromutf8(buf, (size_t)len, loc);
 	return s_registry;
 }
+
+/* ---- Registry environment items: section "Environment" of the user's or the machine's file ---- */
+static Store *envstore(int lm)
+{
+	const char *loc = lm ? "HKEY_LOCAL_MACHINE\\SYSTEM\\CurrentControlSet\\Control\\Session Manager"
+	                     : "HKEY_CURRENT_USER";
+	return storeat(loc, regfile(loc));
+}
+
+/* the text of a variable (its type in *type), NULL when missing */
+static const char *envget(int lm, const char *name, int *type)
+{
+	const char *v = getkey(envstore(lm), "Environment", name), *colon = v ? strchr(v, ':') : NULL;
+	if (type) *type = colon ? atoi(v) : 0;
+	return colon ? colon + 1 : NULL;
+}
+
+/* text NULL deletes; returns TRUE when the variable was there before */
+static BOOL envput(int lm, const char *name, int type, const char *text)
+{
+	char *v = NULL;
+	BOOL had;
+	if (text) { v = malloc(strlen(text) + 16); sprintf(v, "%d:%s", type, text); }
+	had = setkey(envstore(lm), "Environment", name, v);
+	free(v);
+	return had;
+}
+
+static void envgetw(int lm, const WCHAR *name, int *type, WCHAR *buf, int len)
+{
+	char *n = zwtoutf8(name);
+	const char *v = envget(lm, n, type);
+	zwfromutf8(buf, len > 0 ? (size_t)len : 0, v ? v : "");
+	free(n);
+}
+
+/* del: deletes the variable; otherwise text is put (NULL as "") */
+static BOOL envputw(int lm, const WCHAR *name, int type, const WCHAR *text, int del)
+{
+	char *n = zwtoutf8(name), *t = del ? NULL : zwtoutf8(text);
+	BOOL had = envput(lm, n, type, t);
+	free(n); free(t);
+	return had;
+}
+
+/* Adds item (add: at the front or the end; TRUE when it was there already, it moves) or removes it
+   (TRUE; an emptied variable is deleted when erase). Items compare without case; empty ones drop. */
+static BOOL envitem(int lm, const WCHAR *name, const WCHAR *item, WCHAR dlm, int add, int front, int erase, int type)
+{
+	WCHAR dw[2] = { dlm, 0 };
+	char *n = zwtoutf8(name), *it = zwtoutf8(item), *d = zwtoutf8(dw), *copy, *out, *p;
+	int oldtype, found = 0;
+	const char *cur = envget(lm, n, &oldtype);
+	size_t dl = strlen(d);
+	copy = dup8(cur);
+	out = calloc(1, strlen(copy) + strlen(it) + dl + 1);
+	if (add && front) strcpy(out, it);
+	for (p = copy; p; ) {
+		char *e = dl ? strstr(p, d) : NULL;
+		if (e) *e = 0;
+		if (strcasecmp(p, it) == 0) found = 1;
+		else if (*p) { if (*out) strcat(out, d); strcat(out, p); }
+		p = e ? e + dl : NULL;
+	}
+	if (add && !front) { if (*out) strcat(out, d); strcat(out, it); }
+	if (add) envput(lm, n, type, out);
+	else if (found) envput(lm, n, oldtype, *out || !erase ? out : NULL);
+	free(n); free(it); free(d); free(copy); free(out);
+	return add ? found : 1;
+}
+
+#define ENVFUNCS(hk, lm) \
+EXPORT void A64RegHk##hk##EnvGet(const WCHAR *name, int *type, WCHAR *buf, int len) { envgetw(lm, name, type, buf, len); } \
+EXPORT BOOL A64RegHk##hk##EnvPut(const WCHAR *name, int type, const WCHAR *text) { return envputw(lm, name, type, text, 0); } \
+EXPORT BOOL A64RegHk##hk##EnvDel(const WCHAR *name) { return envputw(lm, name, 0, NULL, 1); } \
+EXPORT BOOL A64RegHk##hk##EnvAddItem(const WCHAR *name, const WCHAR *item, WCHAR dlm, BOOL fFront, int type) \
+{ return envitem(lm, name, item, dlm, 1, fFront, 0, type); } \
+EXPORT BOOL A64RegHk##hk##EnvDelItem(const WCHAR *name, const WCHAR *item, WCHAR dlm, BOOL fErase) \
+{ return envitem(lm, name, item, dlm, 0, 0, fErase, 0); } \
+EXPORT BOOL A64RegHk##hk##EnvAddPathItem(const WCHAR *path, BOOL fFront, int type) \
+{ return envitem(lm, PATHVAR, path, ';', 1, fFront, 0, type); } \
+EXPORT BOOL A64RegHk##hk##EnvDelPathItem(const WCHAR *path, BOOL fErase) \
+{ return envitem(lm, PATHVAR, path, ';', 0, 0, fErase, 0); }
+
+static const WCHAR PATHVAR[] = { 'P', 'a', 't', 'h', 0 };
+ENVFUNCS(Cu, 0)
+ENVFUNCS(Lm, 1)
+
+/* the machine's variables, then the user's over them (the user's Path follows the machine's) */
+EXPORT BOOL A64RegEnableEnvironment(void)
+{
+	int lm;
+	for (lm = 1; lm >= 0; lm--) {
+		Sect *s = findsect(envstore(lm), "Environment", 0);
+		Key *k;
+		for (k = s ? s->keys : NULL; k; k = k->next) {
+			const char *v = envget(lm, k->name, NULL), *mv = lm ? NULL : envget(1, k->name, NULL);
+			if (!v) continue;
+			if (mv && *mv && *v && strcasecmp(k->name, "Path") == 0) {
+				char *both = malloc(strlen(mv) + strlen(v) + 2);
+				sprintf(both, "%s;%s", mv, v);
+				setenv(k->name, both, 1);
+				free(both);
+			} else {
+				setenv(k->name, v, 1);
+			}
+		}
+	}
+	return 1;
+}
+
+/* window position and size: Mono's window handles are not native windows, so nothing is done */
+EXPORT void A64LoadWndPosEx(void *hWnd, const WCHAR *sec, const WCHAR *prefix) {}
+EXPORT void A64SaveWndPosEx(void *hWnd, const WCHAR *sec, const WCHAR *prefix) {}
+EXPORT void A64LoadWndRectEx(void *hWnd, const WCHAR *sec, const WCHAR *prefix) {}
+EXPORT void A64SaveWndRectEx(void *hWnd, const WCHAR *sec, const WCHAR *prefix) {}
