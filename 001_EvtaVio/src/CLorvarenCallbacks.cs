@@ -6,7 +6,15 @@ namespace CLorvarenCustCtrl
     // Callback delegates that ZentanorLib calls. They keep the default calling convention;
     // strings and characters cross as UTF-16.
 
-    public enum EFileAtt { }
+    /// <summary>Attributes of a file found by the search (bits, the Windows FILE_ATTRIBUTE_* values)</summary>
+    [Flags]
+    public enum EFileAtt
+    {
+        ReadOnly = 0x01,
+        Hidden = 0x02,
+        Directory = 0x10,
+        Normal = 0x80,
+    }
     public enum EPpcNtc { }
     public enum EPpcErr { }
 
@@ -125,6 +133,71 @@ namespace CLorvarenCustCtrl
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
 
+    //----- File search (CLorvarenFileSearch) -------------------------------------------------------
+    /// <summary>A file found: its nest below the searched folder, folder, name, attributes and time</summary>
+    public class FsrArgFindFile : EventArgs
+    {
+        public int nest;
+        public string PathName;
+        public string FileName;
+        public EFileAtt FileAtt;
+        public uint FTime;          // seconds since 1970
+        public IntPtr cbp;
+    }
+    /// <summary>Notice of a file found; returning false stops the search</summary>
+    public delegate bool FsrEvtFindFile(object sender, FsrArgFindFile e);
+
+    //----- File operations (SLorvarenFop) ----------------------------------------------------------
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkScpNtc(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkScpQry(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkFcpNtc(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkFcpQry(string path, IntPtr cbp);
+    public delegate void FopCbkFcpPgs(long done, long total, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkRmvDir(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate bool FopCbkFmlQuery(string path, IntPtr cbp);
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void FopCbkFmlEnum(string path1, string path2, IntPtr cbp);
+    //----- String pool events ----------------------------------------------------------------------
+    public class SplArgNtcStr : EventArgs
+    {
+        public string str;
+        public IntPtr cbp;
+    }
+    public delegate bool SplEvtNtcStr(object sender, SplArgNtcStr e);
+
+    //----- Console ---------------------------------------------------------------------------------
+    /// <summary>Console line input: notified of the line that was entered</summary>
+    [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
+    public delegate void ConCbkNtcArgs(string args);
+
+    //----- VT100 terminal (CLorvarenVT100) ---------------------------------------------------------
+    public delegate void VthCbkNtcDblClk(bool shift, bool ctrl);
+    public delegate void VthCbkNtcKeyIn(int key, int rep);
+    public delegate void VthCbkNtcVKeyIn(System.Windows.Forms.Keys vkey, int rep);
+    public delegate void VthCbkNtcVKeyOut(System.Windows.Forms.Keys vkey);
+    public delegate void VthCbkFileDrop(int n);
+    public delegate void VthCbkDirDrop(int n);
+    public delegate void VthCbkCharInfo(int LineHeight);
+    public delegate void VthCbkRClick(int x, int y, bool shift, bool ctrl);
+
+    // Arguments of the VthEvt* events (declared in CLorvarenVT100.cs)
+    public class VthArgDblClk : EventArgs { public bool shift, ctrl; }
+    public class VthArgNtcKeyIn : EventArgs { public int key, rep; }
+    public class VthArgNtcVKeyIn : EventArgs { public System.Windows.Forms.Keys vkey; public int rep; }
+    public class VthArgNtcVKeyOut : EventArgs { public System.Windows.Forms.Keys vkey; }
+    public class VthArgFileDrop : EventArgs { public int n; }
+    public class VthArgDirDrop : EventArgs { public int n; }
+    public class VthArgCharInfo : EventArgs { public int LineHeight; }
+    public class VthArgRClick : EventArgs { public int x, y; public bool shift, ctrl; }
+
+    /// <summary>The designer's editor of CLorvarenVT100.FontVt100: the property grid's own text editing.</summary>
+    public class FontVt100Editor : System.Drawing.Design.UITypeEditor { }
     //----- Numeric input (CLorvarenInpValue) -------------------------------------------------------
     public delegate void IvCbkNtcIntValue(int value);
     public delegate void IvCbkNtcRealValue(double value);
