@@ -549,6 +549,7 @@ namespace EvtaVio
         private static extern void A32SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
