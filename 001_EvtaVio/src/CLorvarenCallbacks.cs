@@ -124,4 +124,39 @@ namespace CLorvarenCustCtrl
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
     public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+
+    //----- Socket server: event arguments and events (CLorvarenSockServer) ---------------------------
+    public class SsvArgRxText : EventArgs { public IntPtr hClient; public string text; }
+    public class SsvArgRxEsc : EventArgs { public IntPtr hClient; public string esc; }
+    public class SsvArgRxCtrl : EventArgs { public IntPtr hClient; public char ctrl; }
+    public class SsvArgRxPacket : EventArgs { public IntPtr hClient; public byte[] pkt; }
+    public class SsvArgRxNoPkt : EventArgs { public IntPtr hClient; public string text; }
+    public class SsvArgTxEmpty : EventArgs { public IntPtr hClient; }
+    public class SsvArgRxChunkTxt : EventArgs { public IntPtr hClient; public string text; }
+    public class SsvArgRxChunkBin : EventArgs { public IntPtr hClient; public byte[] bin; }
+    public class SsvArgConnect : EventArgs { public IntPtr hClient; }
+    public class SsvArgDisconnect : EventArgs { public IntPtr hClient; }
+    public class SsvArgStart : EventArgs { }
+    public class SsvArgStop : EventArgs { }
+    public class SsvArgRecvError : EventArgs { public IntPtr hClient; public bool overlapped; }
+    public class SsvArgSendError : EventArgs { public IntPtr hClient; public bool overlapped; }
+    public class SsvArgGeneralError : EventArgs { public ESsvErrorCode ErrorCode; }
+    public class SsvArgEnumClients : EventArgs { public IntPtr hClient; public IntPtr param; }
+
+    public delegate void SsvEvtRxText(object sender, SsvArgRxText e);
+    public delegate void SsvEvtRxEsc(object sender, SsvArgRxEsc e);
+    public delegate void SsvEvtRxCtrl(object sender, SsvArgRxCtrl e);
+    public delegate void SsvEvtRxPacket(object sender, SsvArgRxPacket e);
+    public delegate void SsvEvtRxNoPkt(object sender, SsvArgRxNoPkt e);
+    public delegate void SsvEvtTxEmpty(object sender, SsvArgTxEmpty e);
+    public delegate void SsvEvtRxChunkTxt(object sender, SsvArgRxChunkTxt e);
+    public delegate void SsvEvtRxChunkBin(object sender, SsvArgRxChunkBin e);
+    public delegate void SsvEvtConnect(object sender, SsvArgConnect e);
+    public delegate void SsvEvtDisconnect(object sender, SsvArgDisconnect e);
+    public delegate void SsvEvtStart(object sender, SsvArgStart e);
+    public delegate void SsvEvtStop(object sender, SsvArgStop e);
+    public delegate void SsvEvtRecvError(object sender, SsvArgRecvError e);
+    public delegate void SsvEvtSendError(object sender, SsvArgSendError e);
+    public delegate void SsvEvtGeneralError(object sender, SsvArgGeneralError e);
+    public delegate bool SsvEvtEnumClients(object sender, SsvArgEnumClients e);
 }

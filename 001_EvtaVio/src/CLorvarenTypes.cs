@@ -254,12 +254,14 @@ namespace CLorvarenCustCtrl
         ESCT_EVT_RECV_ERROR = 0x0800,
         ESCT_EVT_SEND_ERROR = 0x1000,
     }
-    public enum ESctChunkMode { ESCT_CHUNK_BIN_TXT = 0 }
+    /// <summary>Received chunks: none, binary, text (decoded per RxTextCode) or both</summary>
+    public enum ESctChunkMode { ESCT_CHUNK_NONE = 0, ESCT_CHUNK_BIN = 1, ESCT_CHUNK_TXT = 2, ESCT_CHUNK_BIN_TXT = 3 }
     public enum ESctFamily { ESCT_ADDRESS_FAMILY_IPV4 = 0 }
-    public enum ESctMode { ESCT_EVENT_MODE = 0 }
-    public enum ESctRxTextCode { ESCT_RXTEXT_AUTO = 0 }
-    public enum ESctTxTextCode { ESCT_TXTEXT_AS_IS = 0 }
-    public enum ESctState { }
+    /// <summary>Callback mode, or event mode: events outside the event mask wait for WaitEvent</summary>
+    public enum ESctMode { ESCT_CALLBACK_MODE = 0, ESCT_EVENT_MODE = 1 }
+    public enum ESctRxTextCode { ESCT_RXTEXT_ASCII = 0, ESCT_RXTEXT_SJIS = 1, ESCT_RXTEXT_EUC = 2, ESCT_RXTEXT_UTF8 = 3, ESCT_RXTEXT_AUTO = 4 }
+    public enum ESctTxTextCode { ESCT_TXTEXT_AS_IS = 0, ESCT_TXTEXT_SJIS = 1, ESCT_TXTEXT_EUC = 2, ESCT_TXTEXT_UTF8 = 3 }
+    public enum ESctState { ESCT_STATE_DISCONNECTED = 0, ESCT_STATE_CONNECTING = 1, ESCT_STATE_CONNECTED = 2 }
 
     //----- Socket server ---------------------------------------------------------------------------
     /// <summary>Events of the socket server (bit flags)</summary>
@@ -282,12 +284,15 @@ namespace CLorvarenCustCtrl
         EVT_SendError = 0x2000,
         EVT_GeneralError = 0x4000,
     }
-    public enum ESsvChunkMode { ASM_Bin = 0 }
+    /// <summary>Received chunks: none, binary, text (decoded per RxTextCode) or both</summary>
+    public enum ESsvChunkMode { ASM_None = 0, ASM_Bin = 1, ASM_Txt = 2, ASM_BinTxt = 3 }
     public enum ESsvFamily { SSF_InterNet = 0 }
-    public enum ESsvMode { SSM_Event = 0 }
-    public enum ESsvRxTextCode { SRTC_Ascii = 0 }
-    public enum ESsvTxTextCode { STTC_Ascii = 0 }
+    /// <summary>Callback mode, or event mode: events outside the event mask wait for WaitEvent</summary>
+    public enum ESsvMode { SSM_Callback = 0, SSM_Event = 1 }
+    public enum ESsvRxTextCode { SRTC_Ascii = 0, SRTC_Sjis = 1, SRTC_Euc = 2, SRTC_Utf8 = 3, SRTC_Auto = 4 }
+    public enum ESsvTxTextCode { STTC_Ascii = 0, STTC_Sjis = 1, STTC_Euc = 2, STTC_Utf8 = 3 }
     public enum ESsvServOpt { }
-    public enum ESsvErrorCode { }
+    /// <summary>General errors of the socket server</summary>
+    public enum ESsvErrorCode { SEC_Listen = 1 }
     public enum ESctErrorCode { }
 }

@@ -508,7 +508,7 @@ namespace CLorvarenCustCtrl
 			m_SctCbkGeneralError= new SctCbkGeneralError(cbSctGeneralError);
 
 			// Winsock client creation		(Winsockクライアント作成)
-			m_hSct	= CLorvarenApi.TortalixSctCreateForMSIL(
+			m_hSct	= CLorvarenApi.AjcSctCreateForMSIL(
 								m_SctCbkRxText,
 								m_SctCbkRxEsc,
 								m_SctCbkRxCtrl,
@@ -534,7 +534,7 @@ namespace CLorvarenCustCtrl
 			// Delete sets the handle to IntPtr.Zero, so if it already ran, this check skips a
 			// second delete.
 			if( m_hSct != IntPtr.Zero ){
-				CLorvarenApi.TortalixSctDeleteForMSIL(m_hSct);
+				CLorvarenApi.AjcSctDeleteForMSIL(m_hSct);
 			}
 		}
  
@@ -558,7 +558,7 @@ namespace CLorvarenCustCtrl
 		[Category("LorvarenSockClient")]
 		[Description("Connection / Disconnection line state")]
 		public ESctState State {
-			get{ return CLorvarenApi.TortalixSctGetState(m_hSct);}
+			get{ return CLorvarenApi.AjcSctGetState(m_hSct);}
  		}
 
 		/// <summary>
@@ -571,7 +571,7 @@ namespace CLorvarenCustCtrl
 			get{ return m_ChunkMode; }
 			// The assignment expression stores the field and passes that same value to the handle
 			// in one step.
-			set{ CLorvarenApi.TortalixSctSetChunkMode(m_hSct, m_ChunkMode = value);}
+			set{ CLorvarenApi.AjcSctSetChunkMode(m_hSct, m_ChunkMode = value);}
 		}
 
 		/// <summary>
@@ -585,7 +585,7 @@ namespace CLorvarenCustCtrl
 			// The three codes go in the order STX, ETX, DLE; this setter fills only the first
 			// position and passes 0 for the others, and the ETX and DLE setters follow the same
 			// pattern for their own position.
-			set{m_STX = value; CLorvarenApi.TortalixSctSetPktCtrlCode(m_hSct, m_STX, 0, 0);}
+			set{m_STX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, m_STX, 0, 0);}
  		}
  
 		/// <summary>
@@ -596,7 +596,7 @@ namespace CLorvarenCustCtrl
 		[Description("Packer ending code value (ETX)")]
 		public Int32 ETX {
 			get{return m_ETX;}
-			set{m_ETX = value; CLorvarenApi.TortalixSctSetPktCtrlCode(m_hSct, 0, m_ETX, 0);}
+			set{m_ETX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, 0, m_ETX, 0);}
 		}
  
 		/// <summary>
@@ -607,7 +607,7 @@ namespace CLorvarenCustCtrl
 		[Description("Packet transparent control code (DLE)")]
 		public Int32 DLE {
 			get{return m_DLE;}
-			set{m_DLE = value; CLorvarenApi.TortalixSctSetPktCtrlCode(m_hSct, 0, 0, m_DLE);}
+			set{m_DLE = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, 0, 0, m_DLE);}
 		}
  
 		/// <summary>
@@ -618,7 +618,7 @@ namespace CLorvarenCustCtrl
 		[Description("Packet reception timeout [ms]")]
 		public Int32 PktTimeout {
 			get{return m_PktTimeout;}
-			set{m_PktTimeout = value; CLorvarenApi.TortalixSctSetPktTimeout(m_hSct, m_PktTimeout);}
+			set{m_PktTimeout = value; CLorvarenApi.AjcSctSetPktTimeout(m_hSct, m_PktTimeout);}
 		}
  
 		/// <summary>
@@ -634,8 +634,8 @@ namespace CLorvarenCustCtrl
 				// Both text codes are sent together so the handle always gets the current pair,
 				// whichever property was changed; the TxTextCode setter does the same in the same
 				// order.
-				CLorvarenApi.TortalixSctSetRxTextCode(m_hSct, m_RxTextCode);
-				CLorvarenApi.TortalixSctSetTxTextCode(m_hSct, m_TxTextCode);
+				CLorvarenApi.AjcSctSetRxTextCode(m_hSct, m_RxTextCode);
+				CLorvarenApi.AjcSctSetTxTextCode(m_hSct, m_TxTextCode);
 				}
 		}
  
@@ -648,7 +648,7 @@ namespace CLorvarenCustCtrl
 		public ESctRxTextCode ActualRxTextCode {
 			// This value is read back from the handle, so it can differ from RxTextCode, whose
 			// default is ESCT_RXTEXT_AUTO.
-			get{ return CLorvarenApi.TortalixSctGetActualRxTextCode(m_hSct); }
+			get{ return CLorvarenApi.AjcSctGetActualRxTextCode(m_hSct); }
 		}
  
 		/// <summary>
@@ -662,8 +662,8 @@ namespace CLorvarenCustCtrl
 			set{
 				m_TxTextCode = value;
 				// Same pairing as in RxTextCode: receive code first, then send code.
-				CLorvarenApi.TortalixSctSetRxTextCode(m_hSct, m_RxTextCode);
-				CLorvarenApi.TortalixSctSetTxTextCode(m_hSct, m_TxTextCode);
+				CLorvarenApi.AjcSctSetRxTextCode(m_hSct, m_RxTextCode);
+				CLorvarenApi.AjcSctSetTxTextCode(m_hSct, m_TxTextCode);
 				}
 		}
  
@@ -675,7 +675,7 @@ namespace CLorvarenCustCtrl
 		[Description("Received actual text code")]
 		public ESctTxTextCode ActualTxTextCode {
 			// This value is read back from the handle each time, not taken from m_TxTextCode.
-			get{ return CLorvarenApi.TortalixSctGetActualTxTextCode(m_hSct); }
+			get{ return CLorvarenApi.AjcSctGetActualTxTextCode(m_hSct); }
 		}
 
 		/// <summary>
@@ -703,7 +703,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="ByteCode">バイトコード</param>
 		public void SendByte(byte ByteCode){
 			// A byte is widened to int and sent through the same call as SendChar.
-			CLorvarenApi.TortalixSctSendChar(m_hSct, (int)ByteCode);
+			CLorvarenApi.AjcSctSendChar(m_hSct, (int)ByteCode);
 		}
  
 		/// <summary>
@@ -713,7 +713,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="Character">送信する文字</param>
 
 		public void SendChar(char Character){
-			CLorvarenApi.TortalixSctSendChar(m_hSct, Character);
+			CLorvarenApi.AjcSctSendChar(m_hSct, Character);
 		}
 
 		/// <summary>
@@ -725,7 +725,7 @@ namespace CLorvarenCustCtrl
 		public void SendText(string text){
 			// Length counts UTF-16 code units, and a null text throws NullReferenceException
 			// before anything is sent.
-			CLorvarenApi.TortalixSctSendText(m_hSct, text, text.Length);
+			CLorvarenApi.AjcSctSendText(m_hSct, text, text.Length);
 		}
  
 		/// <summary>
@@ -735,7 +735,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="bin">送信するバイト配列</param>
 
 		public void SendBinary(byte[] bin){
-			CLorvarenApi.TortalixSctSendBinData(m_hSct, bin);
+			CLorvarenApi.AjcSctSendBinData(m_hSct, bin);
 		}
  
 		/// <summary>
@@ -746,7 +746,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="len">バイナリ長</param>
 		unsafe public void SendBinary(void *p, Int32 len){
 			// The pointer must be valid for len bytes for the duration of the call.
-			CLorvarenApi.TortalixSctSendBinData(m_hSct, p, len);
+			CLorvarenApi.AjcSctSendBinData(m_hSct, p, len);
 		}
  
 		/// <summary>
@@ -756,7 +756,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="p">バイナリデータを指すポインタ</param>
 		/// <param name="len">バイナリ長</param>
 		public void SendBinary(IntPtr p, Int32 len){
-			CLorvarenApi.TortalixSctSendBinData(m_hSct, p, len);
+			CLorvarenApi.AjcSctSendBinData(m_hSct, p, len);
 		}
  
 		/// <summary>
@@ -770,9 +770,9 @@ namespace CLorvarenCustCtrl
 			// A null array is sent as a zero-length packet through IntPtr.Zero instead of
 			// throwing.
 			if( bin != null ){
-				retval = CLorvarenApi.TortalixSctSendPacket(m_hSct, bin);
+				retval = CLorvarenApi.AjcSctSendPacket(m_hSct, bin);
 			}else{
-				retval = CLorvarenApi.TortalixSctSendPacket(m_hSct, IntPtr.Zero, 0);
+				retval = CLorvarenApi.AjcSctSendPacket(m_hSct, IntPtr.Zero, 0);
 			}
 			return retval;
 		}
@@ -784,7 +784,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="p">ポインタ</param>
 		/// <param name="len">長さ</param>
 		unsafe public Int32 SendPacket(void *p, Int32 len){
-			return	CLorvarenApi.TortalixSctSendPacket(m_hSct, p, len);
+			return	CLorvarenApi.AjcSctSendPacket(m_hSct, p, len);
 		}
  
 		/// <summary>
@@ -794,7 +794,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="p">ポインタ</param>
 		/// <param name="len">長さ</param>
 		public Int32 SendPacket(IntPtr p, Int32 len){
-			return	CLorvarenApi.TortalixSctSendPacket(m_hSct, p, len);
+			return	CLorvarenApi.AjcSctSendPacket(m_hSct, p, len);
 		}
  
 		/// <summary>
@@ -802,7 +802,7 @@ namespace CLorvarenCustCtrl
 		/// Winsockクライアントに蓄積されている受信データを破棄する。
 		/// </summary>
 		public void PurgeRx(){
-			CLorvarenApi.TortalixSctPurgeRecvData(m_hSct);
+			CLorvarenApi.AjcSctPurgeRecvData(m_hSct);
 		}
 
 		/// <summary>
@@ -810,7 +810,7 @@ namespace CLorvarenCustCtrl
 		/// Winsockクライアントに蓄積されている送信データを破棄
 		/// </summary>
 		public void PurgeTx(){
-			CLorvarenApi.TortalixSctPurgeSendData(m_hSct);
+			CLorvarenApi.AjcSctPurgeSendData(m_hSct);
 		}
 
 		/// <summary>
@@ -818,7 +818,7 @@ namespace CLorvarenCustCtrl
 		/// Winsockクライアントに蓄積されている送信データを破棄
 		/// </summary>
 		public void Purge(){
-			CLorvarenApi.TortalixSctPurgeAllData(m_hSct);
+			CLorvarenApi.AjcSctPurgeAllData(m_hSct);
 		}
 
 		/// <summary>
@@ -842,7 +842,7 @@ namespace CLorvarenCustCtrl
 		/// <param name="Family">アドレス・ファミリ</param>
 		public void Connect(string Serv, UInt32 PortNo, ESctFamily Family){
 			// The port number goes over as a decimal string, for example 8080 becomes "8080".
-			CLorvarenApi.TortalixSctConnectForMSIL(
+			CLorvarenApi.AjcSctConnectForMSIL(
 				m_hSct,
 				Serv,
 				PortNo.ToString(),
@@ -857,7 +857,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		public void Disconnect(){
 			// The parameterless overload waits up to 10000 ms, which is 10 seconds.
-			CLorvarenApi.TortalixSctDisconnectEx(m_hSct, 10000);
+			CLorvarenApi.AjcSctDisconnectEx(m_hSct, 10000);
 		}
  
 		/// <summary>
@@ -866,7 +866,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		/// <param name="msTimeout">タイムアウト[ms]</param>
 		public void Disconnect(Int32 msTimeout){
-			CLorvarenApi.TortalixSctDisconnectEx(m_hSct, msTimeout);
+			CLorvarenApi.AjcSctDisconnectEx(m_hSct, msTimeout);
 		}
  
 		/// <summary>
@@ -875,7 +875,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		public void Delete(){
 			if( m_hSct != IntPtr.Zero ){
-				CLorvarenApi.TortalixSctDeleteForMSIL(m_hSct);
+				CLorvarenApi.AjcSctDeleteForMSIL(m_hSct);
 				// Zeroing the handle prevents the Disposed handler from deleting it again; later
 				// calls on this instance pass IntPtr.Zero.
 				m_hSct = IntPtr.Zero;
@@ -888,7 +888,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		/// <param name="evt">イベントマスク</param>
 		public void SetEvtMask(ESctEvt evt){
-			CLorvarenApi.TortalixSctSetEvtMask(m_hSct, evt);
+			CLorvarenApi.AjcSctSetEvtMask(m_hSct, evt);
 		}
  
 		/// <summary>
@@ -899,7 +899,7 @@ namespace CLorvarenCustCtrl
 			// The initial value is always overwritten by the call below.
 			ESctEvt ret = (ESctEvt)0;
 
-			ret = CLorvarenApi.TortalixSctGetEvtMask(m_hSct);
+			ret = CLorvarenApi.AjcSctGetEvtMask(m_hSct);
 			
 			return ret;
 		}
@@ -926,11 +926,11 @@ namespace CLorvarenCustCtrl
 
 			// True only when an event arrived within msWaitTime; otherwise evt stays 0 and EvtData
 			// stays null.
-			if( CLorvarenApi.TortalixSctWaitEvent(m_hSct, ref pEvtData, ref lParam, msWaitTime)==true){
+			if( CLorvarenApi.AjcSctWaitEvent(m_hSct, ref pEvtData, ref lParam, msWaitTime)==true){
 				// Keeps the lParam of this event on the instance so the release below uses the
 				// same value that the data was fetched with.
 				m_SvLParam = lParam;
-				CLorvarenApi.TortalixSctGetEventData(m_hSct, lParam, out pRealEvtData, out EvtDataLen, out EvtDataOpt);
+				CLorvarenApi.AjcSctGetEventData(m_hSct, lParam, out pRealEvtData, out EvtDataLen, out EvtDataOpt);
 				// The event id comes back in the pointer-sized out value itself, not in memory it
 				// points to, so it is cast to an int rather than read through.
 				evt = (ESctEvt)(int)pEvtData;
@@ -942,27 +942,27 @@ namespace CLorvarenCustCtrl
 					// example a 5-character text gets capacity 6; marshalling uses this capacity
 					// as the buffer size.
 					StringBuilder sb = new StringBuilder(EvtDataLen+1);
-					CLorvarenApi.TortalixWStrCopy(sb, pRealEvtData);
+					CLorvarenApi.AjcWStrCopy(sb, pRealEvtData);
 					EvtData = sb.ToString();
 				}else if( (evt & ESctEvt.ESCT_EVT_RX_ESC        ) != 0 ){
 					StringBuilder sb = new StringBuilder(EvtDataLen+1);
-					CLorvarenApi.TortalixWStrCopy(sb, pRealEvtData);
+					CLorvarenApi.AjcWStrCopy(sb, pRealEvtData);
 					EvtData = sb.ToString();
 				}else if( (evt & ESctEvt.ESCT_EVT_RX_CTRL       ) != 0 ){
 					// A control code is returned as the boxed value read from the data pointer,
 					// not as a string.
-					EvtData = CLorvarenApi.TortalixMemPeekUW(pRealEvtData);
+					EvtData = CLorvarenApi.AjcMemPeekUW(pRealEvtData);
 				}else if( (evt & ESctEvt.ESCT_EVT_RX_PACKET     ) != 0 ){
 					Byte[] bin = new Byte[EvtDataLen];
 					// The guard is needed because taking bin[0] of a zero-length array throws; an
 					// empty packet still yields an empty array, not null.
 					if( EvtDataLen > 0 ){
-						CLorvarenApi.TortalixMemCopy(ref bin[0], pRealEvtData, EvtDataLen);
+						CLorvarenApi.AjcMemCopy(ref bin[0], pRealEvtData, EvtDataLen);
 					}
 					EvtData = bin;
 				}else if( (evt & ESctEvt.ESCT_EVT_RX_NO_PKT     ) != 0 ){
 					StringBuilder sb = new StringBuilder(EvtDataLen+1);
-					CLorvarenApi.TortalixWStrCopy(sb, pRealEvtData);
+					CLorvarenApi.AjcWStrCopy(sb, pRealEvtData);
 					EvtData = sb.ToString();
 				}else if( (evt & (ESctEvt.ESCT_EVT_RX_CHUNK_TXT | ESctEvt.ESCT_EVT_RX_CHUNK_BIN)) != 0 ){
 					// Both chunk bits share this branch: an option value of 0 means binary and
@@ -970,12 +970,12 @@ namespace CLorvarenCustCtrl
 					if( EvtDataOpt == 0 ){
 						Byte[] bin = new Byte[EvtDataLen];
 						if( EvtDataLen > 0 ){
-							CLorvarenApi.TortalixMemCopy(ref bin[0], pRealEvtData, EvtDataLen);
+							CLorvarenApi.AjcMemCopy(ref bin[0], pRealEvtData, EvtDataLen);
 						}
 						EvtData = bin;
 					}else{
 						StringBuilder sb = new StringBuilder(EvtDataLen+1);
-						CLorvarenApi.TortalixWStrCopy(sb, pRealEvtData);
+						CLorvarenApi.AjcWStrCopy(sb, pRealEvtData);
 						EvtData = sb.ToString();
 					}
 				}else if( (evt & ESctEvt.ESCT_EVT_TX_EMPTY      ) != 0 ){
@@ -994,7 +994,7 @@ namespace CLorvarenCustCtrl
 				// The slot saved in m_SvLParam is released here, after every branch has already
 				// copied its payload into managed objects; nothing from pRealEvtData is used after
 				// this call.
-				CLorvarenApi.TortalixSctRelEventData(m_hSct, m_SvLParam);
+				CLorvarenApi.AjcSctRelEventData(m_hSct, m_SvLParam);
 			}
 			return evt;
 		}
@@ -1026,7 +1026,7 @@ namespace CLorvarenCustCtrl
 			if(m_EvtSendError!=null){evt |= ESctEvt.ESCT_EVT_SEND_ERROR;}// SEND ERROR is defined after receiving the event the delegate	(SEND ERRORが受信イベントデレゲの定義が為された場合)
 			// Returns the result of the mask call, which is why Init could observe whether the
 			// mask was accepted.
-			ret = CLorvarenApi.TortalixSctSetEvtMask(m_hSct, evt);
+			ret = CLorvarenApi.AjcSctSetEvtMask(m_hSct, evt);
 			return ret;
 		}
 		#endregion
@@ -1139,6 +1139,20 @@ namespace CLorvarenCustCtrl
 			}
 		}
  
+		// Notification of received packet
+		// 受信パケットの通知
+		private void cbSctRxPacket(IntPtr pkt, Int32 len){/*(void)IntPtr,Int32*/
+			if(m_EvtRxPacket!=null){
+				SctArgRxPacket e = new SctArgRxPacket();
+				e.pkt = new Byte[len];
+				if( len > 0 ){
+					System.Runtime.InteropServices.Marshal.Copy(pkt, e.pkt, 0, len);
+				}
+				m_EvtRxPacket(this,e);				// Calling the received packet event handler
+										//(受信パケットイベントハンドラの呼出し)
+			}
+		}
+ 
 		// Notification of received non-packet data
 		// 受信非パケットデータの通知
 		private void cbSctRxNoPkt(String text){/*(void)String*/
@@ -1157,6 +1171,20 @@ namespace CLorvarenCustCtrl
 				e.text = text;
 				m_EvtRxChunkTxt(this,e);				// Calling Receiving Chunk Text Event Handler
 										//(受信テキストチャンクイベントハンドラの呼出し)
+			}
+		}
+ 
+		// Notification of received binary chunk
+		// 受信バイナリチャンクの通知
+		private void cbSctRxChunkBin(IntPtr bin, Int32 len){/*(void)IntPtr,Int32*/
+			if(m_EvtRxChunkBin!=null){
+				SctArgRxChunkBin e = new SctArgRxChunkBin();
+				e.bin = new Byte[len];
+				if( len > 0 ){
+					System.Runtime.InteropServices.Marshal.Copy(bin, e.bin, 0, len);
+				}
+				m_EvtRxChunkBin(this,e);				// Calling Receiving Chunk Binary Event Handler
+										//(受信バイナリチャンクイベントハンドラの呼出し)
 			}
 		}
  

@@ -541,7 +541,7 @@ public partial class CLorvarenSockServer : Component
 		m_SsvCbkEnumClients = new SsvCbkEnumClients( cbSsvEnumClients );
 
 		// サーバソケット作成
-		m_hSsv = CLorvarenApi.TortalixSsvCreateForMSIL(
+		m_hSsv = CLorvarenApi.AjcSsvCreateForMSIL(
 			m_SsvCbkRxText,
 			m_SsvCbkRxEsc,
 			m_SsvCbkRxCtrl,
@@ -571,7 +571,7 @@ public partial class CLorvarenSockServer : Component
 	{
 		// The zero check skips the native delete when Delete has already released the handle.
 		if (m_hSsv != IntPtr.Zero) {
-			CLorvarenApi.TortalixSsvDeleteForMSIL(m_hSsv);
+			CLorvarenApi.AjcSsvDeleteForMSIL(m_hSsv);
 		}
 	}
 
@@ -592,8 +592,8 @@ public partial class CLorvarenSockServer : Component
 	Description("Power control options")]
 	public ESsvServOpt SsvOption {
 		// Not cached: the option is read from and written to the native server on each access.
-		get { return CLorvarenApi.TortalixSsvGetOpt(m_hSsv); }
-		set { CLorvarenApi.TortalixSsvSetOpt(m_hSsv, value); }
+		get { return CLorvarenApi.AjcSsvGetOpt(m_hSsv); }
+		set { CLorvarenApi.AjcSsvSetOpt(m_hSsv, value); }
 	}
 
 	///<summary>
@@ -603,7 +603,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Kind of reception chunk data")]
 	public ESsvChunkMode ChunkMode {
 		get { return m_ChunkMode; }
-		set { m_ChunkMode = value; CLorvarenApi.TortalixSsvSetChunkMode(m_hSsv, value); }
+		set { m_ChunkMode = value; CLorvarenApi.AjcSsvSetChunkMode(m_hSsv, value); }
 	}
 	private ESsvChunkMode m_ChunkMode = ESsvChunkMode.ASM_Bin;
 
@@ -617,7 +617,7 @@ public partial class CLorvarenSockServer : Component
 		// The cached field is updated before the native call, so the getter reports the new value
 		// whatever the native side does with it. ETX, DLE, PktTimeout and ChunkMode work the same
 		// way.
-		set { m_STX = value; CLorvarenApi.TortalixSsvSetPktCtrlCode( m_hSsv, m_STX, 0, 0 );}
+		set { m_STX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, m_STX, 0, 0 );}
 	}
 
 	///<summary>
@@ -627,7 +627,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Packer ending code value (ETX)")]
 	public int ETX {
 		get { return m_ETX; }
-		set { m_ETX = value; CLorvarenApi.TortalixSsvSetPktCtrlCode( m_hSsv, 0, m_ETX, 0 );}
+		set { m_ETX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, 0, m_ETX, 0 );}
 	}
 
 	///<summary>
@@ -637,7 +637,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Packet transparent control code (DLE)")]
 	public int DLE {
 		get { return m_DLE; }
-		set { m_DLE = value; CLorvarenApi.TortalixSsvSetPktCtrlCode( m_hSsv, 0, 0, m_DLE );}
+		set { m_DLE = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, 0, 0, m_DLE );}
 	}
 
 	///<summary>
@@ -647,7 +647,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Packet reception timeout [ms]")]
 	public int PktTimeout {
 		get { return m_PktTimeout; }
-		set { m_PktTimeout = value; CLorvarenApi.TortalixSsvSetPktTimeout( m_hSsv, m_PktTimeout);}
+		set { m_PktTimeout = value; CLorvarenApi.AjcSsvSetPktTimeout( m_hSsv, m_PktTimeout);}
 	}
 
 	///<summary>
@@ -661,8 +661,8 @@ public partial class CLorvarenSockServer : Component
 			// Both codes are sent on every change, so the native side always gets the current
 			// pair. Setting RxTextCode re-sends the cached TxTextCode as well.
 			m_RxTextCode = value;
-			CLorvarenApi.TortalixSsvSetRxTextCode(m_hSsv, m_RxTextCode);
-			CLorvarenApi.TortalixSsvSetTxTextCode(m_hSsv, m_TxTextCode); // 同時設定
+			CLorvarenApi.AjcSsvSetRxTextCode(m_hSsv, m_RxTextCode);
+			CLorvarenApi.AjcSsvSetTxTextCode(m_hSsv, m_TxTextCode); // 同時設定
 		}
 	}
 	private ESsvRxTextCode m_RxTextCode = ESsvRxTextCode.SRTC_Ascii;
@@ -678,8 +678,8 @@ public partial class CLorvarenSockServer : Component
 			// As with RxTextCode, the cached RxTextCode is re-sent together with the new
 			// TxTextCode.
 			m_TxTextCode = value;
-			CLorvarenApi.TortalixSsvSetRxTextCode(m_hSsv, m_RxTextCode);
-			CLorvarenApi.TortalixSsvSetTxTextCode(m_hSsv, m_TxTextCode); // 同時設定
+			CLorvarenApi.AjcSsvSetRxTextCode(m_hSsv, m_RxTextCode);
+			CLorvarenApi.AjcSsvSetTxTextCode(m_hSsv, m_TxTextCode); // 同時設定
 		}
 	}
 	private ESsvTxTextCode m_TxTextCode = ESsvTxTextCode.STTC_Ascii;
@@ -693,7 +693,7 @@ public partial class CLorvarenSockServer : Component
 		get {
 			// Read from the native server on each access, so two reads can differ while clients
 			// connect or drop.
-			int iClients = CLorvarenApi.TortalixSsvGetClientCount( m_hSsv );
+			int iClients = CLorvarenApi.AjcSsvGetClientCount( m_hSsv );
 			return iClients;
 		}
 	}
@@ -706,7 +706,7 @@ public partial class CLorvarenSockServer : Component
 	public bool IsStarted {
 		get {
 			// Also read live on each access rather than cached here.
-			bool st = CLorvarenApi.TortalixSsvIsStarted(m_hSsv);
+			bool st = CLorvarenApi.AjcSsvIsStarted(m_hSsv);
 			return st;
 		}
 	}
@@ -723,8 +723,8 @@ public partial class CLorvarenSockServer : Component
 	{
 		// Every per-client method first checks the handle against this server. An unknown or stale
 		// handle throws ArgumentException before any native call is made.
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvSendChar(hClient, ByteCode);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvSendChar(hClient, ByteCode);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -733,9 +733,9 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void SendChar( IntPtr hClient, char Character )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			// The char is passed as its UTF-16 code unit widened to int.
-			CLorvarenApi.TortalixSsvSendChar(hClient, (int)Character);
+			CLorvarenApi.AjcSsvSendChar(hClient, (int)Character);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -744,10 +744,10 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void SendText( IntPtr hClient, String text )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			// text.Length counts UTF-16 chars, not encoded bytes. A null text passes the validity
 			// check and then throws NullReferenceException here.
-			CLorvarenApi.TortalixSsvSendText(hClient, text, text.Length);
+			CLorvarenApi.AjcSsvSendText(hClient, text, text.Length);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -756,8 +756,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void SendBinary( IntPtr hClient, Byte[] bin )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvSendBinData(hClient, bin);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvSendBinData(hClient, bin);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -766,8 +766,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public unsafe void SendBinary( IntPtr hClient, void* p, int len  )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvSendBinData( hClient, p, len );
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvSendBinData( hClient, p, len );
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -776,8 +776,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void SendBinary( IntPtr hClient, IntPtr p, int len )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvSendBinData(hClient, p, len);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvSendBinData(hClient, p, len);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -787,13 +787,13 @@ public partial class CLorvarenSockServer : Component
 	public int SendPacket( IntPtr hClient, Byte[] bin )
 	{
 		int iSendCount = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			// A null array is passed on as a zero pointer with length 0 rather than rejected. The
 			// return value is the count reported by the native side.
 			if (bin != null) {
-				iSendCount = CLorvarenApi.TortalixSsvSendPacket(hClient, bin);
+				iSendCount = CLorvarenApi.AjcSsvSendPacket(hClient, bin);
 			} else {
-				iSendCount = CLorvarenApi.TortalixSsvSendPacket(hClient, IntPtr.Zero, 0);
+				iSendCount = CLorvarenApi.AjcSsvSendPacket(hClient, IntPtr.Zero, 0);
 			}
 		} else throw new ArgumentException("Invalid client handle.");
 		return iSendCount;
@@ -805,8 +805,8 @@ public partial class CLorvarenSockServer : Component
 	public unsafe int SendPacket( IntPtr hClient, void* p, int len )
 	{
 		int iSendCount = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			iSendCount = CLorvarenApi.TortalixSsvSendPacket(hClient,p,len);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			iSendCount = CLorvarenApi.AjcSsvSendPacket(hClient,p,len);
 		} else throw new ArgumentException("Invalid client handle.");
 		return iSendCount;
 	}
@@ -817,8 +817,8 @@ public partial class CLorvarenSockServer : Component
 	public int SendPacket( IntPtr hClient, IntPtr p, int len )
 	{
 		int iSendCount = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			iSendCount = CLorvarenApi.TortalixSsvSendPacket(hClient, p, len);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			iSendCount = CLorvarenApi.AjcSsvSendPacket(hClient, p, len);
 		} else throw new ArgumentException("Invalid client handle.");
 		return iSendCount;
 	}
@@ -828,8 +828,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void PurgeRx( IntPtr hClient )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvPurgeRecvData(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvPurgeRecvData(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -838,8 +838,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void PurgeTx( IntPtr hClient )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvPurgeSendData(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvPurgeSendData(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -848,8 +848,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void Purge( IntPtr hClient )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvPurgeAllData(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvPurgeAllData(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -860,7 +860,7 @@ public partial class CLorvarenSockServer : Component
 	{
 		// Storing replaces any earlier value for the handle. Entries leave the map only in
 		// WaitEvent, on a Disconnect, Start or Stop event.
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			if (m_mapClientData.ContainsKey( hClient )) {
 				m_mapClientData[hClient] = obj;
 			} else {
@@ -874,7 +874,7 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void GetClientData ( IntPtr hClient, out object obj )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			// A stored null comes back as null; only a handle that was never given data throws.
 			if (m_mapClientData.ContainsKey( hClient )) {
 				obj = m_mapClientData[hClient];
@@ -888,8 +888,8 @@ public partial class CLorvarenSockServer : Component
 	public int GetSeqNo ( IntPtr hClient )
 	{
 		int iSeqNo = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			iSeqNo = CLorvarenApi.TortalixSsvGetSeqNo( hClient );
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			iSeqNo = CLorvarenApi.AjcSsvGetSeqNo( hClient );
 		} else throw new ArgumentException("Invalid client handle.");
 		return iSeqNo;
 	}
@@ -900,8 +900,8 @@ public partial class CLorvarenSockServer : Component
 	public int GetIndex ( IntPtr hClient )
 	{
 		int iIndex = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			iIndex = CLorvarenApi.TortalixSsvGetIndex( hClient );
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			iIndex = CLorvarenApi.AjcSsvGetIndex( hClient );
 		} else throw new ArgumentException("Invalid client handle.");
 		return iIndex;
 	}
@@ -912,8 +912,8 @@ public partial class CLorvarenSockServer : Component
 	public string GetIpAddrStr ( IntPtr hClient )
 	{
 		string str = null;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			str = CLorvarenApi.TortalixSsvGetIpAddrStr( hClient );
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			str = CLorvarenApi.AjcSsvGetIpAddrStr( hClient );
 		} else throw new ArgumentException("Invalid client handle.");
 		return str;
 	}
@@ -924,8 +924,8 @@ public partial class CLorvarenSockServer : Component
 	public uint GetThreadId ( IntPtr hClient )
 	{
 		uint iID = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			iID = CLorvarenApi.TortalixSsvGetThreadId(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			iID = CLorvarenApi.AjcSsvGetThreadId(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 		return iID;
 	}
@@ -935,8 +935,8 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void Disconnect( IntPtr hClient )
 	{
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			CLorvarenApi.TortalixSsvDisconnect(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			CLorvarenApi.AjcSsvDisconnect(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -946,8 +946,8 @@ public partial class CLorvarenSockServer : Component
 	public ESsvRxTextCode GetActualRxTextCode( IntPtr hClient )
 	{
 		ESsvRxTextCode code = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			code = CLorvarenApi.TortalixSsvGetActualRxTextCode(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			code = CLorvarenApi.AjcSsvGetActualRxTextCode(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 		return code;
 	}
@@ -958,8 +958,8 @@ public partial class CLorvarenSockServer : Component
 	public ESsvTxTextCode GetActualTxTextCode( IntPtr hClient )
 	{
 		ESsvTxTextCode code = 0;
-		if (CLorvarenApi.TortalixSsvIsClientValid(m_hSsv, hClient)) {
-			code = CLorvarenApi.TortalixSsvGetActualTxTextCode(hClient);
+		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
+			code = CLorvarenApi.AjcSsvGetActualTxTextCode(hClient);
 		} else throw new ArgumentException("Invalid client handle.");
 		return code;
 	}
@@ -996,7 +996,7 @@ public partial class CLorvarenSockServer : Component
 		}
 		// The port goes to the native side as its decimal string, for example 502 becomes "502".
 		// The last argument is true only in event mode.
-		CLorvarenApi.TortalixSsvStartForMSIL(
+		CLorvarenApi.AjcSsvStartForMSIL(
 			m_hSsv,
 			PortNo.ToString(),
 			AddressFamily,
@@ -1019,7 +1019,7 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public void Stop( int msTimeout )
 	{
-		CLorvarenApi.TortalixSsvStop( m_hSsv, msTimeout );
+		CLorvarenApi.AjcSsvStop( m_hSsv, msTimeout );
 	}
 
 	///<summary>
@@ -1034,7 +1034,7 @@ public partial class CLorvarenSockServer : Component
 	{
 		// cbp is not read here; it is handed unchanged to every OnEnumClients handler as e.param,
 		// so a caller can pass its own context through.
-		return CLorvarenApi.TortalixSsvEnumClientsForMSIL( m_hSsv, cbp );
+		return CLorvarenApi.AjcSsvEnumClientsForMSIL( m_hSsv, cbp );
 	}
 
 	///<summary>
@@ -1045,7 +1045,7 @@ public partial class CLorvarenSockServer : Component
 		// Zeroing the handle makes a second Delete a no-op and makes the Disposed handler skip the
 		// native delete.
 		if (m_hSsv != IntPtr.Zero) {
-			CLorvarenApi.TortalixSsvDeleteForMSIL(m_hSsv);
+			CLorvarenApi.AjcSsvDeleteForMSIL(m_hSsv);
 			m_hSsv = IntPtr.Zero;
 		}
 	}
@@ -1057,7 +1057,7 @@ public partial class CLorvarenSockServer : Component
 	{
 		// Per the summary, callbacks and events exclude each other per event bit. In event mode
 		// Start overwrites this mask with one built from the subscribed handlers.
-		CLorvarenApi.TortalixSsvSetEvtMask(m_hSsv, (int)evt);
+		CLorvarenApi.AjcSsvSetEvtMask(m_hSsv, (int)evt);
 	}
 
 	///<summary>
@@ -1066,7 +1066,7 @@ public partial class CLorvarenSockServer : Component
 	public ESsvEvt GetEvtMask()
 	{
 		ESsvEvt evt = 0;
-		evt = CLorvarenApi.TortalixSsvGetEvtMask(m_hSsv);
+		evt = CLorvarenApi.AjcSsvGetEvtMask(m_hSsv);
 		return evt;
 	}
 
@@ -1092,11 +1092,11 @@ public partial class CLorvarenSockServer : Component
 		// EndEvent is then not needed.
 		if (m_SvLParam == IntPtr.Zero) {
 			//イベント発行待ち
-			if (CLorvarenApi.TortalixSsvWaitEvent(m_hSsv, ref pEvent, ref pLParam, (int)msWaitTime) != false) {
+			if (CLorvarenApi.AjcSsvWaitEvent(m_hSsv, ref pEvent, ref pLParam, (int)msWaitTime) != false) {
 				m_SvLParam = pLParam;
 				// イベントデータ取得
-				CLorvarenApi.TortalixSsvGetEventData( m_hSsv, pLParam, out pData, out Size, out ErrCode );
-				if (CLorvarenApi.TortalixSsvGetClient( m_hSsv, pLParam, ref h ) != false) {
+				CLorvarenApi.AjcSsvGetEventData( m_hSsv, pLParam, out pData, out Size, out ErrCode );
+				if (CLorvarenApi.AjcSsvGetClient( m_hSsv, pLParam, ref h ) != false) {
 					hClient = h;
 				}
 				// イベントマスク取り出し、イベントによって型が違うので個別処理
@@ -1111,31 +1111,33 @@ public partial class CLorvarenSockServer : Component
 					StringBuilder str = new StringBuilder(Size + 1);
 					// The builder's capacity is one slot beyond Size, leaving room for a
 					// terminating null; Size 5 gives capacity 6.
-					CLorvarenApi.TortalixWStrCopy( str, pData );
+					CLorvarenApi.AjcWStrCopy( str, pData );
 					EvtData = str.ToString();
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxEsc) != 0) {
 					// 受信エスケープシーケンス
 					StringBuilder esc = new StringBuilder(Size+1);
-					CLorvarenApi.TortalixWStrCopy( esc, pData );
+					CLorvarenApi.AjcWStrCopy( esc, pData );
 					EvtData = esc.ToString();
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxCtrl) != 0) {
 					// 受信制御コード
-					EvtData = CLorvarenApi.TortalixMemPeekUW(pData);
+					EvtData = CLorvarenApi.AjcMemPeekUW(pData);
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxPacket) != 0) {
 					// 受信パケット
 					byte[] ary = new byte[Size];
-					// With Size 0 the array is empty, so ary[0] throws IndexOutOfRangeException
-					// before the copy.
-					CLorvarenApi.TortalixMemCopy(ref ary[0], pData, Size);
+					// The guard is needed because taking ary[0] of a zero-length array throws; an
+					// empty packet still yields an empty array, not null.
+					if (Size > 0) {
+						CLorvarenApi.AjcMemCopy(ref ary[0], pData, Size);
+					}
 					EvtData = ary;
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxNoPkt) != 0) {
 					// パケット外受信データ
 					StringBuilder str = new StringBuilder(Size + 1);
-					CLorvarenApi.TortalixWStrCopy( str, pData );
+					CLorvarenApi.AjcWStrCopy( str, pData );
 					EvtData = str.ToString();
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxChunkTxt) != 0
@@ -1143,11 +1145,13 @@ public partial class CLorvarenSockServer : Component
 					// チャンク受信
 					if (ErrCode == 0) {
 						byte[] ary = new byte[Size];
-						CLorvarenApi.TortalixMemCopy(ref ary[0], pData, Size);
+						if (Size > 0) {
+							CLorvarenApi.AjcMemCopy(ref ary[0], pData, Size);
+						}
 						EvtData = ary;
 					} else {
 						StringBuilder str = new StringBuilder(Size+1);
-						CLorvarenApi.TortalixWStrCopy( str, pData );
+						CLorvarenApi.AjcWStrCopy( str, pData );
 						EvtData = str.ToString();
 					}
 					hClient = h;
@@ -1162,7 +1166,7 @@ public partial class CLorvarenSockServer : Component
 				} else if ((evt & ESsvEvt.EVT_Disconnect) != 0) {
 					// 切断
 					EvtData = null;
-					// hClient here is the handle set from TortalixSsvGetClient above, or zero if
+					// hClient here is the handle set from AjcSsvGetClient above, or zero if
 					// that lookup failed. The object stored by SetClientData is handed back as
 					// EvtData and dropped from the map, so a later GetClientData for this handle
 					// throws.
@@ -1200,7 +1204,7 @@ public partial class CLorvarenSockServer : Component
 		// Calling EndEvent without a pending event does nothing, so it may be called after a
 		// timed-out wait too.
 		if (m_SvLParam != IntPtr.Zero) {
-			CLorvarenApi.TortalixSsvRelEventData(m_hSsv, m_SvLParam);
+			CLorvarenApi.AjcSsvRelEventData(m_hSsv, m_SvLParam);
 			m_SvLParam = IntPtr.Zero;
 		}
 	}
@@ -1247,7 +1251,7 @@ public partial class CLorvarenSockServer : Component
 		if (m_evtGeneralError != null) tmp |= ESsvEvt.EVT_GeneralError;
 
 		// イベントマスクを設定
-		ret = CLorvarenApi.TortalixSsvSetEvtMask(m_hSsv, (int)tmp);
+		ret = CLorvarenApi.AjcSsvSetEvtMask(m_hSsv, (int)tmp);
 		return ret;
 	}
 
@@ -1286,6 +1290,20 @@ public partial class CLorvarenSockServer : Component
 		}
 	}
 
+	//--RxPacket
+	private void cbSsvRxPacket( IntPtr hClient, IntPtr pkt, int len )
+	{
+		if (m_evtRxPacket != null) {
+			SsvArgRxPacket e = new SsvArgRxPacket();
+			e.hClient = hClient;
+			e.pkt = new byte[len];
+			if (len > 0) {
+				System.Runtime.InteropServices.Marshal.Copy( pkt, e.pkt, 0, len );
+			}
+			m_evtRxPacket( this, e );
+		}
+	}
+
 	//--RxNoPkt
 	private void cbSsvRxNoPkt( IntPtr hClient, String text )
 	{
@@ -1305,6 +1323,20 @@ public partial class CLorvarenSockServer : Component
 			e.hClient = hClient;
 			e.text = text;
 			m_evtRxChunkTxt( this, e );
+		}
+	}
+
+	//--RxChunkBin
+	private void cbSsvRxChunkBin( IntPtr hClient, IntPtr bin, int len )
+	{
+		if (m_evtRxChunkBin != null) {
+			SsvArgRxChunkBin e = new SsvArgRxChunkBin();
+			e.hClient = hClient;
+			e.bin = new byte[len];
+			if (len > 0) {
+				System.Runtime.InteropServices.Marshal.Copy( bin, e.bin, 0, len );
+			}
+			m_evtRxChunkBin( this, e );
 		}
 	}
 

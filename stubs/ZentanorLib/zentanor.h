@@ -35,4 +35,55 @@ size_t zwcopy(WCHAR *dst, size_t cap, const WCHAR *src);
 /* copies an ASCII/UTF-8 byte string into dst of cap code units as UTF-16 */
 size_t zwfromascii(WCHAR *dst, size_t cap, const char *src);
 
+/* Sockets: what the client (sct.c) and the server (ssv.c) share (sock.c) */
+#include <pthread.h>
+
+/* receive events, the same bits in ESctEvt and ESsvEvt */
+enum { ZS_RX_TEXT = 0x01, ZS_RX_ESC = 0x02, ZS_RX_CTRL = 0x04, ZS_RX_PACKET = 0x08,
+	ZS_RX_NO_PKT = 0x10, ZS_TX_EMPTY = 0x20, ZS_RX_CHUNK_TXT = 0x40, ZS_RX_CHUNK_BIN = 0x80 };
+/* text codes, the same values in E{Sct,Ssv}{Rx,Tx}TextCode (tx 0 = as is) */
+enum { ZS_ASCII, ZS_SJIS, ZS_EUC, ZS_UTF8, ZS_AUTO };
+
+/* settings of a client or a server; chunk: bit 0 binary, bit 1 text */
+typedef struct { int rxcode, txcode, chunk, stx, etx, dle, pktTimeout; } ZsCfg;
+
+/* receive state of one connection */
+typedef struct {
+	const ZsCfg *cfg;
+	int actual;                 /* the code AUTO saw last */
+	int purge;                  /* set by PurgeRecvData, done by the receive thread */
+	uint8_t carry[4]; int ncarry; /* an unfinished character */
+	WCHAR esc[32]; int nesc;    /* an unfinished ESC sequence */
+	uint8_t *pkt; int npkt, cap, inpkt, dlePend;
+	long long pktStart;         /* ms */
+} ZsRx;
+
+/* one event: text events carry NUL-ended UTF-16 of len units, RxCtrl one unit, others bytes */
+typedef void (*ZsEmit)(void *owner, void *cli, int evt, const void *dat, int len, int opt);
+
+/* receives until the peer closes (0), an error (errno) or *stop (0) */
+int zs_rx_loop(int fd, ZsRx *r, int *stop, ZsEmit emit, void *owner, void *cli);
+void zs_rx_free(ZsRx *r);
+int zs_rx_actual(const ZsRx *r);
+
+/* sends; true when all went out (packet: the framed length, 0 on failure) */
+int zs_send(int fd, const void *p, int len);
+int zs_send_text(int fd, int txcode, const char *s, int lTxt);
+int zs_send_charw(int fd, int txcode, WCHAR c);
+int zs_send_packet(int fd, const ZsCfg *cfg, const uint8_t *p, int len);
+
+/* event mask and queue: an event in the mask goes to its callback, else to the queue in event mode */
+typedef struct ZsEvt ZsEvt;
+typedef struct { pthread_mutex_t mx; pthread_cond_t cv; ZsEvt *head, *tail; int mask, onEvent; } ZsQ;
+void zs_q_init(ZsQ *q);
+void zs_q_free(ZsQ *q);
+int zs_q_route(ZsQ *q, int evt, void *cli, const void *dat, int len, int opt); /* 1: call back */
+BOOL zs_q_wait(ZsQ *q, intptr_t *wParam, intptr_t *lParam, int ms);
+BOOL zs_q_data(intptr_t lParam, void **pDat, int *lDat, int *Param);
+void *zs_q_client(intptr_t lParam);
+BOOL zs_q_rel(intptr_t lParam);
+
+int zs_join(pthread_t th, int ms);        /* 1 when joined (not itself, not timed out) */
+void zs_narrow(char *dst, size_t cap, const WCHAR *src);
+
 #endif
