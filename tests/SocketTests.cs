@@ -58,6 +58,22 @@ namespace CLorvarenCustCtrl.Tests
             return BitConverter.ToString(b);
         }
 
+        // runs body with a server and a client, and deletes both (which stops and joins) at the end
+        static void Run(Action<CLorvarenSockServer, CLorvarenSockClient> body)
+        {
+            var server = new CLorvarenSockServer();
+            var client = new CLorvarenSockClient();
+            try
+            {
+                body(server, client);
+            }
+            finally
+            {
+                client.Delete();
+                server.Delete();
+            }
+        }
+
         // a server and a connected client that log what they receive
         void Connect(CLorvarenSockServer server, CLorvarenSockClient client, int port)
         {
@@ -86,9 +102,7 @@ namespace CLorvarenCustCtrl.Tests
         [Fact]
         public void ServerAcceptsAndListsTheClient()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
-            try
+            Run((server, client) =>
             {
                 Connect(server, client, FreePort());
                 Assert.Contains("start", srv);
@@ -102,21 +116,14 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.Equal(1, server.GetSeqNo(hClient));
                 Assert.Equal(0, server.GetIndex(hClient));
                 Assert.Equal(ESctState.ESCT_STATE_CONNECTED, client.State);
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void TextIsSplitIntoTextEscAndCtrlBothWays()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
             string[] want = { "T:abc", "E:\x1b[1m", "T:def", "C:13", "C:10" };
-            try
+            Run((server, client) =>
             {
                 Connect(server, client, FreePort());
                 client.SendText("abc\x1b[1mdef\r\n");
@@ -125,21 +132,14 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.True(WaitFor(cli, "C:10"));
                 Assert.Equal(want, Split(srv));
                 Assert.Equal(want, Split(cli));
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void JapaneseInUtf8AndShiftJisArrivesAsTheSameString()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
             const string jp = "日本語のテキスト";
-            try
+            Run((server, client) =>
             {
                 server.RxTextCode = ESsvRxTextCode.SRTC_Auto;
                 Connect(server, client, FreePort());
@@ -157,21 +157,14 @@ namespace CLorvarenCustCtrl.Tests
                 server.SendText(hClient, jp);
                 Assert.True(WaitFor(cli, "T:" + jp));
                 Assert.Equal(ESctRxTextCode.ESCT_RXTEXT_SJIS, client.ActualRxTextCode);
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void PacketsKeepTheirBytesBothWays()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
             byte[] pkt = { 0x41, 0x02, 0x03, 0x10, 0x00, 0xFF };
-            try
+            Run((server, client) =>
             {
                 Connect(server, client, FreePort());
                 client.SendPacket(pkt);
@@ -183,20 +176,13 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.True(WaitFor(srv, "N:cd"));
                 Assert.Contains("N:ab", srv);
                 Assert.Contains("P:70", srv);
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void PacketCodesCanBeChangedAndAnUnendedPacketIsDropped()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
-            try
+            Run((server, client) =>
             {
                 Connect(server, client, FreePort());
                 // only STX and ETX change; DLE stays 0x10
@@ -206,27 +192,22 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.True(WaitFor(srv, "P:7B-02-10"));
 
                 server.PktTimeout = 100;
+                server.OnRxChunkBin += (s, e) => Add(srv, "CB:" + Hex(e.bin));
                 client.SendText("{x");
-                Thread.Sleep(400);
+                Assert.True(WaitFor(srv, "CB:7B-78"));
+                Thread.Sleep(300);
                 client.SendText("y}");
                 client.SendPacket(new byte[] { 1 });
                 Assert.True(WaitFor(srv, "P:01"));
                 Assert.Equal(new[] { "P:7B-02-10", "P:01" }, Seen(srv, "P:"));
                 Assert.Contains("N:y}", srv);
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void ChunksCarryWhatWasSent()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
-            try
+            Run((server, client) =>
             {
                 server.OnRxChunkTxt += (s, e) => Add(srv, "CT:" + e.text);
                 server.OnRxChunkBin += (s, e) => Add(srv, "CB:" + Hex(e.bin));
@@ -241,12 +222,7 @@ namespace CLorvarenCustCtrl.Tests
                 server.SendBinary(hClient, new byte[] { 0, 0x80, 0xFF });
                 Assert.True(WaitFor(cli, "CB:00-80-FF"));
                 Assert.Empty(Seen(cli, "CT:"));
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         static ESsvEvt Wait(CLorvarenSockServer server, ESsvEvt want, out object data, out IntPtr h)
@@ -275,12 +251,10 @@ namespace CLorvarenCustCtrl.Tests
         [Fact]
         public void EventModeQueuesEventsForWaitEvent()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
-            object data;
-            IntPtr h;
-            try
+            Run((server, client) =>
             {
+                object data;
+                IntPtr h;
                 // no handlers: in event mode every event goes to the queue
                 server._SsvMode = ESsvMode.SSM_Event;
                 client._SctMode = ESctMode.ESCT_EVENT_MODE;
@@ -315,21 +289,13 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.NotEqual((ESsvEvt)0, server.WaitEvent(out data, Ms, out h2));
                 Assert.Throws<InvalidOperationException>(() => server.WaitEvent(out data, 10, out h2));
                 server.EndEvent();
-            }
-            finally
-            {
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
 
         [Fact]
         public void DisconnectStopAndConnectionFailure()
         {
-            var server = new CLorvarenSockServer();
-            var client = new CLorvarenSockClient();
-            var other = new CLorvarenSockClient();
-            try
+            Run((server, client) =>
             {
                 int port = FreePort();
                 Connect(server, client, port);
@@ -340,16 +306,10 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.Contains("stop", srv);
                 Assert.False(server.IsStarted);
 
-                other.OnCnFail += (s, e) => Add(cli, "cnfail:" + (e.err != 0));
-                other.Connect("127.0.0.1", (uint)port);
+                // nothing listens there now
+                client.Connect("127.0.0.1", (uint)port);
                 Assert.True(WaitFor(cli, "cnfail:True"));
-            }
-            finally
-            {
-                other.Delete();
-                client.Delete();
-                server.Delete();
-            }
+            });
         }
     }
 }

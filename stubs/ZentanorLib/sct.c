@@ -174,15 +174,7 @@ EXPORT BOOL A64SctSetTxTextCode(Sct *c, int code) { if (c) c->cfg.txcode = code;
 EXPORT int A64SctGetTxTextCode(Sct *c) { return c ? c->cfg.txcode : 0; }
 EXPORT int A64SctGetActualTxTextCode(Sct *c) { return c ? c->cfg.txcode : 0; }
 
-/* 0 leaves that code as it is */
-EXPORT BOOL A64SctSetPktCtrlCode(Sct *c, int stx, int etx, int dle)
-{
-	if (!c) return 0;
-	if (stx) c->cfg.stx = stx;
-	if (etx) c->cfg.etx = etx;
-	if (dle) c->cfg.dle = dle;
-	return 1;
-}
+EXPORT BOOL A64SctSetPktCtrlCode(Sct *c, int stx, int etx, int dle) { return c && zs_pkt_codes(&c->cfg, stx, etx, dle); }
 
 EXPORT BOOL A64SctSetPktTimeout(Sct *c, int msTime) { if (c) c->cfg.pktTimeout = msTime; return c != NULL; }
 

@@ -292,15 +292,7 @@ EXPORT int A64SsvGetRxTextCode(Ssv *s) { return s ? s->cfg.rxcode : 0; }
 EXPORT BOOL A64SsvSetTxTextCode(Ssv *s, int code) { if (s) s->cfg.txcode = code; return s != NULL; }
 EXPORT int A64SsvGetTxTextCode(Ssv *s) { return s ? s->cfg.txcode : 0; }
 
-/* 0 leaves that code as it is */
-EXPORT BOOL A64SsvSetPktCtrlCode(Ssv *s, int stx, int etx, int dle)
-{
-	if (!s) return 0;
-	if (stx) s->cfg.stx = stx;
-	if (etx) s->cfg.etx = etx;
-	if (dle) s->cfg.dle = dle;
-	return 1;
-}
+EXPORT BOOL A64SsvSetPktCtrlCode(Ssv *s, int stx, int etx, int dle) { return s && zs_pkt_codes(&s->cfg, stx, etx, dle); }
 
 EXPORT BOOL A64SsvSetPktTimeout(Ssv *s, int msTime) { if (s) s->cfg.pktTimeout = msTime; return s != NULL; }
 

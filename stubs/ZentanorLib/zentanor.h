@@ -65,6 +65,7 @@ typedef void (*ZsEmit)(void *owner, void *cli, int evt, const void *dat, int len
 int zs_rx_loop(int fd, ZsRx *r, int *stop, ZsEmit emit, void *owner, void *cli);
 void zs_rx_free(ZsRx *r);
 int zs_rx_actual(const ZsRx *r);
+int zs_pkt_codes(ZsCfg *cf, int stx, int etx, int dle);  /* 0 leaves that code */
 
 /* sends; true when all went out (packet: the framed length, 0 on failure) */
 int zs_send(int fd, const void *p, int len);
