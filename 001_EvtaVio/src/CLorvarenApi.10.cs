@@ -522,6 +522,10 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe bool A64ChkXMODEM_LE(void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CleanFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CleanFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32CleanupProfileSect(string sec);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CleanupProfileSect(string sec);
@@ -529,6 +533,17 @@ namespace EvtaVio
         private static extern void A32CloseProfile();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CloseProfile();
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
+        private static extern bool A32ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern double A32Cos(double degree);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -665,6 +680,10 @@ namespace EvtaVio
         private static extern double A32DifferenceOfTheta(double t1, double t2);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern double A64DifferenceOfTheta(double t1, double t2);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32EnumFileMatchingListMsil(string path1, string path2, EFmlOpt opt, IntPtr cbp, FopCbkFmlQuery cbQuery, FopCbkFmlEnum cbEnum);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64EnumFileMatchingListMsil(string path1, string path2, EFmlOpt opt, IntPtr cbp, FopCbkFmlQuery cbQuery, FopCbkFmlEnum cbEnum);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ExitWindows(EExitWindows p1);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1734,6 +1753,10 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64PathCat(StringBuilder sb, string s2, int p3);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32PathExists(string path);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64PathExists(string path);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32PathIsDirectory(string DirPath);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64PathIsDirectory(string DirPath);
@@ -1977,6 +2000,10 @@ namespace EvtaVio
         private static extern unsafe void A32ReleaseOpenedFilesArray(IntPtr* pArr);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe void A64ReleaseOpenedFilesArray(IntPtr* pArr);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32RemoveFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64RemoveFolder(string path, IntPtr cbp, FopCbkRmvDir cb);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32RemoveProfileSect(string sec);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3030,6 +3057,30 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64TchClearAllText(IntPtr hwnd);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchStart(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchStart(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchStop(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchStop(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchAdjustRange(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchAdjustRange(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32TchPurge(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64TchPurge(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32TchLoadPermInfo(IntPtr hwnd, string pProfileSect, string pKeyPrefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64TchLoadPermInfo(IntPtr hwnd, string pProfileSect, string pKeyPrefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32TchSavePermInfo(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64TchSavePermInfo(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32TchClearText(IntPtr hwnd, int key);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64TchClearText(IntPtr hwnd, int key);
@@ -3678,9 +3729,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64VthPutText(IntPtr hwnd, string pTxt, int lTxt);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32VthSaveFont(IntPtr hwnd);
+        private static extern bool A32VthSavePermInfo(IntPtr hwnd);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64VthSaveFont(IntPtr hwnd);
+        private static extern bool A64VthSavePermInfo(IntPtr hwnd);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32VthSaveProp(IntPtr hwnd, string pProfileSect);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3717,6 +3768,326 @@ namespace EvtaVio
         private static extern bool A32VthTimeStamp(IntPtr hwnd);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64VthTimeStamp(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32VthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64VthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthSetTitleText(IntPtr hwnd, string Text, int tc, int bc, IntPtr tf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthSetTitleText(IntPtr hwnd, string Text, int tc, int bc, IntPtr tf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode, EntryPoint = "A32VthGetDblClickedLineLen")]
+        private static extern int A32VthGetDblClickedLine(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode, EntryPoint = "A64VthGetDblClickedLineLen")]
+        private static extern int A64VthGetDblClickedLine(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32VthGetFontForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64VthGetFontForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetHScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetHScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetLineCount(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetLineCount(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetProp_AcceptFiles(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetProp_AcceptFiles(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CaretH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CaretH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CharHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CharHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_CharWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_CharWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_LSpace(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_LSpace(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_LineHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_LineHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_MaxLines(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_MaxLines(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_PendSize(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_PendSize(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_TabStep(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_TabStep(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_VramH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_VramH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_VramW(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_VramW(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_WndHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_WndHeight(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_WndWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_WndWidth(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetProp_rgb(IntPtr hwnd, int ix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetProp_rgb(IntPtr hwnd, int ix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_CRCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_CRCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FAST(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FAST(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDFONT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDFONT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDLF(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDLF(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_FIXEDPITCH(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_FIXEDPITCH(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_LFCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_LFCTRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_LOGFILE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_LOGFILE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOCLSBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOCLSBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOHSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOHSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOSCRL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOSCRL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOSCRLOUT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOSCRLOUT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_NOVSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_NOVSCROLL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthGetVScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthGetVScrollPos(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthIsSelected(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthIsSelected(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32VthPause(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64VthPause(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSaveIniPropForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSaveIniPropForMSIL(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchAbove(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchAbove(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchBelow(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchBelow(IntPtr hwnd, String pStr, char dlm);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32VthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64VthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetDefFont(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetDefFont(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFindKey(IntPtr hwnd, int vkey);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFindKey(IntPtr hwnd, int vkey);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFindProfileSectW(IntPtr hwnd, String pSect);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFindProfileSectW(IntPtr hwnd, String pSect);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetFontForMSIL(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetFontForMSIL(IntPtr hwnd, IntPtr hFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetHScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetHScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_CaretH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_CaretH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_Font(IntPtr hwnd, String pFont);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_Font(IntPtr hwnd, String pFont);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_LSpace(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_LSpace(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_MaxLines(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_MaxLines(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_PendSize(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_PendSize(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_TabStep(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_TabStep(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_VramH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_VramH(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_VramW(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_VramW(IntPtr hwnd, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_WndSize(IntPtr hwnd, int width, int height);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_WndSize(IntPtr hwnd, int width, int height);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetProp_rgb(IntPtr hwnd, int ix, int n);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetProp_rgb(IntPtr hwnd, int ix, int n);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_CRCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_CRCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FAST(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FAST(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDFONT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDFONT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDLF(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDLF(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_FIXEDPITCH(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_FIXEDPITCH(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_LFCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_LFCTRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_LOGFILE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_LOGFILE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOCLSBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOCLSBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOHSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOHSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOSCRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOSCRL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOSCRLOUT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOSCRLOUT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_NOVSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_NOVSCROLL(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetTipTextForMSIL(IntPtr hwnd, String pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetTipTextForMSIL(IntPtr hwnd, String pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32VthSetVScrollPos(IntPtr hwnd, int pos);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64VthSetVScrollPos(IntPtr hwnd, int pos);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32WStrCopy(IntPtr pDest, IntPtr pSrc, int lDest);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3797,5 +4168,203 @@ namespace EvtaVio
         private static extern void A32GetWindowPos(IntPtr hWnd, out int x, out int y);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64GetWindowPos(IntPtr hWnd, out int x, out int y);
+
+        //----- Numeric input (Iv) -----
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A32IvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr A64IvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_AUTOEDIT(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_AUTOEDIT(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_AUTOEDIT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_AUTOEDIT(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_SHOWHEX(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_SHOWHEX(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_SHOWHEX(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_SHOWHEX(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBLINK(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBLINK(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBLINK(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBLINK(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBORDER(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBORDER(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOSLD(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOSLD(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOSLD(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOSLD(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOBTN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOBTN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_NOSPN(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_NOSPN(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_NOSPN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_NOSPN(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_SEPARATE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_SEPARATE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A32IvGetSty_REALMODE(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern bool A64IvGetSty_REALMODE(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetSty_REALMODE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetSty_REALMODE(IntPtr hwnd, bool f);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_min(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_min(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_min(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_min(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_max(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_max(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_max(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_max(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SldUnit(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SldUnit(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SldUnit(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SldUnit(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SldPage(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SldPage(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SldPage(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SldPage(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetProp_SpnStep(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetProp_SpnStep(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_SpnStep(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_SpnStep(IntPtr hwnd, double val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_TextLen(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_TextLen(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_TextLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_TextLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_Precision(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_Precision(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_Precision(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_Precision(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_HexLen(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_HexLen(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_HexLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_HexLen(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetProp_BorderColor(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetProp_BorderColor(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_BorderColor(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_BorderColor(IntPtr hwnd, int val);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetProp_WndSize(IntPtr hwnd, int cx, int cy);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetProp_WndSize(IntPtr hwnd, int cx, int cy);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern double A32IvGetRealValue(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern double A64IvGetRealValue(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetRealValue(IntPtr hwnd, double val, bool fNtc);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetRealValue(IntPtr hwnd, double val, bool fNtc);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern int A32IvGetIntValue(IntPtr hwnd);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern int A64IvGetIntValue(IntPtr hwnd);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetIntValue(IntPtr hwnd, int val, bool fNtc);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetIntValue(IntPtr hwnd, int val, bool fNtc);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetText(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetText(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetTipShowAlways(IntPtr hwnd, bool fShowAlways);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvSetTipTextForMSIL(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvSetTipTextForMSIL(IntPtr hwnd, string pTxt);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32IvEnaDefTipText(IntPtr hwnd, bool fEnable);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64IvEnaDefTipText(IntPtr hwnd, bool fEnable);
+
+        // Windows' own SetFocus (no A32/A64 pair); under Mono the stand-in libuser32.so answers.
+        [DllImport("user32.dll", EntryPoint = "SetFocus")]
+        public static extern IntPtr WinSetFocus(IntPtr hWnd);
     }
 }

@@ -780,6 +780,58 @@ public static partial class CLorvarenApi {
    		return r;
    	}
 
+  // TchStart function
+	public static void AjcTchStart(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchStart(hwnd);
+    	else
+       		A64TchStart(hwnd);
+   	}
+
+  // TchStop function
+	public static void AjcTchStop(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchStop(hwnd);
+    	else
+       		A64TchStop(hwnd);
+   	}
+
+  // TchAdjustRange function
+	public static void AjcTchAdjustRange(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchAdjustRange(hwnd);
+    	else
+       		A64TchAdjustRange(hwnd);
+   	}
+
+  // TchPurge function
+	public static void AjcTchPurge(IntPtr hwnd){
+    	if (Is32Bit())
+       		A32TchPurge(hwnd);
+    	else
+       		A64TchPurge(hwnd);
+   	}
+
+  // TchLoadPermInfo function
+	public static bool AjcTchLoadPermInfo(IntPtr hwnd, String pProfileSect, String pKeyPrefix){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	else
+       		r = A64TchLoadPermInfo(hwnd, pProfileSect, pKeyPrefix);
+    	return r;
+    }
+
+  // TchSavePermInfo function
+	public static bool AjcTchSavePermInfo(IntPtr hwnd){
+    	bool r;
+    	if (Is32Bit())
+       		r = A32TchSavePermInfo(hwnd);
+    	else
+       		r = A64TchSavePermInfo(hwnd);
+    	return r;
+    }
+
   // VthGetVramFitSize function
   	public static bool AjcVthGetVramFitSize(IntPtr hwnd, ref int pWidth, ref int pHeight){
    		bool r;
@@ -1079,9 +1131,9 @@ public static partial class CLorvarenApi {
 	public static bool AjcVthSavePermInfo(IntPtr hwnd){
     	bool r;
     	if (Is32Bit())
-       		r = A32VthSaveFont(hwnd);
+       		r = A32VthSavePermInfo(hwnd);
     	else
-       		r = A64VthSaveFont(hwnd);
+       		r = A64VthSavePermInfo(hwnd);
     	return r;
     }
 
@@ -1092,6 +1144,1170 @@ public static partial class CLorvarenApi {
     	else
        		A64VthEnablePopupMenu(hwnd, fEnable);
     	}
+
+
+  // VthCreateForMSIL function
+	public static IntPtr AjcVthCreateForMSIL(IntPtr hOwner, VthCbkNtcDblClk CbkNtcDblClk, VthCbkNtcKeyIn CbkNtcKeyIn, VthCbkNtcVKeyIn CbkNtcVKeyIn, VthCbkNtcVKeyOut CbkNtcVKeyOut, VthCbkFileDrop CbkFileDrop, VthCbkDirDrop CbkDirDrop, VthCbkCharInfo CbkCharInfo, VthCbkRClick CbkRClick){
+     	IntPtr r;
+     	// As with AjcTchCreateForMSIL, the caller keeps the delegates referenced for the life of the control.
+     	if (Is32Bit())
+      		r = A32VthCreateForMSIL(hOwner, CbkNtcDblClk, CbkNtcKeyIn, CbkNtcVKeyIn, CbkNtcVKeyOut, CbkFileDrop, CbkDirDrop, CbkCharInfo, CbkRClick);
+     	else
+        	r = A64VthCreateForMSIL(hOwner, CbkNtcDblClk, CbkNtcKeyIn, CbkNtcVKeyIn, CbkNtcVKeyOut, CbkFileDrop, CbkDirDrop, CbkCharInfo, CbkRClick);
+     	return r;
+   	}
+
+  // VthSetTitleText function
+	public static bool AjcVthSetTitleText(IntPtr hwnd, string Text, System.Drawing.Color TextColor, System.Drawing.Color BackColor, Font TextFont){
+   		bool r;
+   		// The same rule as AjcTchSetTitleText: COLORREF colours, -1 for Color.Empty, IntPtr.Zero for a null font.
+   		int tc = (TextColor == System.Drawing.Color.Empty) ? -1 : ColorTranslator.ToWin32(TextColor);
+   		int bc = (BackColor == System.Drawing.Color.Empty) ? -1 : ColorTranslator.ToWin32(BackColor);
+   		IntPtr tf = (TextFont == null) ? IntPtr.Zero : TextFont.ToHfont();
+   		if (Is32Bit())
+       		r = A32VthSetTitleText(hwnd, Text, tc, bc, tf);
+   		else
+       		r = A64VthSetTitleText(hwnd, Text, tc, bc, tf);
+   		return r;
+   	}
+
+  // VthGetSty_LOGFILE function
+	public static bool AjcVthGetSty_LOGFILE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_LOGFILE(hwnd);
+   		else
+       		r = A64VthGetSty_LOGFILE(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_LOGFILE function
+	public static void AjcVthSetSty_LOGFILE(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_LOGFILE(hwnd, f);
+   		else
+       		A64VthSetSty_LOGFILE(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDPITCH function
+	public static bool AjcVthGetSty_FIXEDPITCH(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDPITCH(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDPITCH(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDPITCH function
+	public static void AjcVthSetSty_FIXEDPITCH(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDPITCH(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDPITCH(hwnd, f);
+   	}
+
+  // VthGetSty_FAST function
+	public static bool AjcVthGetSty_FAST(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FAST(hwnd);
+   		else
+       		r = A64VthGetSty_FAST(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FAST function
+	public static void AjcVthSetSty_FAST(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FAST(hwnd, f);
+   		else
+       		A64VthSetSty_FAST(hwnd, f);
+   	}
+
+  // VthGetSty_NOCLSBTN function
+	public static bool AjcVthGetSty_NOCLSBTN(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOCLSBTN(hwnd);
+   		else
+       		r = A64VthGetSty_NOCLSBTN(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOCLSBTN function
+	public static void AjcVthSetSty_NOCLSBTN(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOCLSBTN(hwnd, f);
+   		else
+       		A64VthSetSty_NOCLSBTN(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDFONT function
+	public static bool AjcVthGetSty_FIXEDFONT(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDFONT(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDFONT(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDFONT function
+	public static void AjcVthSetSty_FIXEDFONT(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDFONT(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDFONT(hwnd, f);
+   	}
+
+  // VthGetSty_FIXEDLF function
+	public static bool AjcVthGetSty_FIXEDLF(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_FIXEDLF(hwnd);
+   		else
+       		r = A64VthGetSty_FIXEDLF(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_FIXEDLF function
+	public static void AjcVthSetSty_FIXEDLF(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_FIXEDLF(hwnd, f);
+   		else
+       		A64VthSetSty_FIXEDLF(hwnd, f);
+   	}
+
+  // VthGetSty_NOVSCROLL function
+	public static bool AjcVthGetSty_NOVSCROLL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOVSCROLL(hwnd);
+   		else
+       		r = A64VthGetSty_NOVSCROLL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOVSCROLL function
+	public static void AjcVthSetSty_NOVSCROLL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOVSCROLL(hwnd, f);
+   		else
+       		A64VthSetSty_NOVSCROLL(hwnd, f);
+   	}
+
+  // VthGetSty_NOHSCROLL function
+	public static bool AjcVthGetSty_NOHSCROLL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOHSCROLL(hwnd);
+   		else
+       		r = A64VthGetSty_NOHSCROLL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOHSCROLL function
+	public static void AjcVthSetSty_NOHSCROLL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOHSCROLL(hwnd, f);
+   		else
+       		A64VthSetSty_NOHSCROLL(hwnd, f);
+   	}
+
+  // VthGetSty_NOSCRL function
+	public static bool AjcVthGetSty_NOSCRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOSCRL(hwnd);
+   		else
+       		r = A64VthGetSty_NOSCRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOSCRL function
+	public static void AjcVthSetSty_NOSCRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOSCRL(hwnd, f);
+   		else
+       		A64VthSetSty_NOSCRL(hwnd, f);
+   	}
+
+  // VthGetSty_NOBORDER function
+	public static bool AjcVthGetSty_NOBORDER(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOBORDER(hwnd);
+   		else
+       		r = A64VthGetSty_NOBORDER(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOBORDER function
+	public static void AjcVthSetSty_NOBORDER(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOBORDER(hwnd, f);
+   		else
+       		A64VthSetSty_NOBORDER(hwnd, f);
+   	}
+
+  // VthGetSty_NOSCRLOUT function
+	public static bool AjcVthGetSty_NOSCRLOUT(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_NOSCRLOUT(hwnd);
+   		else
+       		r = A64VthGetSty_NOSCRLOUT(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_NOSCRLOUT function
+	public static void AjcVthSetSty_NOSCRLOUT(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_NOSCRLOUT(hwnd, f);
+   		else
+       		A64VthSetSty_NOSCRLOUT(hwnd, f);
+   	}
+
+  // VthGetSty_CRCTRL function
+	public static bool AjcVthGetSty_CRCTRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_CRCTRL(hwnd);
+   		else
+       		r = A64VthGetSty_CRCTRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_CRCTRL function
+	public static void AjcVthSetSty_CRCTRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_CRCTRL(hwnd, f);
+   		else
+       		A64VthSetSty_CRCTRL(hwnd, f);
+   	}
+
+  // VthGetSty_LFCTRL function
+	public static bool AjcVthGetSty_LFCTRL(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_LFCTRL(hwnd);
+   		else
+       		r = A64VthGetSty_LFCTRL(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_LFCTRL function
+	public static void AjcVthSetSty_LFCTRL(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_LFCTRL(hwnd, f);
+   		else
+       		A64VthSetSty_LFCTRL(hwnd, f);
+   	}
+
+  // VthGetSty_SEPARATE function
+	public static bool AjcVthGetSty_SEPARATE(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetSty_SEPARATE(hwnd);
+   		else
+       		r = A64VthGetSty_SEPARATE(hwnd);
+   		return r;
+   	}
+
+  // VthSetSty_SEPARATE function
+	public static void AjcVthSetSty_SEPARATE(IntPtr hwnd, bool f){
+   		if (Is32Bit())
+       		A32VthSetSty_SEPARATE(hwnd, f);
+   		else
+       		A64VthSetSty_SEPARATE(hwnd, f);
+   	}
+
+  // VthGetProp_VramW function
+	public static int AjcVthGetProp_VramW(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_VramW(hwnd);
+   		else
+       		r = A64VthGetProp_VramW(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_VramW function
+	public static void AjcVthSetProp_VramW(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_VramW(hwnd, n);
+   		else
+       		A64VthSetProp_VramW(hwnd, n);
+   	}
+
+  // VthGetProp_VramH function
+	public static int AjcVthGetProp_VramH(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_VramH(hwnd);
+   		else
+       		r = A64VthGetProp_VramH(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_VramH function
+	public static void AjcVthSetProp_VramH(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_VramH(hwnd, n);
+   		else
+       		A64VthSetProp_VramH(hwnd, n);
+   	}
+
+  // VthGetProp_CaretH function
+	public static int AjcVthGetProp_CaretH(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CaretH(hwnd);
+   		else
+       		r = A64VthGetProp_CaretH(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_CaretH function
+	public static void AjcVthSetProp_CaretH(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_CaretH(hwnd, n);
+   		else
+       		A64VthSetProp_CaretH(hwnd, n);
+   	}
+
+  // VthGetProp_MaxLines function
+	public static int AjcVthGetProp_MaxLines(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_MaxLines(hwnd);
+   		else
+       		r = A64VthGetProp_MaxLines(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_MaxLines function
+	public static void AjcVthSetProp_MaxLines(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_MaxLines(hwnd, n);
+   		else
+       		A64VthSetProp_MaxLines(hwnd, n);
+   	}
+
+  // VthGetProp_TabStep function
+	public static int AjcVthGetProp_TabStep(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_TabStep(hwnd);
+   		else
+       		r = A64VthGetProp_TabStep(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_TabStep function
+	public static void AjcVthSetProp_TabStep(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_TabStep(hwnd, n);
+   		else
+       		A64VthSetProp_TabStep(hwnd, n);
+   	}
+
+  // VthGetProp_LSpace function
+	public static int AjcVthGetProp_LSpace(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_LSpace(hwnd);
+   		else
+       		r = A64VthGetProp_LSpace(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_LSpace function
+	public static void AjcVthSetProp_LSpace(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_LSpace(hwnd, n);
+   		else
+       		A64VthSetProp_LSpace(hwnd, n);
+   	}
+
+  // VthGetProp_PendSize function
+	public static int AjcVthGetProp_PendSize(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_PendSize(hwnd);
+   		else
+       		r = A64VthGetProp_PendSize(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_PendSize function
+	public static void AjcVthSetProp_PendSize(IntPtr hwnd, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_PendSize(hwnd, n);
+   		else
+       		A64VthSetProp_PendSize(hwnd, n);
+   	}
+
+  // VthGetProp_CharWidth function
+	public static int AjcVthGetProp_CharWidth(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CharWidth(hwnd);
+   		else
+       		r = A64VthGetProp_CharWidth(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_CharHeight function
+	public static int AjcVthGetProp_CharHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_CharHeight(hwnd);
+   		else
+       		r = A64VthGetProp_CharHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_LineHeight function
+	public static int AjcVthGetProp_LineHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_LineHeight(hwnd);
+   		else
+       		r = A64VthGetProp_LineHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_WndWidth function
+	public static int AjcVthGetProp_WndWidth(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_WndWidth(hwnd);
+   		else
+       		r = A64VthGetProp_WndWidth(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_WndHeight function
+	public static int AjcVthGetProp_WndHeight(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_WndHeight(hwnd);
+   		else
+       		r = A64VthGetProp_WndHeight(hwnd);
+   		return r;
+   	}
+
+  // VthGetProp_AcceptFiles function
+	public static bool AjcVthGetProp_AcceptFiles(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_AcceptFiles(hwnd);
+   		else
+       		r = A64VthGetProp_AcceptFiles(hwnd);
+   		return r;
+   	}
+
+  // VthSetProp_AcceptFiles function
+	public static void AjcVthSetProp_AcceptFiles(IntPtr hwnd, bool fEnable){
+   		if (Is32Bit())
+       		A32VthSetProp_AcceptFiles(hwnd, fEnable);
+   		else
+       		A64VthSetProp_AcceptFiles(hwnd, fEnable);
+   	}
+
+  // VthSetProp_WndSize function
+	public static void AjcVthSetProp_WndSize(IntPtr hwnd, int width, int height){
+   		if (Is32Bit())
+       		A32VthSetProp_WndSize(hwnd, width, height);
+   		else
+       		A64VthSetProp_WndSize(hwnd, width, height);
+   	}
+
+  // VthSetProp_Font function
+	public static void AjcVthSetProp_Font(IntPtr hwnd, String pFont){
+   		if (Is32Bit())
+       		A32VthSetProp_Font(hwnd, pFont);
+   		else
+       		A64VthSetProp_Font(hwnd, pFont);
+   	}
+
+  // VthGetProp_rgb function
+	public static int AjcVthGetProp_rgb(IntPtr hwnd, int ix){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetProp_rgb(hwnd, ix);
+   		else
+       		r = A64VthGetProp_rgb(hwnd, ix);
+   		return r;
+   	}
+
+  // VthSetProp_rgb function
+	public static void AjcVthSetProp_rgb(IntPtr hwnd, int ix, int n){
+   		if (Is32Bit())
+       		A32VthSetProp_rgb(hwnd, ix, n);
+   		else
+       		A64VthSetProp_rgb(hwnd, ix, n);
+   	}
+
+  // VthSetDefFont function
+	public static void AjcVthSetDefFont(IntPtr hwnd, IntPtr hFont){
+   		if (Is32Bit())
+       		A32VthSetDefFont(hwnd, hFont);
+   		else
+       		A64VthSetDefFont(hwnd, hFont);
+   	}
+
+  // VthSetFontForMSIL function
+	public static void AjcVthSetFontForMSIL(IntPtr hwnd, IntPtr hFont){
+   		if (Is32Bit())
+       		A32VthSetFontForMSIL(hwnd, hFont);
+   		else
+       		A64VthSetFontForMSIL(hwnd, hFont);
+   	}
+
+  // VthGetFontForMSIL function
+	public static IntPtr AjcVthGetFontForMSIL(IntPtr hwnd){
+   		IntPtr r;
+   		if (Is32Bit())
+       		r = A32VthGetFontForMSIL(hwnd);
+   		else
+       		r = A64VthGetFontForMSIL(hwnd);
+   		return r;
+   	}
+
+  // VthSaveIniPropForMSIL function
+	public static void AjcVthSaveIniPropForMSIL(IntPtr hwnd){
+   		if (Is32Bit())
+       		A32VthSaveIniPropForMSIL(hwnd);
+   		else
+       		A64VthSaveIniPropForMSIL(hwnd);
+   	}
+
+  // VthSetTipShowAlways function
+	public static void AjcVthSetTipShowAlways(IntPtr hwnd, bool fShowAlways){
+   		if (Is32Bit())
+       		A32VthSetTipShowAlways(hwnd, fShowAlways);
+   		else
+       		A64VthSetTipShowAlways(hwnd, fShowAlways);
+   	}
+
+  // VthSetTipTextForMSIL function
+	public static void AjcVthSetTipTextForMSIL(IntPtr hwnd, String pTxt){
+   		if (Is32Bit())
+       		A32VthSetTipTextForMSIL(hwnd, pTxt);
+   		else
+       		A64VthSetTipTextForMSIL(hwnd, pTxt);
+   	}
+
+  // VthGetTipTextForMSIL function
+	public static void AjcVthGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		if (Is32Bit())
+       		A32VthGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   		else
+       		A64VthGetTipTextForMSIL(hwnd, pBuf, lBuf);
+   	}
+
+  // VthGetLineCount function
+	public static int AjcVthGetLineCount(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetLineCount(hwnd);
+   		else
+       		r = A64VthGetLineCount(hwnd);
+   		return r;
+   	}
+
+  // VthGetLineText function
+	public static int AjcVthGetLineText(IntPtr hwnd, int lno, StringBuilder pBuf, int lBuf){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetLineText(hwnd, lno, pBuf, lBuf);
+   		else
+       		r = A64VthGetLineText(hwnd, lno, pBuf, lBuf);
+   		return r;
+   	}
+
+  // VthGetHScrollPos function
+	public static int AjcVthGetHScrollPos(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetHScrollPos(hwnd);
+   		else
+       		r = A64VthGetHScrollPos(hwnd);
+   		return r;
+   	}
+
+  // VthSetHScrollPos function
+	public static void AjcVthSetHScrollPos(IntPtr hwnd, int pos){
+   		if (Is32Bit())
+       		A32VthSetHScrollPos(hwnd, pos);
+   		else
+       		A64VthSetHScrollPos(hwnd, pos);
+   	}
+
+  // VthGetVScrollPos function
+	public static int AjcVthGetVScrollPos(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetVScrollPos(hwnd);
+   		else
+       		r = A64VthGetVScrollPos(hwnd);
+   		return r;
+   	}
+
+  // VthSetVScrollPos function
+	public static void AjcVthSetVScrollPos(IntPtr hwnd, int pos){
+   		if (Is32Bit())
+       		A32VthSetVScrollPos(hwnd, pos);
+   		else
+       		A64VthSetVScrollPos(hwnd, pos);
+   	}
+
+  // VthGetDblClickedLine function
+	public static int AjcVthGetDblClickedLine(IntPtr hwnd){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLine(hwnd);
+   		else
+       		r = A64VthGetDblClickedLine(hwnd);
+   		return r;
+   	}
+
+  // VthGetDblClickedLine function
+	public static bool AjcVthGetDblClickedLine(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLine(hwnd, pBuf, lBuf);
+   		else
+       		r = A64VthGetDblClickedLine(hwnd, pBuf, lBuf);
+   		return r;
+   	}
+
+  // VthGetDblClickedLineEx function
+	public static bool AjcVthGetDblClickedLineEx(IntPtr hwnd, out int pLine, out int pCol){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthGetDblClickedLineEx(hwnd, out pLine, out pCol);
+   		else
+       		r = A64VthGetDblClickedLineEx(hwnd, out pLine, out pCol);
+   		return r;
+   	}
+
+  // VthSearchBelow function
+	public static int AjcVthSearchBelow(IntPtr hwnd, String pStr, char dlm){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchBelow(hwnd, pStr, dlm);
+   		else
+       		r = A64VthSearchBelow(hwnd, pStr, dlm);
+   		return r;
+   	}
+
+  // VthSearchAbove function
+	public static int AjcVthSearchAbove(IntPtr hwnd, String pStr, char dlm){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchAbove(hwnd, pStr, dlm);
+   		else
+       		r = A64VthSearchAbove(hwnd, pStr, dlm);
+   		return r;
+   	}
+
+  // VthSearchBelowEx function
+	public static int AjcVthSearchBelowEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchBelowEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		else
+       		r = A64VthSearchBelowEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		return r;
+   	}
+
+  // VthSearchAboveEx function
+	public static int AjcVthSearchAboveEx(IntPtr hwnd, String pStr, String pDlm, String pAny, String pEnc, bool fTrim, bool fIgnoreWidth){
+   		int r;
+   		if (Is32Bit())
+       		r = A32VthSearchAboveEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		else
+       		r = A64VthSearchAboveEx(hwnd, pStr, pDlm, pAny, pEnc, fTrim, fIgnoreWidth);
+   		return r;
+   	}
+
+  // VthSetLFActInPopupMenu function
+	public static void AjcVthSetLFActInPopupMenu(IntPtr hwnd, bool fEnable){
+   		if (Is32Bit())
+       		A32VthSetLFActInPopupMenu(hwnd, fEnable);
+   		else
+       		A64VthSetLFActInPopupMenu(hwnd, fEnable);
+   	}
+
+  // VthSetFindProfileSectW function
+	public static void AjcVthSetFindProfileSectW(IntPtr hwnd, String pSect){
+   		if (Is32Bit())
+       		A32VthSetFindProfileSectW(hwnd, pSect);
+   		else
+       		A64VthSetFindProfileSectW(hwnd, pSect);
+   	}
+
+  // VthSetFindKey function
+	public static void AjcVthSetFindKey(IntPtr hwnd, System.Windows.Forms.Keys key){
+   		if (Is32Bit())
+       		A32VthSetFindKey(hwnd, (int)key);
+   		else
+       		A64VthSetFindKey(hwnd, (int)key);
+   	}
+
+  // VthPause function
+	public static bool AjcVthPause(IntPtr hwnd, bool f){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthPause(hwnd, f);
+   		else
+       		r = A64VthPause(hwnd, f);
+   		return r;
+   	}
+
+  // VthIsSelected function
+	public static bool AjcVthIsSelected(IntPtr hwnd){
+   		bool r;
+   		if (Is32Bit())
+       		r = A32VthIsSelected(hwnd);
+   		else
+       		r = A64VthIsSelected(hwnd);
+   		return r;
+   	}
+  //----- Numeric input (Iv) ----------------------------------------------------------------
+
+  // IvCreateForMSIL function
+	public static IntPtr AjcIvCreateForMSIL(IntPtr hOwner, IvCbkNtcIntValue CbkNtcIntValue, IvCbkNtcRealValue CbkNtcRealValue, IvCbkNtcRClick CbkNtcRClick){
+		// The delegates are kept referenced by the caller for the life of the control.
+		IntPtr r;
+		if (Is32Bit())
+			r = A32IvCreateForMSIL(hOwner, CbkNtcIntValue, CbkNtcRealValue, CbkNtcRClick);
+		else
+			r = A64IvCreateForMSIL(hOwner, CbkNtcIntValue, CbkNtcRealValue, CbkNtcRClick);
+		return r;
+	}
+
+  // IvGetSty_AUTOEDIT function
+	public static bool AjcIvGetSty_AUTOEDIT(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_AUTOEDIT(hwnd);
+		else
+			r = A64IvGetSty_AUTOEDIT(hwnd);
+		return r;
+	}
+
+  // IvSetSty_AUTOEDIT function
+	public static void AjcIvSetSty_AUTOEDIT(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_AUTOEDIT(hwnd, f);
+		else
+			A64IvSetSty_AUTOEDIT(hwnd, f);
+	}
+
+  // IvGetSty_SHOWHEX function
+	public static bool AjcIvGetSty_SHOWHEX(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_SHOWHEX(hwnd);
+		else
+			r = A64IvGetSty_SHOWHEX(hwnd);
+		return r;
+	}
+
+  // IvSetSty_SHOWHEX function
+	public static void AjcIvSetSty_SHOWHEX(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_SHOWHEX(hwnd, f);
+		else
+			A64IvSetSty_SHOWHEX(hwnd, f);
+	}
+
+  // IvGetSty_NOBLINK function
+	public static bool AjcIvGetSty_NOBLINK(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBLINK(hwnd);
+		else
+			r = A64IvGetSty_NOBLINK(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBLINK function
+	public static void AjcIvSetSty_NOBLINK(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBLINK(hwnd, f);
+		else
+			A64IvSetSty_NOBLINK(hwnd, f);
+	}
+
+  // IvGetSty_NOBORDER function
+	public static bool AjcIvGetSty_NOBORDER(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBORDER(hwnd);
+		else
+			r = A64IvGetSty_NOBORDER(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBORDER function
+	public static void AjcIvSetSty_NOBORDER(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBORDER(hwnd, f);
+		else
+			A64IvSetSty_NOBORDER(hwnd, f);
+	}
+
+  // IvGetSty_NOSLD function
+	public static bool AjcIvGetSty_NOSLD(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOSLD(hwnd);
+		else
+			r = A64IvGetSty_NOSLD(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOSLD function
+	public static void AjcIvSetSty_NOSLD(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOSLD(hwnd, f);
+		else
+			A64IvSetSty_NOSLD(hwnd, f);
+	}
+
+  // IvGetSty_NOBTN function
+	public static bool AjcIvGetSty_NOBTN(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOBTN(hwnd);
+		else
+			r = A64IvGetSty_NOBTN(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOBTN function
+	public static void AjcIvSetSty_NOBTN(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOBTN(hwnd, f);
+		else
+			A64IvSetSty_NOBTN(hwnd, f);
+	}
+
+  // IvGetSty_NOSPN function
+	public static bool AjcIvGetSty_NOSPN(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_NOSPN(hwnd);
+		else
+			r = A64IvGetSty_NOSPN(hwnd);
+		return r;
+	}
+
+  // IvSetSty_NOSPN function
+	public static void AjcIvSetSty_NOSPN(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_NOSPN(hwnd, f);
+		else
+			A64IvSetSty_NOSPN(hwnd, f);
+	}
+
+  // IvGetSty_SEPARATE function
+	public static bool AjcIvGetSty_SEPARATE(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_SEPARATE(hwnd);
+		else
+			r = A64IvGetSty_SEPARATE(hwnd);
+		return r;
+	}
+
+  // IvSetSty_SEPARATE function
+	public static void AjcIvSetSty_SEPARATE(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_SEPARATE(hwnd, f);
+		else
+			A64IvSetSty_SEPARATE(hwnd, f);
+	}
+
+  // IvGetSty_REALMODE function
+	public static bool AjcIvGetSty_REALMODE(IntPtr hwnd){
+		bool r;
+		if (Is32Bit())
+			r = A32IvGetSty_REALMODE(hwnd);
+		else
+			r = A64IvGetSty_REALMODE(hwnd);
+		return r;
+	}
+
+  // IvSetSty_REALMODE function
+	public static void AjcIvSetSty_REALMODE(IntPtr hwnd, bool f){
+		if (Is32Bit())
+			A32IvSetSty_REALMODE(hwnd, f);
+		else
+			A64IvSetSty_REALMODE(hwnd, f);
+	}
+
+  // IvGetProp_min function
+	public static double AjcIvGetProp_min(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_min(hwnd);
+		else
+			r = A64IvGetProp_min(hwnd);
+		return r;
+	}
+
+  // IvSetProp_min function
+	public static void AjcIvSetProp_min(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_min(hwnd, val);
+		else
+			A64IvSetProp_min(hwnd, val);
+	}
+
+  // IvGetProp_max function
+	public static double AjcIvGetProp_max(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_max(hwnd);
+		else
+			r = A64IvGetProp_max(hwnd);
+		return r;
+	}
+
+  // IvSetProp_max function
+	public static void AjcIvSetProp_max(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_max(hwnd, val);
+		else
+			A64IvSetProp_max(hwnd, val);
+	}
+
+  // IvGetProp_SldUnit function
+	public static double AjcIvGetProp_SldUnit(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SldUnit(hwnd);
+		else
+			r = A64IvGetProp_SldUnit(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SldUnit function
+	public static void AjcIvSetProp_SldUnit(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SldUnit(hwnd, val);
+		else
+			A64IvSetProp_SldUnit(hwnd, val);
+	}
+
+  // IvGetProp_SldPage function
+	public static double AjcIvGetProp_SldPage(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SldPage(hwnd);
+		else
+			r = A64IvGetProp_SldPage(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SldPage function
+	public static void AjcIvSetProp_SldPage(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SldPage(hwnd, val);
+		else
+			A64IvSetProp_SldPage(hwnd, val);
+	}
+
+  // IvGetProp_SpnStep function
+	public static double AjcIvGetProp_SpnStep(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetProp_SpnStep(hwnd);
+		else
+			r = A64IvGetProp_SpnStep(hwnd);
+		return r;
+	}
+
+  // IvSetProp_SpnStep function
+	public static void AjcIvSetProp_SpnStep(IntPtr hwnd, double val){
+		if (Is32Bit())
+			A32IvSetProp_SpnStep(hwnd, val);
+		else
+			A64IvSetProp_SpnStep(hwnd, val);
+	}
+
+  // IvGetProp_TextLen function
+	public static int AjcIvGetProp_TextLen(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_TextLen(hwnd);
+		else
+			r = A64IvGetProp_TextLen(hwnd);
+		return r;
+	}
+
+  // IvSetProp_TextLen function
+	public static void AjcIvSetProp_TextLen(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_TextLen(hwnd, val);
+		else
+			A64IvSetProp_TextLen(hwnd, val);
+	}
+
+  // IvGetProp_Precision function
+	public static int AjcIvGetProp_Precision(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_Precision(hwnd);
+		else
+			r = A64IvGetProp_Precision(hwnd);
+		return r;
+	}
+
+  // IvSetProp_Precision function
+	public static void AjcIvSetProp_Precision(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_Precision(hwnd, val);
+		else
+			A64IvSetProp_Precision(hwnd, val);
+	}
+
+  // IvGetProp_HexLen function
+	public static int AjcIvGetProp_HexLen(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_HexLen(hwnd);
+		else
+			r = A64IvGetProp_HexLen(hwnd);
+		return r;
+	}
+
+  // IvSetProp_HexLen function
+	public static void AjcIvSetProp_HexLen(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_HexLen(hwnd, val);
+		else
+			A64IvSetProp_HexLen(hwnd, val);
+	}
+
+  // IvGetProp_BorderColor function
+	public static int AjcIvGetProp_BorderColor(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetProp_BorderColor(hwnd);
+		else
+			r = A64IvGetProp_BorderColor(hwnd);
+		return r;
+	}
+
+  // IvSetProp_BorderColor function
+	public static void AjcIvSetProp_BorderColor(IntPtr hwnd, int val){
+		if (Is32Bit())
+			A32IvSetProp_BorderColor(hwnd, val);
+		else
+			A64IvSetProp_BorderColor(hwnd, val);
+	}
+
+  // IvSetProp_WndSize function
+	public static void AjcIvSetProp_WndSize(IntPtr hwnd, int cx, int cy){
+		if (Is32Bit())
+			A32IvSetProp_WndSize(hwnd, cx, cy);
+		else
+			A64IvSetProp_WndSize(hwnd, cx, cy);
+	}
+
+  // IvGetRealValue function
+	public static double AjcIvGetRealValue(IntPtr hwnd){
+		double r;
+		if (Is32Bit())
+			r = A32IvGetRealValue(hwnd);
+		else
+			r = A64IvGetRealValue(hwnd);
+		return r;
+	}
+
+  // IvSetRealValue function
+	public static void AjcIvSetRealValue(IntPtr hwnd, double val, bool fNtc){
+		if (Is32Bit())
+			A32IvSetRealValue(hwnd, val, fNtc);
+		else
+			A64IvSetRealValue(hwnd, val, fNtc);
+	}
+
+  // IvGetIntValue function
+	public static int AjcIvGetIntValue(IntPtr hwnd){
+		int r;
+		if (Is32Bit())
+			r = A32IvGetIntValue(hwnd);
+		else
+			r = A64IvGetIntValue(hwnd);
+		return r;
+	}
+
+  // IvSetIntValue function
+	public static void AjcIvSetIntValue(IntPtr hwnd, int val, bool fNtc){
+		if (Is32Bit())
+			A32IvSetIntValue(hwnd, val, fNtc);
+		else
+			A64IvSetIntValue(hwnd, val, fNtc);
+	}
+
+  // IvGetText function
+	public static void AjcIvGetText(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+		// lBuf must not exceed pBuf's capacity.
+		if (Is32Bit())
+			A32IvGetText(hwnd, pBuf, lBuf);
+		else
+			A64IvGetText(hwnd, pBuf, lBuf);
+	}
+
+  // IvSetText function
+	public static void AjcIvSetText(IntPtr hwnd, String pTxt){
+		if (Is32Bit())
+			A32IvSetText(hwnd, pTxt);
+		else
+			A64IvSetText(hwnd, pTxt);
+	}
+
+  // IvSetTipShowAlways function
+	public static void AjcIvSetTipShowAlways(IntPtr hwnd, bool fShowAlways){
+		if (Is32Bit())
+			A32IvSetTipShowAlways(hwnd, fShowAlways);
+		else
+			A64IvSetTipShowAlways(hwnd, fShowAlways);
+	}
+
+  // IvGetTipTextForMSIL function
+	public static void AjcIvGetTipTextForMSIL(IntPtr hwnd, StringBuilder pBuf, int lBuf){
+		// lBuf must not exceed pBuf's capacity.
+		if (Is32Bit())
+			A32IvGetTipTextForMSIL(hwnd, pBuf, lBuf);
+		else
+			A64IvGetTipTextForMSIL(hwnd, pBuf, lBuf);
+	}
+
+  // IvSetTipTextForMSIL function
+	public static void AjcIvSetTipTextForMSIL(IntPtr hwnd, String pTxt){
+		if (Is32Bit())
+			A32IvSetTipTextForMSIL(hwnd, pTxt);
+		else
+			A64IvSetTipTextForMSIL(hwnd, pTxt);
+	}
+
+  // IvEnaDefTipText function
+	public static void AjcIvEnaDefTipText(IntPtr hwnd, bool fEnable){
+		if (Is32Bit())
+			A32IvEnaDefTipText(hwnd, fEnable);
+		else
+			A64IvEnaDefTipText(hwnd, fEnable);
+	}
 
 	}
 
