@@ -37,7 +37,7 @@ typedef struct {
 	pthread_mutex_t mx;             /* fd and state */
 	int fd, state, stop, hasThread;
 	pthread_t th;
-	char host[256], port[32];
+	char *host, *port;              /* UTF-8 */
 } Sct;
 
 static void emit(void *owner, void *cli, int evt, const void *dat, int len, int opt)
@@ -122,8 +122,10 @@ EXPORT BOOL A64SctConnectForMSIL(Sct *c, const WCHAR *serv, const WCHAR *port, i
 	if (!c || c->state != ST_DISCONNECTED) return 0;
 	if (c->hasThread && !zs_join(c->th, 1000)) pthread_detach(c->th);  /* the last link's, ended */
 	c->hasThread = 0;
-	zs_narrow(c->host, sizeof c->host, serv);
-	zs_narrow(c->port, sizeof c->port, port);
+	free(c->host);
+	free(c->port);
+	c->host = zwtoutf8(serv);
+	c->port = zwtoutf8(port);
 	zs_rx_free(&c->rx);
 	c->q.onEvent = fOnEvent;
 	c->stop = 0;
@@ -156,6 +158,8 @@ EXPORT BOOL A64SctDeleteForMSIL(Sct *c)
 	zs_rx_free(&c->rx);
 	zs_q_free(&c->q);
 	pthread_mutex_destroy(&c->mx);
+	free(c->host);
+	free(c->port);
 	free(c);
 	return 1;
 }

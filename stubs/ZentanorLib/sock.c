@@ -44,6 +44,15 @@ static const char *code_name(int code)
 	return code == ZS_SJIS ? "CP932" : code == ZS_EUC ? "EUC-JP" : "UTF-8";
 }
 
+/* the time ms from now, for the timed waits */
+static void deadline(struct timespec *t, int ms)
+{
+	clock_gettime(CLOCK_REALTIME, t);
+	t->tv_sec += ms / 1000;
+	t->tv_nsec += (ms % 1000) * 1000000L;
+	if (t->tv_nsec >= 1000000000L) { t->tv_sec++; t->tv_nsec -= 1000000000L; }
+}
+
 /*------ Decoding ------------------------------------------------------------------------------*/
 static int is_utf8(const uint8_t *b, int n)
 {
@@ -303,13 +312,11 @@ int zs_send_text(int fd, int txcode, const char *s, int lTxt)
 
 int zs_send_charw(int fd, int txcode, WCHAR c)
 {
-	char b[4] = { (char)c, 0, 0, 0 };
-	if (c >= 0x800) {
-		b[0] = (char)(0xE0 | c >> 12); b[1] = (char)(0x80 | ((c >> 6) & 0x3F)); b[2] = (char)(0x80 | (c & 0x3F));
-	} else if (c >= 0x80) {
-		b[0] = (char)(0xC0 | c >> 6); b[1] = (char)(0x80 | (c & 0x3F));
-	}
-	return c ? zs_send_text(fd, txcode, b, 1) : zs_send(fd, b, 1);
+	WCHAR w[2] = { c, 0 };
+	char *u = c ? zwtoutf8(w) : NULL;
+	int ok = c ? u && zs_send_text(fd, txcode, u, 1) : zs_send(fd, "", 1);
+	free(u);
+	return ok;
 }
 
 int zs_send_packet(int fd, const ZsCfg *cfg, const uint8_t *p, int len)
@@ -372,10 +379,7 @@ BOOL zs_q_wait(ZsQ *q, intptr_t *wParam, intptr_t *lParam, int ms)
 {
 	struct timespec t;
 	ZsEvt *e;
-	clock_gettime(CLOCK_REALTIME, &t);
-	t.tv_sec += ms / 1000;
-	t.tv_nsec += (ms % 1000) * 1000000L;
-	if (t.tv_nsec >= 1000000000L) { t.tv_sec++; t.tv_nsec -= 1000000000L; }
+	deadline(&t, ms);
 	pthread_mutex_lock(&q->mx);
 	while (!q->head && (ms < 0 ? pthread_cond_wait(&q->cv, &q->mx) : pthread_cond_timedwait(&q->cv, &q->mx, &t)) == 0)
 		;
@@ -412,16 +416,6 @@ int zs_join(pthread_t th, int ms)
 {
 	struct timespec t;
 	if (pthread_equal(th, pthread_self())) return 0;
-	clock_gettime(CLOCK_REALTIME, &t);
-	t.tv_sec += ms / 1000;
-	t.tv_nsec += (ms % 1000) * 1000000L;
-	if (t.tv_nsec >= 1000000000L) { t.tv_sec++; t.tv_nsec -= 1000000000L; }
+	deadline(&t, ms);
 	return pthread_timedjoin_np(th, NULL, &t) == 0;
-}
-
-void zs_narrow(char *dst, size_t cap, const WCHAR *src)
-{
-	size_t i = 0;
-	for (; src && src[i] && i + 1 < cap; i++) dst[i] = src[i] < 0x80 ? (char)src[i] : '?';
-	if (cap) dst[i] = 0;
 }

@@ -168,15 +168,16 @@ EXPORT Ssv *A64SsvCreateForMSIL(TxtCb rxText, TxtCb rxEsc, void (*rxCtrl)(Cli *,
 
 EXPORT BOOL A64SsvStartForMSIL(Ssv *s, const WCHAR *port, int family, int maxClients, BOOL fOnEvent)
 {
-	char p[32];
+	char *p;
 	struct sockaddr_in a;
 	int one = 1, fd;
 	(void)family;                   /* IPv4 only */
 	if (!s || s->started) return 0;
-	zs_narrow(p, sizeof p, port);
+	p = zwtoutf8(port);
 	memset(&a, 0, sizeof a);
 	a.sin_family = AF_INET;
-	a.sin_port = htons((uint16_t)atoi(p));
+	a.sin_port = htons((uint16_t)(p ? atoi(p) : 0));
+	free(p);
 	a.sin_addr.s_addr = htonl(INADDR_LOOPBACK);
 	s->q.onEvent = fOnEvent;
 	fd = socket(AF_INET, SOCK_STREAM, 0);

@@ -132,6 +132,5 @@ void *zs_q_client(intptr_t lParam);
 BOOL zs_q_rel(intptr_t lParam);
 
 int zs_join(pthread_t th, int ms);        /* 1 when joined (not itself, not timed out) */
-void zs_narrow(char *dst, size_t cap, const WCHAR *src);
 
 #endif
