@@ -534,6 +534,22 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64CloseProfile();
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32LoadWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64LoadWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32SaveWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64SaveWndPosEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32LoadWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64LoadWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
+        private static extern void A32SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
+        private static extern void A64SaveWndRectEx(IntPtr hWnd, string sec, string prefix);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CopyFilesEx(string PathFrom, string PathTo, string WildCard, ECpyfOpt opt, IntPtr cbp, FopCbkFcpNtc cbNtc, FopCbkFcpQry cbQry, FopCbkFcpPgs cbPgs);
@@ -541,6 +557,7 @@ namespace EvtaVio
         private static extern bool A32CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CopyFolderStructEx(string dirFrom, string dirTo, EFscOpt opt, IntPtr cbp, FopCbkScpNtc cbNtc, FopCbkScpQry cbQry);
+        [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64ConInputForMSIL(string InitialText, int FieldLen, StringBuilder pBuf, int lBuf, ECInGetLineOpt opt, int fc, int bc, string HelpText, ConCbkNtcArgs cbNtcArgs);
