@@ -181,7 +181,7 @@ namespace CLorvarenCustCtrl.Tests
             {
                 var errors = new List<string>();
                 ppc.OnNtcError += (s, e) => errors.Add($"{e.err} {e.lno} {e.param} | {ppc.ErrorMessaageText}");
-                Assert.Equal(EPpcResult.ErrCompile, ppc.PreCompile(src, outPath));
+                Assert.Equal((EPpcResult)2, ppc.PreCompile(src, outPath));
                 Assert.Equal(new[] {
                     $"NoInclude 1 nothere.h | {src}(1): include file not found: nothere.h",
                     $"NoIf 3 #endif | {src}(3): #else or #endif without #ifdef: #endif",
@@ -189,7 +189,7 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.False(File.Exists(outPath));
 
                 errors.Clear();
-                Assert.Equal(EPpcResult.ErrCompile, ppc.PreCompile(Path.Combine(dir, "none.c"), outPath));
+                Assert.Equal((EPpcResult)2, ppc.PreCompile(Path.Combine(dir, "none.c"), outPath));
                 Assert.StartsWith("NoSource 0 ", errors.Single());
 
                 Write("main.c", "int a;\n");
@@ -207,7 +207,7 @@ namespace CLorvarenCustCtrl.Tests
             {
                 int lines = 0;
                 ppc.OnNtcFileLno += (s, e) => { if (++lines == 2) ppc.Stop(); };
-                Assert.Equal(EPpcResult.Stopped, ppc.PreCompile(src, outPath));
+                Assert.Equal((EPpcResult)3, ppc.PreCompile(src, outPath));
                 Assert.Equal(2, lines);
                 Assert.False(File.Exists(outPath));
             }

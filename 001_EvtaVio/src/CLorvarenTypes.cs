@@ -238,8 +238,6 @@ namespace CLorvarenCustCtrl
     {
         Ok = 0,
         ErrFileOutput,
-        ErrCompile,
-        Stopped,
     }
 
     /// <summary>String pool: comparison</summary>

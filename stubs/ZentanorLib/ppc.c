@@ -21,8 +21,8 @@
  * Errors (EPpcErr, and its param): 1 the source cannot be opened (its path), 2 an include is not
  * found (its name), 3 #else/#endif without #ifdef (the line), 4 #endif missing at the end of a
  * file ("#endif"). The message text is set before the Error callback and kept until the next
- * compile. The compile goes on after an error and returns EPpcResult 2 (ErrCompile); Stop ends
- * it at the next line with 3 (Stopped), or ends an output (false).
+ * compile. The compile goes on after an error and returns 2 (EPpcResult names only Ok 0 and
+ * ErrFileOutput 1); Stop ends it at the next line with 3, or ends an output (false).
  * TokenStreamToFile writes the standing lines, CRLF-ended, in the encoding and BOM given by
  * SetTecAtTokenStreamToFile: with fExpInc the included files' lines in place of the #include
  * lines, else the source's own lines with its #include lines. Its last argument is ignored.
