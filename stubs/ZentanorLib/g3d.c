@@ -382,45 +382,30 @@ EXPORT BOOL A64G3dClearText(G3d *g, int key) { return g ? ztextdel(&g->texts, ke
 EXPORT BOOL A64G3dClearAllText(G3d *g) { return g ? ztextdel(&g->texts, -1) : 0; }
 
 /* profile */
-static void num(const char *sec, const char *key, int i, double *v, int save)
-{
-	char k[64];
-	snprintf(k, sizeof k, i < 0 ? "G3d%s" : "G3d%s%d", key, i);
-	if (save) zprofputnum(sec, k, *v);
-	else *v = zprofgetnum(sec, k, *v);
-}
-
-static void inum(const char *sec, const char *key, int i, int *v, int save)
-{
-	double d = *v;
-	num(sec, key, i, &d, save);
-	*v = (int)d;
-}
-
 static BOOL props(G3d *g, const WCHAR *sect, int save)
 {
 	char *sec;
 	int i, max;
 	if (!g || !sect) return 0;
 	sec = zwtoutf8(sect);
-	for (i = 0; i < G3D_STYLES; i++) inum(sec, "Sty", i, &g->sty[i], save);
+	for (i = 0; i < G3D_STYLES; i++) zprofint(sec, "G3d", "Sty", i, &g->sty[i], save);
 	for (i = 0; i < 3; i++) {
-		num(sec, "Cent", i, &g->cent[i], save);
-		num(sec, "Rad", i, &g->rad[i], save);
-		num(sec, "Rot", i, &g->rot[i], save);
+		zprofnum(sec, "G3d", "Cent", i, &g->cent[i], save);
+		zprofnum(sec, "G3d", "Rad", i, &g->rad[i], save);
+		zprofnum(sec, "G3d", "Rot", i, &g->rot[i], save);
 	}
-	num(sec, "Ratio", -1, &g->ratio, save);
-	inum(sec, "PlotSize", -1, &g->plotSize, save);
-	inum(sec, "PlotSizeE", -1, &g->plotSizeE, save);
-	inum(sec, "PlotLine", -1, &g->plotLine, save);
-	inum(sec, "Aspect1", -1, &g->fixedAspect, save);
-	inum(sec, "AcceptFiles", -1, &g->acceptFiles, save);
+	zprofnum(sec, "G3d", "Ratio", -1, &g->ratio, save);
+	zprofint(sec, "G3d", "PlotSize", -1, &g->plotSize, save);
+	zprofint(sec, "G3d", "PlotSizeE", -1, &g->plotSizeE, save);
+	zprofint(sec, "G3d", "PlotLine", -1, &g->plotLine, save);
+	zprofint(sec, "G3d", "Aspect1", -1, &g->fixedAspect, save);
+	zprofint(sec, "G3d", "AcceptFiles", -1, &g->acceptFiles, save);
 	for (i = 0; i < G3D_IDS; i++) {
-		inum(sec, "Filter", i, &g->filter[i], save);
-		inum(sec, "RgbP", i, &g->rgbP[i], save);
-		inum(sec, "RgbN", i, &g->rgbN[i], save);
+		zprofint(sec, "G3d", "Filter", i, &g->filter[i], save);
+		zprofint(sec, "G3d", "RgbP", i, &g->rgbP[i], save);
+		zprofint(sec, "G3d", "RgbN", i, &g->rgbN[i], save);
 		max = g->series[i].max;
-		inum(sec, "MaxPlot", i, &max, save);
+		zprofint(sec, "G3d", "MaxPlot", i, &max, save);
 		if (max != g->series[i].max) setmax(g, i, max);
 	}
 	free(sec);

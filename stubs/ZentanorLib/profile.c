@@ -196,19 +196,25 @@ static const char *getkey(Store *st, const char *sec, const char *key)
 void zprofput(const char *sec, const char *key, const char *value) { setkey(store(), sec, key, value); }
 const char *zprofget(const char *sec, const char *key) { return getkey(store(), sec, key); }
 
-void zprofputnum(const char *sec, const char *key, double value)
+void zprofnum(const char *sec, const char *prefix, const char *name, int i, double *v, int save)
 {
-	char b[40];
-	snprintf(b, sizeof b, "%.17g", value);
-	zprofput(sec, key, b);
+	char key[256], b[40], *end;
+	const char *t;
+	double d;
+	snprintf(key, sizeof key, i < 0 ? "%s%s" : "%s%s%d", prefix, name, i);
+	if (save) {
+		snprintf(b, sizeof b, "%.17g", *v);
+		zprofput(sec, key, b);
+	} else if ((t = zprofget(sec, key)) != NULL && *t && (d = strtod(t, &end), *end == 0)) {
+		*v = d;
+	}
 }
 
-double zprofgetnum(const char *sec, const char *key, double def)
+void zprofint(const char *sec, const char *prefix, const char *name, int i, int *v, int save)
 {
-	const char *v = zprofget(sec, key);
-	char *end;
-	double d = v ? strtod(v, &end) : 0;
-	return v && *v && *end == 0 ? d : def;
+	double d = *v;
+	zprofnum(sec, prefix, name, i, &d, save);
+	*v = (int)d;
 }
 
 /* UTF-16 arguments to UTF-8, then the UTF-8 form */

@@ -245,33 +245,13 @@ EXPORT int A64TchTextOutW(Tch *t, int x, int y, const WCHAR *s) { return t ? zte
 EXPORT BOOL A64TchClearText(Tch *t, int key) { return t ? ztextdel(&t->texts, key) : 0; }
 EXPORT BOOL A64TchClearAllText(Tch *t) { return t ? ztextdel(&t->texts, -1) : 0; }
 
-/* profile: a number under "<prefix>key" in the section */
-static void putnum(const char *sec, const char *prefix, const char *key, double v)
-{
-	char k[256];
-	snprintf(k, sizeof k, "%s%s", prefix, key);
-	zprofputnum(sec, k, v);
-}
-
-static double getnum(const char *sec, const char *prefix, const char *key, double def)
-{
-	char k[256];
-	snprintf(k, sizeof k, "%s%s", prefix, key);
-	return zprofgetnum(sec, k, def);
-}
-
 /* the settings that the user changes while the chart runs: range and filters */
 static void perm(Tch *t, const char *sec, const char *prefix, int save)
 {
 	int i;
-	char k[32];
-	if (save) { putnum(sec, prefix, "RngL", t->rngL); putnum(sec, prefix, "RngH", t->rngH); }
-	else { t->rngL = getnum(sec, prefix, "RngL", t->rngL); t->rngH = getnum(sec, prefix, "RngH", t->rngH); }
-	for (i = 0; i < TCH_ITEMS; i++) {
-		snprintf(k, sizeof k, "Filter%d", i);
-		if (save) putnum(sec, prefix, k, t->filter[i]);
-		else t->filter[i] = getnum(sec, prefix, k, t->filter[i]) != 0;
-	}
+	zprofnum(sec, prefix, "RngL", -1, &t->rngL, save);
+	zprofnum(sec, prefix, "RngH", -1, &t->rngH, save);
+	for (i = 0; i < TCH_ITEMS; i++) zprofint(sec, prefix, "Filter", i, &t->filter[i], save);
 }
 
 static void props(Tch *t, const char *sec, int save)
@@ -281,18 +261,12 @@ static void props(Tch *t, const char *sec, int save)
 	                   &t->ipWidth, &t->acceptFiles };
 	const char *names[] = { "NoBorder", "NoScaleLine", "NoScaleValue", "NoFilter", "NoScrollBar",
 	                        "TmScale", "MaxBuf", "MaxItem", "AveNum", "IpKnd", "IpNum", "IpWidth", "AcceptFiles" };
-	char k[32];
 	perm(t, sec, "Tch", save);
-	if (save) putnum(sec, "Tch", "MaxLineDist", t->maxLineDist);
-	else t->maxLineDist = getnum(sec, "Tch", "MaxLineDist", t->maxLineDist);
-	for (i = 0; i < (int)(sizeof ints / sizeof ints[0]); i++)
-		if (save) putnum(sec, "Tch", names[i], *ints[i]);
-		else *ints[i] = (int)getnum(sec, "Tch", names[i], *ints[i]);
+	zprofnum(sec, "Tch", "MaxLineDist", -1, &t->maxLineDist, save);
+	for (i = 0; i < (int)(sizeof ints / sizeof ints[0]); i++) zprofint(sec, "Tch", names[i], -1, ints[i], save);
 	for (i = 0; i < TCH_ITEMS; i++) {
-		snprintf(k, sizeof k, "Ofs%d", i);
-		if (save) putnum(sec, "Tch", k, t->ofs[i]); else t->ofs[i] = getnum(sec, "Tch", k, t->ofs[i]);
-		snprintf(k, sizeof k, "Rgb%d", i);
-		if (save) putnum(sec, "Tch", k, t->rgb[i]); else t->rgb[i] = (int)getnum(sec, "Tch", k, t->rgb[i]);
+		zprofnum(sec, "Tch", "Ofs", i, &t->ofs[i], save);
+		zprofint(sec, "Tch", "Rgb", i, &t->rgb[i], save);
 	}
 	if (!save) {
 		if (t->maxBuf < 1) t->maxBuf = 1;
