@@ -196,13 +196,13 @@ static const char *getkey(Store *st, const char *sec, const char *key)
 void zprofput(const char *sec, const char *key, const char *value) { setkey(store(), sec, key, value); }
 const char *zprofget(const char *sec, const char *key) { return getkey(store(), sec, key); }
 
-void zprofnum(const char *sec, const char *prefix, const char *name, int i, double *v, int save)
+void zprofnum(const char *sec, const char *prefix, const char *name, int i, double *v, int put)
 {
 	char key[256], b[40], *end;
 	const char *t;
 	double d;
 	snprintf(key, sizeof key, i < 0 ? "%s%s" : "%s%s%d", prefix, name, i);
-	if (save) {
+	if (put) {
 		snprintf(b, sizeof b, "%.17g", *v);
 		zprofput(sec, key, b);
 	} else if ((t = zprofget(sec, key)) != NULL && *t && (d = strtod(t, &end), *end == 0)) {
@@ -210,10 +210,10 @@ void zprofnum(const char *sec, const char *prefix, const char *name, int i, doub
 	}
 }
 
-void zprofint(const char *sec, const char *prefix, const char *name, int i, int *v, int save)
+void zprofint(const char *sec, const char *prefix, const char *name, int i, int *v, int put)
 {
 	double d = *v;
-	zprofnum(sec, prefix, name, i, &d, save);
+	zprofnum(sec, prefix, name, i, &d, put);
 	*v = (int)d;
 }
 

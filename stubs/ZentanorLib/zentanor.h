@@ -45,10 +45,10 @@ void A64PathCat(WCHAR *buf, const WCHAR *s2, int cap);
    when the key is missing (valid until the next change of the store). */
 void zprofput(const char *sec, const char *key, const char *value);
 const char *zprofget(const char *sec, const char *key);
-/* A number under the key "<prefix><name>", and the index i after it when i >= 0: save stores *v
+/* A number under the key "<prefix><name>", and the index i after it when i >= 0: put stores *v
    as "%.17g" text; else *v takes the number stored there, and stays when there is none. */
-void zprofnum(const char *sec, const char *prefix, const char *name, int i, double *v, int save);
-void zprofint(const char *sec, const char *prefix, const char *name, int i, int *v, int save);
+void zprofnum(const char *sec, const char *prefix, const char *name, int i, double *v, int put);
+void zprofint(const char *sec, const char *prefix, const char *name, int i, int *v, int put);
 
 /* Texts that a window control keeps (ctltext.c): ztextadd returns the key of the text (0, 1, ...),
    or -1; ztextdel removes the text of a key, or all of them for a negative key. */
