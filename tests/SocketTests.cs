@@ -176,6 +176,10 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.True(WaitFor(srv, "N:cd"));
                 Assert.Contains("N:ab", srv);
                 Assert.Contains("P:70", srv);
+
+                // SendByte sends the byte itself, not a character in TxTextCode
+                foreach (byte b in new byte[] { 2, 0x41, 0xFF, 0x00, 3 }) client.SendByte(b);
+                Assert.True(WaitFor(srv, "P:41-FF-00"));
             });
         }
 

@@ -702,8 +702,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		/// <param name="ByteCode">バイトコード</param>
 		public void SendByte(byte ByteCode){
-			// A byte is widened to int and sent through the same call as SendChar.
-			CLorvarenApi.AjcSctSendChar(m_hSct, (int)ByteCode);
+			CLorvarenApi.AjcSctSendChar(m_hSct, ByteCode);
 		}
  
 		/// <summary>
