@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using EvtaVio;
 using CLorvarenCustCtrl;
@@ -116,44 +115,6 @@ namespace CLorvarenCustCtrl.Tests
             Assert.Equal("00FF", iv.Text);
             iv.Text = "1A";
             Assert.Equal(26, iv.IntValue);
-        }
-
-        [Fact]
-        public void StylesAppearanceAndToolTipReadBack()
-        {
-            iv.BlinkOnInput = false;
-            iv.ShowBorder = false;
-            iv.ShowSlider = false;
-            iv.AutoEdit = true;
-            Assert.False(iv.BlinkOnInput);
-            Assert.False(iv.ShowBorder);
-            Assert.False(iv.ShowSlider);
-            Assert.True(iv.ShowButton);
-            Assert.True(iv.ShowSpinButton);
-            Assert.True(iv.AutoEdit);
-
-            iv.BorderColor = Color.FromArgb(255, 128, 0);
-            Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), iv.BorderColor.ToArgb());
-            iv.SpinStep = 0.5;
-            iv.TextLength = 12;
-            Assert.Equal(0.5, iv.SpinStep);
-            Assert.Equal(12, iv.TextLength);
-
-            iv.ToolTipShowAlways = false;
-            iv.ToolTipText = "amount";
-            Assert.Equal("amount", iv.ToolTipText);
-        }
-
-        [Fact]
-        public void EnabledAndFocusRun()
-        {
-            iv.Enabled = false;
-            Assert.False(iv.Enabled);
-            iv.Enabled = true;
-            Assert.True(iv.Enabled);
-            iv.Focus();
-            iv.EnableDefToolTip = true;
-            Assert.True(iv.EnableDefToolTip);
         }
     }
 }

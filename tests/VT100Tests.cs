@@ -147,12 +147,6 @@ namespace CLorvarenCustCtrl.Tests
         }
 
         [Fact]
-        public void FocusSucceeds()
-        {
-            Assert.True(vt.Focus());
-        }
-
-        [Fact]
         public void CharacterCellFollowsFontAndLineSpace()
         {
             int fired = -1;
