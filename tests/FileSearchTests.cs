@@ -109,6 +109,11 @@ namespace CLorvarenCustCtrl.Tests
             Assert.True(SLorvarenFop.CopyFolderStruct(P("sub"), to2, null, (p, c) => false));
             Assert.True(Directory.Exists(to2));
             Assert.False(Directory.Exists(Path.Combine(to2, "deep")));
+
+            // into its own subfolder: the copy ends, the target is not copied into itself
+            Assert.True(SLorvarenFop.CopyFolderStruct(P("sub"), P("sub/s")));
+            Assert.True(Directory.Exists(P("sub/s/deep")));
+            Assert.False(Directory.Exists(P("sub/s/s")));
         }
 
         [Fact]
@@ -134,6 +139,10 @@ namespace CLorvarenCustCtrl.Tests
 
             Assert.True(SLorvarenFop.CopyFiles(root, to, "a.txt", ECpyfOpt.MM, null, (p, c) => true));
             Assert.Equal("hello", File.ReadAllText(Path.Combine(to, "a.txt")));
+
+            // a file is never copied onto itself
+            Assert.False(SLorvarenFop.CopyFiles(root, root + "/", "a.txt"));
+            Assert.Equal("hello", File.ReadAllText(P("a.txt")));
         }
 
         [Fact]

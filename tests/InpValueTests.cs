@@ -91,6 +91,8 @@ namespace CLorvarenCustCtrl.Tests
             Assert.Equal(1234, iv.IntValue);
             iv.Text = "abc";
             Assert.Equal(1234, iv.IntValue);
+            iv.Text = "nan";
+            Assert.Equal(1234, iv.IntValue);
 
             iv.Separate = true;
             iv.IntValue = 1234567;

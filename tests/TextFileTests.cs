@@ -185,6 +185,8 @@ namespace CLorvarenCustCtrl.Tests
         {
             var tf = new CLorvarenTextFile();
             Assert.Throws<FileOpenFailureException>(() => tf.Open(Path.Combine(Path.GetTempPath(), "tf-missing-" + Guid.NewGuid().ToString("N"))));
+            // a handle that is not open for writing is refused
+            Assert.Throws<FileAccessFailureException>(() => tf.AttachCreatedFile((IntPtr)(-1), ETextEncode.TEC_UTF8, false));
             tf.Create(TempFile());
             Assert.Throws<InvalidOperationException>(() => tf.GetS());
             Assert.Throws<InvalidOperationException>(() => tf.Open(TempFile()));

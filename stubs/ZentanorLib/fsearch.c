@@ -18,10 +18,11 @@
  *   subfolders; fRemote changes nothing.
  * - CopyFolderStructEx makes dirTo when missing, then below it each subfolder of dirFrom: the
  *   query (false skips the folder and what is in it) before, the notice after, with its new path.
+ *   dirTo itself is not copied when it lies in dirFrom.
  * - CopyFilesEx copies the matching files of the folder PathFrom into PathTo (made when missing),
  *   keeping their modification time. An existing file is overwritten unless the query, given its
  *   path, answers false; the notice gets each file copied, the progress the bytes done and total
- *   of the file after each block of 64 KiB.
+ *   of the file after each block of 64 KiB. A file is never copied onto itself: that copy fails.
  * - RemoveFolder deletes the tree, CleanFolder what is in it; the callback gets each folder removed.
  * - EnumFileMatchingListMsil pairs the files of the two folders by name, in name order; a name
  *   in one folder only pairs with "". The query gets the file's path (in path1 when there) and
@@ -242,7 +243,7 @@ static int makedir(const char *dir)
 	return mkdir(dir, 0777) == 0 || errno == EEXIST;
 }
 
-static int copystruct(const char *from, const char *to, void *cbp, NTCCB ntc, QRYCB qry)
+static int copystruct(const char *from, const char *to, const struct stat *root, void *cbp, NTCCB ntc, QRYCB qry)
 {
 	DIR *d = opendir(from);
 	struct dirent *e;
@@ -253,11 +254,12 @@ static int copystruct(const char *from, const char *to, void *cbp, NTCCB ntc, QR
 	if (!d) return 0;
 	while ((e = readdir(d))) {
 		if (dots(e->d_name) || lstat(join(sf, from, e->d_name), &st) || !S_ISDIR(st.st_mode)) continue;
+		if (st.st_dev == root->st_dev && st.st_ino == root->st_ino) continue;
 		to16(w, join(df, to, e->d_name));
 		if (qry && !qry(w, cbp)) continue;
 		if (!makedir(df)) { ok = 0; continue; }
 		if (ntc) ntc(w, cbp);
-		ok &= copystruct(sf, df, cbp, ntc, qry);
+		ok &= copystruct(sf, df, root, cbp, ntc, qry);
 	}
 	closedir(d);
 	return ok;
@@ -267,18 +269,18 @@ EXPORT BOOL A64CopyFolderStructEx(const WCHAR *dirFrom, const WCHAR *dirTo, int 
 {
 	char from[PATH_MAX], to[PATH_MAX];
 	struct stat st;
-	if (stat(to8(from, dirFrom), &st) || !S_ISDIR(st.st_mode) || !makedir(to8(to, dirTo))) return 0;
-	return copystruct(from, to, cbp, ntc, qry);
+	if (stat(to8(from, dirFrom), &st) || !S_ISDIR(st.st_mode) || !makedir(to8(to, dirTo)) || stat(to, &st)) return 0;
+	return copystruct(from, to, &st, cbp, ntc, qry);
 }
 
 static int copyfile(const char *from, const char *to, void *cbp, PGSCB pgs)
 {
 	int in = open(from, O_RDONLY), out = -1, ok = 0;
 	char *buf = malloc(65536);
-	struct stat st;
+	struct stat st, dt;
 	long long done = 0;
 	ssize_t n = 0;
-	if (in >= 0 && buf && fstat(in, &st) == 0 && (out = open(to, O_WRONLY | O_CREAT | O_TRUNC, st.st_mode & 0777)) >= 0) {
+	if (in >= 0 && buf && fstat(in, &st) == 0 && (stat(to, &dt) || dt.st_dev != st.st_dev || dt.st_ino != st.st_ino) && (out = open(to, O_WRONLY | O_CREAT | O_TRUNC, st.st_mode & 0777)) >= 0) {
 		while ((n = read(in, buf, 65536)) > 0 && write(out, buf, n) == n) {
 			done += n;
 			if (pgs) pgs(done, st.st_size, cbp);

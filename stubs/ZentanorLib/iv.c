@@ -9,8 +9,8 @@
  * to HexLen digits; otherwise decimal, with Precision fraction digits in real mode, and ',' every
  * 3 digits of the integer part when SEPARATE is on. SetText reads a number in the same form
  * (',' and '_' skipped, hexadecimal when SHOWHEX) and sets the value; text without a number is
- * ignored. Defaults: min 0, max 100, SldUnit 1, SldPage 10, SpnStep 1, TextLen 8, Precision 2,
- * HexLen 4, BorderColor 0 (0x00BBGGRR), all styles off, tool tip shown always.
+ * ignored, and so is NaN. Defaults: min 0, max 100, SldUnit 1, SldPage 10, SpnStep 1, TextLen 8,
+ * Precision 2, HexLen 4, BorderColor 0 (0x00BBGGRR), all styles off, tool tip shown always.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -126,7 +126,7 @@ EXPORT void A64IvSetText(IV *p, const WCHAR *txt)
 		if (*txt != ',' && *txt != '_' && *txt < 0x80) num[n++] = (char)*txt;
 	num[n] = 0;
 	v = p->SHOWHEX ? (double)(int)strtoul(num, &end, 16) : strtod(num, &end);
-	if (end != num) ivset(p, v, 0);
+	if (end != num && !isnan(v)) ivset(p, v, 0);
 }
 
 EXPORT void A64IvSetTipShowAlways(IV *p, BOOL f) { if (p) p->TipShowAlways = f; }

@@ -19,8 +19,10 @@
  * (every other mode, and DEFAULT when writing).
  * Writing: each put goes to the file at once (FFlush has nothing left to do); a character the
  * encoding lacks is written as '?'. The BOM (UTF-8, UTF-16LE) is written when asked and the
- * file is empty. The FileShare argument is ignored. Attach takes a file descriptor; Detach
- * leaves it open (a read one at the byte point reached), FClose closes it.
+ * file is empty; a failed BOM write refuses the open. The FileShare argument is ignored. Attach
+ * takes a file descriptor (AttachCreated one open for writing, else it is refused); Detach
+ * leaves it open (a read one at the byte point reached), FClose closes it, and fails, keeping
+ * the handle, when the descriptor is no longer open.
  */
 #include <stdlib.h>
 #include <string.h>
@@ -174,14 +176,19 @@ static ZTF *wropen(int fd, int tec, int bom)
 {
 	ZTF *f;
 	struct stat st;
+	int fl = fcntl(fd, F_GETFL);
+	if (fl < 0 || (fl & O_ACCMODE) == O_RDONLY) return NULL;
 	if (isdetect(tec)) tec = s_lasttec;
 	else if (tec == TEC_DEFAULT) tec = TEC_UTF8;
 	f = calloc(1, sizeof(ZTF));
 	f->fd = fd; f->tec = tec; f->lf = TLC_DEFAULT;
 	f->cd = iconv_open(encname(tec), "UTF-16LE");
 	if (bom && fstat(fd, &st) == 0 && st.st_size == 0) {
-		if (tec == TEC_UTF8 && write(fd, "\xEF\xBB\xBF", 3) != 3) f->fd = -1;
-		if (tec == TEC_UTF16_LE && write(fd, "\xFF\xFE", 2) != 2) f->fd = -1;
+		if ((tec == TEC_UTF8 && write(fd, "\xEF\xBB\xBF", 3) != 3) || (tec == TEC_UTF16_LE && write(fd, "\xFF\xFE", 2) != 2)) {
+			iconv_close(f->cd);
+			free(f);
+			return NULL;
+		}
 	}
 	return f;
 }
@@ -217,7 +224,9 @@ EXPORT ZTF *A64FAttachOpened(intptr_t fd, int tec)
 static ZTF *wrpath(const WCHAR *path, int tec, int bom, int flags)
 {
 	int fd = openpath(path, O_WRONLY | O_CREAT | flags);
-	return fd < 0 ? NULL : wropen(fd, tec, bom);
+	ZTF *f = fd < 0 ? NULL : wropen(fd, tec, bom);
+	if (!f && fd >= 0) close(fd);
+	return f;
 }
 
 EXPORT ZTF *A64FCreate(const WCHAR *path, int tec, int bom) { return wrpath(path, tec, bom, O_TRUNC); }
@@ -338,7 +347,7 @@ static void release(ZTF *f)
 EXPORT BOOL A64FClose(ZTF *f)
 {
 	int fd;
-	if (!f) return 0;
+	if (!f || fcntl(f->fd, F_GETFD) < 0) return 0;
 	fd = f->fd;
 	release(f);
 	return fd >= 0 && close(fd) == 0;
