@@ -224,7 +224,7 @@ EXPORT ZTF *A64FAttachOpened(intptr_t fd, int tec)
 static ZTF *wrpath(const WCHAR *path, int tec, int bom, int flags)
 {
 	int fd = openpath(path, O_WRONLY | O_CREAT | flags);
-	ZTF *f = fd < 0 ? NULL : wropen(fd, tec, bom);
+	ZTF *f = wropen(fd, tec, bom);
 	if (!f && fd >= 0) close(fd);
 	return f;
 }
@@ -285,7 +285,7 @@ static BOOL wrout(ZTF *f, const WCHAR *u, size_t n)
 {
 	char buf[4098], *in = (char *)u, *out;
 	size_t il = n * 2, ol;
-	BOOL ok = f->fd >= 0;
+	BOOL ok = 1;
 	while (ok && il > 0) {
 		out = buf; ol = 4096;
 		if (iconv(f->cd, &in, &il, &out, &ol) == (size_t)-1 && errno != E2BIG) {
@@ -330,7 +330,7 @@ EXPORT BOOL A64FPutC(ZTF *f, WCHAR c)
 	return A64FPutS(f, s, 1);
 }
 
-EXPORT BOOL A64FFlush(ZTF *f) { return f && !f->input && f->fd >= 0; }
+EXPORT BOOL A64FFlush(ZTF *f) { return f && !f->input; }
 
 /* Frees the block; a read one leaves its descriptor at the byte point reached. */
 static void release(ZTF *f)
@@ -350,7 +350,7 @@ EXPORT BOOL A64FClose(ZTF *f)
 	if (!f || fcntl(f->fd, F_GETFD) < 0) return 0;
 	fd = f->fd;
 	release(f);
-	return fd >= 0 && close(fd) == 0;
+	return close(fd) == 0;
 }
 
 EXPORT BOOL A64FDetach(ZTF *f)
