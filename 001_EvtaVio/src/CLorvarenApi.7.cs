@@ -265,14 +265,13 @@ namespace EvtaVio
         /// <param name="hKey">Handle of windows-registry</param>
         public static void AjcSetRegTopKey(EAjcHKey hKey)
         {
-            // The enum is cast to uint and then to long before IntPtr. This zero-extends it, so a
-            // value with the top bit set stays a positive number instead of being sign-extended to
-            // a negative 64-bit handle.
+            // On a 64-bit process the enum is cast to uint and then to long before IntPtr. This
+            // zero-extends it, so a value with the top bit set stays a positive number instead of
+            // being sign-extended to a negative 64-bit handle.
             if (Is32Bit()) {
-                // On a 32-bit process IntPtr is built from a long. A value above int.MaxValue does
-                // not fit in a 32-bit IntPtr, so this path depends on how the runtime converts
-                // such values.
-                A32SetRegTopKey((System.IntPtr)(long)(uint)hKey);
+                // On a 32-bit process IntPtr is built from the value's 32 bits as an int, so a
+                // predefined key with the top bit set fits the handle instead of overflowing it.
+                A32SetRegTopKey((System.IntPtr)(int)hKey);
             } else {
                 A64SetRegTopKey((System.IntPtr)(long)(uint)hKey);
             }
