@@ -189,11 +189,17 @@ namespace CLorvarenCustCtrl.Tests
             Run((server, client) =>
             {
                 Connect(server, client, FreePort());
-                // only STX and ETX change; DLE stays 0x10
-                server.STX = client.STX = '{';
-                server.ETX = client.ETX = '}';
+                // only STX and ETX change, each setter keeping the other codes; DLE stays 0x10
+                server.STX = '{';
+                server.ETX = '}';
+                client.ETX = '}';
+                client.STX = '{';
                 client.SendPacket(new byte[] { (byte)'{', 2, 0x10 });
                 Assert.True(WaitFor(srv, "P:7B-02-10"));
+                client.SendText("{a}");
+                Assert.True(WaitFor(srv, "P:61"));
+                server.SendText(hClient, "{b}");
+                Assert.True(WaitFor(cli, "P:62"));
 
                 server.PktTimeout = 100;
                 server.OnRxChunkBin += (s, e) => Add(srv, "CB:" + Hex(e.bin));
@@ -203,8 +209,12 @@ namespace CLorvarenCustCtrl.Tests
                 client.SendText("y}");
                 client.SendPacket(new byte[] { 1 });
                 Assert.True(WaitFor(srv, "P:01"));
-                Assert.Equal(new[] { "P:7B-02-10", "P:01" }, Seen(srv, "P:"));
+                Assert.Equal(new[] { "P:7B-02-10", "P:61", "P:01" }, Seen(srv, "P:"));
                 Assert.Contains("N:y}", srv);
+
+                server.DLE = client.DLE = '\\';
+                client.SendText("{\\}}");
+                Assert.True(WaitFor(srv, "P:7D"));
             });
         }
 

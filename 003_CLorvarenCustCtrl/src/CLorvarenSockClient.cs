@@ -582,10 +582,9 @@ namespace CLorvarenCustCtrl
 		[Description("Packet starting code value (STX)")]
 		public Int32 STX {
 			get{return m_STX;}
-			// The three codes go in the order STX, ETX, DLE; this setter fills only the first
-			// position and passes 0 for the others, and the ETX and DLE setters follow the same
-			// pattern for their own position.
-			set{m_STX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, m_STX, 0, 0);}
+			// The three codes go in the order STX, ETX, DLE; this setter, like the ETX and DLE
+			// setters, passes its new value with the other two as they are.
+			set{m_STX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, m_STX, m_ETX, m_DLE);}
  		}
  
 		/// <summary>
@@ -596,7 +595,7 @@ namespace CLorvarenCustCtrl
 		[Description("Packer ending code value (ETX)")]
 		public Int32 ETX {
 			get{return m_ETX;}
-			set{m_ETX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, 0, m_ETX, 0);}
+			set{m_ETX = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, m_STX, m_ETX, m_DLE);}
 		}
  
 		/// <summary>
@@ -607,7 +606,7 @@ namespace CLorvarenCustCtrl
 		[Description("Packet transparent control code (DLE)")]
 		public Int32 DLE {
 			get{return m_DLE;}
-			set{m_DLE = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, 0, 0, m_DLE);}
+			set{m_DLE = value; CLorvarenApi.AjcSctSetPktCtrlCode(m_hSct, m_STX, m_ETX, m_DLE);}
 		}
  
 		/// <summary>

@@ -617,7 +617,7 @@ public partial class CLorvarenSockServer : Component
 		// The cached field is updated before the native call, so the getter reports the new value
 		// whatever the native side does with it. ETX, DLE, PktTimeout and ChunkMode work the same
 		// way.
-		set { m_STX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, m_STX, 0, 0 );}
+		set { m_STX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, m_STX, m_ETX, m_DLE );}
 	}
 
 	///<summary>
@@ -627,7 +627,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Packer ending code value (ETX)")]
 	public int ETX {
 		get { return m_ETX; }
-		set { m_ETX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, 0, m_ETX, 0 );}
+		set { m_ETX = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, m_STX, m_ETX, m_DLE );}
 	}
 
 	///<summary>
@@ -637,7 +637,7 @@ public partial class CLorvarenSockServer : Component
 	Description("Packet transparent control code (DLE)")]
 	public int DLE {
 		get { return m_DLE; }
-		set { m_DLE = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, 0, 0, m_DLE );}
+		set { m_DLE = value; CLorvarenApi.AjcSsvSetPktCtrlCode( m_hSsv, m_STX, m_ETX, m_DLE );}
 	}
 
 	///<summary>

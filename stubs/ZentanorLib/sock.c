@@ -259,12 +259,11 @@ void zs_rx_free(ZsRx *r)
 	r->npkt = r->cap = r->inpkt = r->ncarry = r->nesc = 0;
 }
 
-/* 0 leaves that code as it is */
 int zs_pkt_codes(ZsCfg *cf, int stx, int etx, int dle)
 {
-	if (stx) cf->stx = stx;
-	if (etx) cf->etx = etx;
-	if (dle) cf->dle = dle;
+	cf->stx = stx;
+	cf->etx = etx;
+	cf->dle = dle;
 	return 1;
 }
 
