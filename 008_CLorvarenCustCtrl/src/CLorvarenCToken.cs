@@ -84,11 +84,11 @@ namespace CLorvarenCustCtrl
         // ---
         void OnUnloadMyControl(object sender, EventArgs e)	// To CLR / destroy.
         {
-            // Delete() or an earlier Disposed may already have zeroed the handle.
+            // Delete() or an earlier Disposed may already have zeroed the handle. Delete() frees
+            // the pushed handles too.
             if (m_hCtk != 0)						// Need reentrant.
             {
-                CLorvarenApi.AjcCtkDelete(m_hCtk);			// INTERNAL destroy.
-                m_hCtk = 0;
+                Delete();			// INTERNAL destroy.
             }
         }
         #endregion
