@@ -166,6 +166,7 @@ namespace CLorvarenCustCtrl.Tests
                 a0 = a;
             }
             container.Dispose();    // disposes the component, which frees its generator
+            sd.Dispose();           // a second Dispose frees nothing twice
         }
     }
 }

@@ -51,10 +51,12 @@ namespace CLorvarenCustCtrl
         }
         void OnUnloadMyControl(object sender,EventArgs e)
         {
-            // A zero handle means no generator was created, so there is nothing to delete.
+            // A zero handle means no generator was created or it was already deleted, so there is
+            // nothing to delete.
             if (m_hSpd != (IntPtr)0)
             {
                 EvtaVio.CLorvarenApi.AjcSpdDelete(m_hSpd);
+                m_hSpd = (IntPtr)0;
             }
         }
         [CategoryAttribute("LorvarenSphereData")]
