@@ -172,8 +172,8 @@ namespace CLorvarenCustCtrl.Tests
                 lb.SetSelected(1, true);
                 clb.Items.AddRange(new object[] { "x", "y" });
                 clb.SetItemChecked(1, true);
-                cbo.Items.AddRange(new object[] { "p", "q" });
-                cbo.SelectedIndex = 1;
+                cbo.Items.AddRange(new object[] { "p", "", "q" });    // an empty item keeps its place
+                cbo.SelectedIndex = 2;
                 iv.IntValue = 42;
                 vt.LineFeedByCR = true;
                 tch.RangeLow = -3;
@@ -202,6 +202,7 @@ namespace CLorvarenCustCtrl.Tests
                 Assert.Equal(2, clb.Items.Count);
                 Assert.True(clb.GetItemChecked(1));
                 Assert.False(clb.GetItemChecked(0));
+                Assert.Equal(new object[] { "p", "", "q" }, new object[] { cbo.Items[0], cbo.Items[1], cbo.Items[2] });
                 Assert.Equal("q", cbo.SelectedItem);
                 Assert.Equal(42, iv.IntValue);
                 Assert.True(vt.LineFeedByCR);

@@ -718,8 +718,8 @@ namespace CLorvarenCustCtrl
                                             default: break;
                                         }
                                     }
+                                    EnableDropToTextBox(tb, dm);
                                 }
-                                EnableDropToTextBox(tb, dm);
                             }
                         }
                     }

@@ -1054,21 +1054,20 @@ namespace CLorvarenCustCtrl
                     cb.Items.Clear();
                     int i;
                     for (i = 0; i < cnt; i++) {
-                        // The marker default tells a missing key apart from an empty string.
-                        // Reading stops at the first gap in the saved indices.
+                        // The marker default tells a missing key apart from an empty string, which
+                        // is loaded as an item. Reading stops at the first gap in the saved indices.
                         buf = Read(sec, ("Cbo" + i.ToString("00000")), "#$$@TortalixCboNoItem@$$#");
                         if (buf == "#$$@TortalixCboNoItem@$$#") {
                             break;
                         }
-                        else if (buf.Length >= 1) {
+                        else {
                             cb.Items.Add(buf);
                         }
                     }
-                    // -1 (nothing selected, or the key is missing) leaves SelectedIndex unchanged.
-                    // A saved index at or beyond the number of items actually loaded would be
-                    // rejected by ComboBox.
+                    // -1 (nothing selected, or the key is missing) leaves SelectedIndex unchanged,
+                    // and so does a saved index at or beyond the number of items actually loaded.
                     int temp = Read(sec, "CboSel", -1);
-                    if (temp >= 0) {
+                    if (temp >= 0 && temp < cb.Items.Count) {
                         cb.SelectedIndex = temp;
                     }
                 }
