@@ -1,7 +1,7 @@
 /*
  * Stand-in for ZentanorLib, written for this project (not the real library).
  * Common declarations of the stand-in: UTF-16 strings, BOOL, and the structures that the C#
- * side declares in 001_EvtaVio/src/CLorvarenTypes.cs (same layout).
+ * side declares in EvtaVio/CLorvarenTypes.cs (same layout).
  */
 #ifndef ZENTANOR_H
 #define ZENTANOR_H
