@@ -92,7 +92,7 @@ namespace CLorvarenCustCtrl
 		//	制御可 / 無効状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bEnable		制御可 / 無効状態
-		//【fCE】	true		制御可
+		//【値の意味】	true		制御可
 		//		false		制御無効
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Enable / Disable the control")]
@@ -117,7 +117,7 @@ namespace CLorvarenCustCtrl
 		//	自動入力モード状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】fAutoEdit	自動入力モード状態
-		//【fCE】	TRUE	自動入力モードＯＮ
+		//【値の意味】	TRUE	自動入力モードＯＮ
 		//		FALSE	自動入力モードＯＦＦ
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Becomes an input-state in the click of the text box.(true:Enable，false:Disable)")]
@@ -134,7 +134,7 @@ namespace CLorvarenCustCtrl
 		//	16進表示スタイル状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bHexa	16進数表示スタイル状態
-		//【fCE】	true	16進数で表示
+		//【値の意味】	true	16進数で表示
 		//		false	10進数で表示
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Displaing by hexa-decimal(true: Hexa-decimal，false:Decimal)")]
@@ -151,7 +151,7 @@ namespace CLorvarenCustCtrl
 		//	入力中の点滅状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bBlink	入力中の点滅状態
-		//【fCE】	true	点滅する
+		//【値の意味】	true	点滅する
 		//		false	点滅しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Blink in input-state (true:Blink，false:Not blink)")]
@@ -169,7 +169,7 @@ namespace CLorvarenCustCtrl
 		//	周囲の「枠線」の表示状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bBorder	枠線表示状態
-		//【fCE】	true	枠線を表示する
+		//【値の意味】	true	枠線を表示する
 		//		false	枠線を表示しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Outer frame display")]
@@ -187,7 +187,7 @@ namespace CLorvarenCustCtrl
 		//	スライダーの「スライダー桿」の表示状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bSlider	スライダー表示状態
-		//【fCE】	true	スライダー桿を表示する
+		//【値の意味】	true	スライダー桿を表示する
 		//		false	スライダー桿を表示しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Slider display")]
@@ -205,7 +205,7 @@ namespace CLorvarenCustCtrl
 		//	OKボタンの「OKボタン」の表示状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bButton	OKボタンの表示状態
-		//【fCE】	true	OKボタンを表示する
+		//【値の意味】	true	OKボタンを表示する
 		//		false	OKボタンを表示しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("OK-button display")]
@@ -223,7 +223,7 @@ namespace CLorvarenCustCtrl
 		//	両上下ボタンの「両上下ボタン」の表示状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bSpin	両上下カーソルの表示状態
-		//【fCE】	true	両上下カーソルを表示する
+		//【値の意味】	true	両上下カーソルを表示する
 		//		false	両上下カーソルを表示しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Spin button display")]
@@ -241,7 +241,7 @@ namespace CLorvarenCustCtrl
 		//	整数部を3桁ごとに区切って表示するかを受け取りまたは設定
 		//【返値】なし
 		//【引数】bSeparate	数値表示時の 3 桁区切り
-		//【fCE】	true	3桁区切りして表示する
+		//【値の意味】	true	3桁区切りして表示する
 		//		false	3桁区切りして表示しない
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Divides an integer part every 3 digits")]
@@ -258,7 +258,7 @@ namespace CLorvarenCustCtrl
 		//	実数・整数状態の受け取りまたは設定
 		//【返値】なし
 		//【引数】bRealMode	実数・整数状態
-		//【fCE】	true	実数として値を扱う
+		//【値の意味】	true	実数として値を扱う
 		//		false	整数として値を扱う
 		//======================================================================
 		[Category("LorvarenInputValue"), Description("Real number / Integer mode (Set this property first)")]
