@@ -649,7 +649,7 @@ namespace CLorvarenCustCtrl
 
         public void LoadFromProfile(string section)
         {
-            EvtaVio.CLorvarenApi.AjcTchLoadPropEx(m_hCtrl, section, (System.IntPtr)(0));
+            EvtaVio.CLorvarenApi.AjcTchLoadPropEx(m_hCtrl, section, IntPtr.Zero);
         }
 
         // trendのスクロールを一時停止する
