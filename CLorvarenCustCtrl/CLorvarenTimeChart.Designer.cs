@@ -535,9 +535,9 @@ namespace CLorvarenCustCtrl
 
         public void SetItemColor(int ix, System.Drawing.Color color)
         {
-            int r = ((int)(color.R));
-            int g = ((int)(color.G));
-            int b = ((int)(color.B));
+            int r = color.R;
+            int g = color.G;
+            int b = color.B;
             EvtaVio.CLorvarenApi.AjcTchSetProp_rgb(m_hCtrl, ix, (r) | (g << 8) | (b << 16));
         }
         public System.Drawing.Color GetItemColor(int ix)
@@ -573,9 +573,9 @@ namespace CLorvarenCustCtrl
 
         public void SetHoriLineStyle(int ix, System.Drawing.Color color, int width, ETchLineStyle style)
         {
-            int r = ((int)(color.R));
-            int g = ((int)(color.G));
-            int b = ((int)(color.B));
+            int r = color.R;
+            int g = color.G;
+            int b = color.B;
             EvtaVio.CLorvarenApi.AjcTchSetHLineAtt(m_hCtrl, ix, (r) | (g << 8) | (b << 16), width, style);
         }
         public void SetHoriLinePos(int ix, double pos)
@@ -589,9 +589,9 @@ namespace CLorvarenCustCtrl
         }
         public void SetVertLine(System.Drawing.Color color, int width, ETchLineStyle style)
         {
-            int r = ((int)(color.R));
-            int g = ((int)(color.G));
-            int b = ((int)(color.B));
+            int r = color.R;
+            int g = color.G;
+            int b = color.B;
             EvtaVio.CLorvarenApi.AjcTchSetVLine(m_hCtrl, (r) | (g << 8) | (b << 16), width, style);
 
         }
