@@ -542,8 +542,7 @@ namespace CLorvarenCustCtrl
         }
         public System.Drawing.Color GetItemColor(int ix)
         {
-            int rgb;
-            rgb = EvtaVio.CLorvarenApi.AjcTchGetProp_rgb(m_hCtrl, ix);
+            int rgb = EvtaVio.CLorvarenApi.AjcTchGetProp_rgb(m_hCtrl, ix);
             System.Drawing.Color color = System.Drawing.Color.FromArgb((rgb & 255), ((rgb >> 8) & 255), ((rgb >> 16) & 255));
             return (color);
         }
