@@ -303,7 +303,7 @@ namespace CLorvarenCustCtrl
 		/// </summary>
 		private	bool			m_SctInited;			// Winsock client has completed/not completed initialization
 														// (Winsockクライアントが初期化終了/非終了)
-		private	IntPtr			m_SvLParam;				// LParam值 of the last SctEvent(SctWaitEvent) called
+		private	IntPtr			m_SvLParam;				// LParam value of the last SctEvent(SctWaitEvent) called
 														// (最後に呼ばれたSctEvent(SctWaitEvent)のLParam値)
 		#endregion
 
@@ -845,7 +845,7 @@ namespace CLorvarenCustCtrl
 				Serv,
 				PortNo.ToString(),
 				Family,
-				(m_SctMode == ESctMode.ESCT_EVENT_MODE ? 1 : 0) != 0
+				m_SctMode == ESctMode.ESCT_EVENT_MODE
 			);
 		}
 
@@ -894,12 +894,7 @@ namespace CLorvarenCustCtrl
 		/// Winsockから読み出すイベントのイベントマスクを取得する。
 		/// </summary>
 		public ESctEvt GetEvtMask(){
-			// The initial value is always overwritten by the call below.
-			ESctEvt ret = (ESctEvt)0;
-
-			ret = CLorvarenApi.AjcSctGetEvtMask(m_hSct);
-			
-			return ret;
+			return CLorvarenApi.AjcSctGetEvtMask(m_hSct);
 		}
 
 		/// <summary>
@@ -911,7 +906,7 @@ namespace CLorvarenCustCtrl
 		/// <returns>イベント</returns>
 
 		public ESctEvt WaitEvent(out object EvtData, Int32 msWaitTime){
-			IntPtr pEvtData=IntPtr.Zero;
+			IntPtr pEvent=IntPtr.Zero;
 			IntPtr lParam= IntPtr.Zero;
 			IntPtr pRealEvtData;
 			Int32 EvtDataLen=0;
@@ -924,14 +919,14 @@ namespace CLorvarenCustCtrl
 
 			// True only when an event arrived within msWaitTime; otherwise evt stays 0 and EvtData
 			// stays null.
-			if( CLorvarenApi.AjcSctWaitEvent(m_hSct, ref pEvtData, ref lParam, msWaitTime)==true){
+			if( CLorvarenApi.AjcSctWaitEvent(m_hSct, ref pEvent, ref lParam, msWaitTime)==true){
 				// Keeps the lParam of this event on the instance so the release below uses the
 				// same value that the data was fetched with.
 				m_SvLParam = lParam;
 				CLorvarenApi.AjcSctGetEventData(m_hSct, lParam, out pRealEvtData, out EvtDataLen, out EvtDataOpt);
 				// The event id comes back in the pointer-sized out value itself, not in memory it
 				// points to, so it is cast to an int rather than read through.
-				evt = (ESctEvt)(int)pEvtData;
+				evt = (ESctEvt)(int)pEvent;
 				// The branches test bits in a fixed order and only the first match is decoded, so
 				// if several bits were ever set, this order would decide which payload EvtData
 				// holds.
@@ -987,7 +982,7 @@ namespace CLorvarenCustCtrl
 				}else{
 					// Events without a decoded payload above, such as connection failure and the
 					// error events, return the option value boxed as an Int32.
-					EvtData = (Int32)EvtDataOpt;
+					EvtData = EvtDataOpt;
 				}
 				// The slot saved in m_SvLParam is released here, after every branch has already
 				// copied its payload into managed objects; nothing from pRealEvtData is used after
