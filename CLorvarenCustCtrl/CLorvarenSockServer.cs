@@ -693,8 +693,7 @@ public partial class CLorvarenSockServer : Component
 		get {
 			// Read from the native server on each access, so two reads can differ while clients
 			// connect or drop.
-			int iClients = CLorvarenApi.AjcSsvGetClientCount( m_hSsv );
-			return iClients;
+			return CLorvarenApi.AjcSsvGetClientCount( m_hSsv );
 		}
 	}
 
@@ -706,8 +705,7 @@ public partial class CLorvarenSockServer : Component
 	public bool IsStarted {
 		get {
 			// Also read live on each access rather than cached here.
-			bool st = CLorvarenApi.AjcSsvIsStarted(m_hSsv);
-			return st;
+			return CLorvarenApi.AjcSsvIsStarted(m_hSsv);
 		}
 	}
 
@@ -735,7 +733,7 @@ public partial class CLorvarenSockServer : Component
 	{
 		if (CLorvarenApi.AjcSsvIsClientValid(m_hSsv, hClient)) {
 			// The char is passed as its UTF-16 code unit widened to int.
-			CLorvarenApi.AjcSsvSendChar(hClient, (int)Character);
+			CLorvarenApi.AjcSsvSendChar(hClient, Character);
 		} else throw new ArgumentException("Invalid client handle.");
 	}
 
@@ -1001,7 +999,7 @@ public partial class CLorvarenSockServer : Component
 			PortNo.ToString(),
 			AddressFamily,
 			MaxClients,
-			(m_SsvMode == ESsvMode.SSM_Event)? true : false);
+			m_SsvMode == ESsvMode.SSM_Event);
 	}
 
 	///<summary>
@@ -1065,9 +1063,7 @@ public partial class CLorvarenSockServer : Component
 	///</summary>
 	public ESsvEvt GetEvtMask()
 	{
-		ESsvEvt evt = 0;
-		evt = CLorvarenApi.AjcSsvGetEvtMask(m_hSsv);
-		return evt;
+		return CLorvarenApi.AjcSsvGetEvtMask(m_hSsv);
 	}
 
 	///<summary>
@@ -1092,7 +1088,7 @@ public partial class CLorvarenSockServer : Component
 		// EndEvent is then not needed.
 		if (m_SvLParam == IntPtr.Zero) {
 			//イベント発行待ち
-			if (CLorvarenApi.AjcSsvWaitEvent(m_hSsv, ref pEvent, ref pLParam, (int)msWaitTime) != false) {
+			if (CLorvarenApi.AjcSsvWaitEvent(m_hSsv, ref pEvent, ref pLParam, msWaitTime) != false) {
 				m_SvLParam = pLParam;
 				// イベントデータ取得
 				CLorvarenApi.AjcSsvGetEventData( m_hSsv, pLParam, out pData, out Size, out ErrCode );
@@ -1126,13 +1122,13 @@ public partial class CLorvarenSockServer : Component
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxPacket) != 0) {
 					// 受信パケット
-					byte[] ary = new byte[Size];
-					// The guard is needed because taking ary[0] of a zero-length array throws; an
+					byte[] bin = new byte[Size];
+					// The guard is needed because taking bin[0] of a zero-length array throws; an
 					// empty packet still yields an empty array, not null.
 					if (Size > 0) {
-						CLorvarenApi.AjcMemCopy(ref ary[0], pData, Size);
+						CLorvarenApi.AjcMemCopy(ref bin[0], pData, Size);
 					}
-					EvtData = ary;
+					EvtData = bin;
 					hClient = h;
 				} else if ((evt & ESsvEvt.EVT_RxNoPkt) != 0) {
 					// パケット外受信データ
@@ -1144,11 +1140,11 @@ public partial class CLorvarenSockServer : Component
 						|| (evt & ESsvEvt.EVT_RxChunkBin) != 0 ) {
 					// チャンク受信
 					if (ErrCode == 0) {
-						byte[] ary = new byte[Size];
+						byte[] bin = new byte[Size];
 						if (Size > 0) {
-							CLorvarenApi.AjcMemCopy(ref ary[0], pData, Size);
+							CLorvarenApi.AjcMemCopy(ref bin[0], pData, Size);
 						}
-						EvtData = ary;
+						EvtData = bin;
 					} else {
 						StringBuilder str = new StringBuilder(Size+1);
 						CLorvarenApi.AjcWStrCopy( str, pData );
@@ -1217,41 +1213,41 @@ public partial class CLorvarenSockServer : Component
 		bool ret;
 		// The mask starts with no bits, and each event with at least one handler adds its bit.
 		// OnEnumClients has no bit here.
-		ESsvEvt tmp = 0;
+		ESsvEvt evt = 0;
 
 		//--- RxText
-		if (m_evtRxText != null) tmp |= ESsvEvt.EVT_RxText;
+		if (m_evtRxText != null) evt |= ESsvEvt.EVT_RxText;
 		//--- RxEsc
-		if (m_evtRxEsc != null) tmp |= ESsvEvt.EVT_RxEsc;
+		if (m_evtRxEsc != null) evt |= ESsvEvt.EVT_RxEsc;
 		//--- RxCtrl
-		if (m_evtRxCtrl != null) tmp |= ESsvEvt.EVT_RxCtrl;
+		if (m_evtRxCtrl != null) evt |= ESsvEvt.EVT_RxCtrl;
 		//--- RxPacket
-		if (m_evtRxPacket != null) tmp |= ESsvEvt.EVT_RxPacket;
+		if (m_evtRxPacket != null) evt |= ESsvEvt.EVT_RxPacket;
 		//--- RxNoPkt
-		if (m_evtRxNoPkt != null) tmp |= ESsvEvt.EVT_RxNoPkt;
+		if (m_evtRxNoPkt != null) evt |= ESsvEvt.EVT_RxNoPkt;
 		//--- RxChunkTxt
-		if (m_evtRxChunkTxt != null) tmp |= ESsvEvt.EVT_RxChunkTxt;
+		if (m_evtRxChunkTxt != null) evt |= ESsvEvt.EVT_RxChunkTxt;
 		//--- RxChunkBin
-		if (m_evtRxChunkBin != null) tmp |= ESsvEvt.EVT_RxChunkBin;
+		if (m_evtRxChunkBin != null) evt |= ESsvEvt.EVT_RxChunkBin;
 		//--- TxEmpty
-		if (m_evtTxEmpty != null) tmp |= ESsvEvt.EVT_TxEmpty;
+		if (m_evtTxEmpty != null) evt |= ESsvEvt.EVT_TxEmpty;
 		//--- Connect
-		if (m_evtConnect != null) tmp |= ESsvEvt.EVT_Connect;
+		if (m_evtConnect != null) evt |= ESsvEvt.EVT_Connect;
 		//--- Disconnect
-		if (m_evtDisconnect != null) tmp |= ESsvEvt.EVT_Disconnect;
+		if (m_evtDisconnect != null) evt |= ESsvEvt.EVT_Disconnect;
 		//--- Start
-		if (m_evStart != null) tmp |= ESsvEvt.EVT_Start;
+		if (m_evStart != null) evt |= ESsvEvt.EVT_Start;
 		//--- Stop
-		if (m_evStop != null) tmp |= ESsvEvt.EVT_Stop;
+		if (m_evStop != null) evt |= ESsvEvt.EVT_Stop;
 		//--- RecvError
-		if (m_evtRecvError != null) tmp |= ESsvEvt.EVT_RecvError;
+		if (m_evtRecvError != null) evt |= ESsvEvt.EVT_RecvError;
 		//--- SendError
-		if (m_evtSendError != null) tmp |= ESsvEvt.EVT_SendError;
+		if (m_evtSendError != null) evt |= ESsvEvt.EVT_SendError;
 		//--- GeneralError
-		if (m_evtGeneralError != null) tmp |= ESsvEvt.EVT_GeneralError;
+		if (m_evtGeneralError != null) evt |= ESsvEvt.EVT_GeneralError;
 
 		// イベントマスクを設定
-		ret = CLorvarenApi.AjcSsvSetEvtMask(m_hSsv, (int)tmp);
+		ret = CLorvarenApi.AjcSsvSetEvtMask(m_hSsv, (int)evt);
 		return ret;
 	}
 
