@@ -276,7 +276,7 @@ namespace CLorvarenCustCtrl
 		/// Opens a file to read.
 		/// </summary>
 		/// <param name="FilePath">File name to open.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
+		/// <param name="TextEncode">File text encoding.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -311,8 +311,8 @@ namespace CLorvarenCustCtrl
 		/// Opens a file to read.
 		/// </summary>
 		/// <param name="FilePath">File name to open.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
-		/// <param name="FileShare">File Share mode.</param>
+		/// <param name="TextEncode">File text encoding.</param>
+		/// <param name="share">File Share mode.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -585,7 +585,7 @@ namespace CLorvarenCustCtrl
 		/// If it is being existed with same name, the contents will be cleared.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
+		/// <param name="TextEncode">File text encoding.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is not closed.
 		/// </exception>
@@ -602,8 +602,8 @@ namespace CLorvarenCustCtrl
 		/// If it is being existed with same name, the contents will be cleared.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
-		/// <param name="EBOM">Wheather or not output BOM.</param>
+		/// <param name="TextEncode">File text encoding.</param>
+		/// <param name="BomMode">Wheather or not output BOM.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is not closed.
 		/// </exception>
@@ -637,9 +637,9 @@ namespace CLorvarenCustCtrl
 		/// If it is being existed with same name, the contents will be cleared.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
-		/// <param name="EBOM">Wheather or not output BOM.</param>
-		/// <param name="FileShare">File Share mode.</param>
+		/// <param name="TextEncode">File text encoding.</param>
+		/// <param name="BomMode">Wheather or not output BOM.</param>
+		/// <param name="share">File Share mode.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -686,7 +686,7 @@ namespace CLorvarenCustCtrl
 		/// Opens a file for appending.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
+		/// <param name="TextEncode">File text encoding.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -702,8 +702,8 @@ namespace CLorvarenCustCtrl
 		/// Opens a file for appending.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
-		/// <param name="EBOM">Wheather or not output BOM.</param>
+		/// <param name="TextEncode">File text encoding.</param>
+		/// <param name="BomMode">Wheather or not output BOM.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -735,9 +735,9 @@ namespace CLorvarenCustCtrl
 		/// Opens a file for appending.
 		/// </summary>
 		/// <param name="FilePath">File name for process.</param>
-		/// <param name="ETextEncode">File text encoding.</param>
-		/// <param name="EBOM">Wheather or not output BOM.</param>
-		/// <param name="FileShare">File Share mode.</param>
+		/// <param name="TextEncode">File text encoding.</param>
+		/// <param name="BomMode">Wheather or not output BOM.</param>
+		/// <param name="share">File Share mode.</param>
 		/// <exception cref="InvalidOperationException">
 		/// File is already open or created.
 		/// </exception>
@@ -900,7 +900,7 @@ namespace CLorvarenCustCtrl
 		/// </exception>
 		public void Close()
 		{
-			//close by System.IO or Zentanor-text'ss call
+			//close by System.IO or Zentanor-text's call
 			if(this.m_FileStream == null)
 			{
 				if(this.m_hFile != (IntPtr)0)
@@ -988,8 +988,8 @@ namespace CLorvarenCustCtrl
 		/// Users can specify file encode by the function parameters.
 		/// </summary>
 		/// <param name="FileHandle">A file handle created with CFileIO of AfxR.</param>
-		/// <param name="ETextEncode">File encoding.</param>
-		/// <param name="bool">Wheather or not output BOM.</param>
+		/// <param name="tec">File encoding.</param>
+		/// <param name="fBOM">Wheather or not output BOM.</param>
 		public void AttachCreatedFile(IntPtr FileHandle, ETextEncode tec, bool fBOM)
 		{
 			if(this.m_hFile == (IntPtr)0)
