@@ -297,10 +297,11 @@ namespace CLorvarenCustCtrl
 					// while a file is open has no effect until the next open.
 					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvR);
 				}
-			else
-			{
-				throw new FileOpenFailureException(FilePath);
-			}}
+				else
+				{
+					throw new FileOpenFailureException(FilePath);
+				}
+			}
 			else
 			{
 				throw new InvalidOperationException("File already open/created.");
@@ -329,10 +330,11 @@ namespace CLorvarenCustCtrl
 				{
 					CLorvarenApi.AjcFSetLfConv(this.m_hFile, this.m_LfConvR);
 				}
-			else
-			{
-				throw new FileOpenFailureException(FilePath);
-			}}
+				else
+				{
+					throw new FileOpenFailureException(FilePath);
+				}
+			}
 			else
 			{
 				throw new InvalidOperationException("File already open/created.");
