@@ -206,7 +206,7 @@ namespace CLorvarenCustCtrl {
 		private void CLorvarenVT100_Resize(object sender, EventArgs e)
 		{
 			// Runs only on the first resize, when the control's size is known. In the designer the
-			// VT gets dummy text. At run time it gets the designer-set Font as its default. Only
+			// VT gets dummy text. At run time it gets Font (always vfontInit) as its default. Only
 			// then are the initial properties saved, so that a language file can later override
 			// them. Every resize, including the first, then passes the new pixel size to the VT.
 			if( m_FirstResize ) {
@@ -1278,9 +1278,8 @@ namespace CLorvarenCustCtrl {
 				if( m_ShowDummyData ) {
 					PutText("ABCDEFGHIJKLMNOPQRSTUVWXYZ\r\n");
 					PutText("0123456789\r\n");
-					// 0x0411 is the Japanese language ID. The extra sample lines are shown only
-					// for that language.
-					if( (int)CLorvarenApi.AjcGetLangId() == 0x00000411 )  // 日本語
+					// The extra sample lines are shown only for the Japanese language.
+					if( CLorvarenApi.AjcGetLangId() == ELangId.Japanese )  // 日本語
 					{
 						PutText("\n");
 						PutText("ＶＴ１００エミュレーションウインド\n");
