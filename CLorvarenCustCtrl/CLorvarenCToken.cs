@@ -121,7 +121,7 @@ Description("Tab width.")]
         }
         #endregion
 
-        #region [sorting] Boolean OPTion properties // optCPlusPlus, optInDollar, optIncSpace
+        #region [sorting] Boolean OPTion properties // optCPlusPlus, optIncDollar, optIncSpace
         [Category("LorvarenCToken"),
 Description("Include C++ tokens.")]
         public bool optCPlusPlus
@@ -327,8 +327,7 @@ Description("Callback object parameter.")]
             // the garbage collector cannot reclaim it while the native tokenizer still holds its
             // function pointer.
             m_CtkCbkGetS = new CtkCbkGetS(cbGetS);	// Set MBC
-            nint r = CLorvarenApi.AjcCtkCreate(m_CtkCbkGetS, IntPtr.Zero);
-            return r;
+            return CLorvarenApi.AjcCtkCreate(m_CtkCbkGetS, IntPtr.Zero);
         }
 
         public void Reset()
