@@ -60,8 +60,7 @@ namespace CLorvarenCustCtrl
 
         public int SearchFiles(string dir, string wild, bool fSubDir, IntPtr cbp)
         {
-            int result = CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, m_FsrCbkFindFile);
-            return result;
+            return CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, m_FsrCbkFindFile);
         }
 
         /// <summary>
@@ -77,14 +76,12 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public int SearchFiles(string dir, string wild, bool fSubDir, IntPtr cbp, FsrCbkFindFile cb)
         {
-            int result = CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, cb);
-            return result;
+            return CLorvarenApi.AjcSearchFiles(dir, wild, fSubDir, cbp, cb);
         }
 
         public int SearchMyComputer(string path, string wild, bool fRemote, IntPtr cbp)
         {
-            int result = CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, m_FsrCbkFindFile);
-            return result;
+            return CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, m_FsrCbkFindFile);
         }
 
         public int SearchMyComputer(string path, string wild, bool fRemote)
@@ -94,8 +91,7 @@ namespace CLorvarenCustCtrl
 
         public int SearchMyComputer(string path, string wild, bool fRemote, IntPtr cbp, FsrCbkFindFile cb)
         {
-            int result = CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, cb);
-            return result;
+            return CLorvarenApi.AjcSearchMyComputer(path, wild, fRemote, cbp, cb);
         }
 
         /// <summary>
