@@ -16,7 +16,7 @@ namespace CLorvarenCustCtrl
         /// </summary>
         private PpcCbkNtcAnyEvt m_PpcCbkNtcAnyEvt;
         private PpcCbkNtcFileLno m_PpcCbkNtcFileLno;
-        private PpcCbkNtcSrhStart m_PpcCbkNtcSrnStart;
+        private PpcCbkNtcSrhStart m_PpcCbkNtcSrhStart;
         private PpcCbkNtcSrhDir m_PpcCbkNtcSrhDir;
         private PpcCbkNtcSrhEnd m_PpcCbkNtcSrhEnd;
         private PpcCbkNtcOptSym m_PpcCbkNtcOptSym;
@@ -95,7 +95,7 @@ namespace CLorvarenCustCtrl
             m_hPpc = CLorvarenApi.AjcPpcCreateForMSIL();
             m_PpcCbkNtcAnyEvt = new PpcCbkNtcAnyEvt(cbNtcAnyEvt);
             m_PpcCbkNtcFileLno = new PpcCbkNtcFileLno(cbNtcFileLno);
-            m_PpcCbkNtcSrnStart = new PpcCbkNtcSrhStart(cbNtcSrhStart);
+            m_PpcCbkNtcSrhStart = new PpcCbkNtcSrhStart(cbNtcSrhStart);
             m_PpcCbkNtcSrhDir = new PpcCbkNtcSrhDir(cbNtcSrhDir);
             m_PpcCbkNtcSrhEnd = new PpcCbkNtcSrhEnd(cbNtcSrhEnd);
             m_PpcCbkNtcOptSym = new PpcCbkNtcOptSym(cbNtcOptSym);
@@ -270,7 +270,7 @@ namespace CLorvarenCustCtrl
             // checks in the cbNtc methods.
             if(OnNtcAnyEvt!=null)CLorvarenApi.AjcPpcSetCbNtcAnyEvt(m_hPpc, m_PpcCbkNtcAnyEvt);
             if(OnNtcFileLno!=null)CLorvarenApi.AjcPpcSetCbNtcFileLno(m_hPpc, m_PpcCbkNtcFileLno);
-            if(OnNtcSrhStart!=null)CLorvarenApi.AjcPpcSetCbNtcSrhStart(m_hPpc, m_PpcCbkNtcSrnStart);
+            if(OnNtcSrhStart!=null)CLorvarenApi.AjcPpcSetCbNtcSrhStart(m_hPpc, m_PpcCbkNtcSrhStart);
             if(OnNtcSrhDir!=null)CLorvarenApi.AjcPpcSetCbNtcSrhDir(m_hPpc, m_PpcCbkNtcSrhDir);
             if(OnNtcSrhEnd!=null)CLorvarenApi.AjcPpcSetCbNtcSrhEnd(m_hPpc, m_PpcCbkNtcSrhEnd);
             if(OnNtcOptSym!=null)CLorvarenApi.AjcPpcSetCbNtcOptSym(m_hPpc, m_PpcCbkNtcOptSym);
@@ -288,8 +288,8 @@ namespace CLorvarenCustCtrl
                 {
                     // The output file uses the encoding and BOM read back after the compile, so
                     // the written file follows that encoding rather than TextEncodeAtRead.
-                    ETextEncode tec = default(ETextEncode);
-                    EBomMode bom = default(EBomMode);
+                    ETextEncode tec;
+                    EBomMode bom;
                     CLorvarenApi.AjcPpcGetTextEncode(m_hPpc, out tec, out bom);
                     CLorvarenApi.AjcPpcSetTecAtTokenStreamToFile(m_hPpc, tec, bom);
                     if (!CLorvarenApi.AjcPpcTokenStreamToFileForMSIL(m_hPpc, OutPath, m_fExpInc))
