@@ -214,9 +214,9 @@ namespace CLorvarenCustCtrl
         /// </summary>
         public AJC3DVEC Calc()
         {
-            AJC3DVEC cent = new AJC3DVEC();
-            EvtaVio.CLorvarenApi.AjcSpdCalc(m_hSpd, ref cent.x, ref cent.y, ref cent.z);
-            return cent;
+            AJC3DVEC point = new AJC3DVEC();
+            EvtaVio.CLorvarenApi.AjcSpdCalc(m_hSpd, ref point.x, ref point.y, ref point.z);
+            return point;
         }
     }
 }
