@@ -6,7 +6,7 @@ using EvtaVio;
 namespace CLorvarenCustCtrl
 {
     // Text strings pool class as intrinsic control
-    //   Type library -> #import "PATH to CLorvarenStrPool.dll" no_namespace
+    //   Type library -> #import "PATH to CLorvarenCustCtrl.dll" no_namespace
     //   Memory allocation: required
     //   InitOnConstruct(): not required
     //   OnLoadMyControl(): not required
