@@ -1509,9 +1509,7 @@ namespace CLorvarenCustCtrl
 			
 			// This reverses the packing used by SetItemColorP. Color.FromArgb with three values
 			// always gives alpha 255.
-			Color	ret = Color.FromArgb( (int)(rgb & 0xff), (int)(rgb >> 8) & 0x00ff, (int)(rgb >> 16) & 0x0000ff);
-			
-			return ret;
+			return Color.FromArgb( rgb & 0xff, (rgb >> 8) & 0x00ff, (rgb >> 16) & 0x0000ff);
 		}
 
 		public void SetItemColorN(int ix, Color color)
@@ -1527,9 +1525,7 @@ namespace CLorvarenCustCtrl
 		{
 			int rgb = EvtaVio.CLorvarenApi.AjcG3dGetProp_rgbN(m_hCtrl , ix);
 			
-			Color	ret = Color.FromArgb( (int)(rgb & 0xff), (int)(rgb >> 8) & 0x00ff, (int)(rgb >> 16) & 0x0000ff);
-			
-			return ret;
+			return Color.FromArgb( rgb & 0xff, (rgb >> 8) & 0x00ff, (rgb >> 16) & 0x0000ff);
 		}
 		#endregion
 
@@ -1657,9 +1653,7 @@ namespace CLorvarenCustCtrl
 			int		rgb = EvtaVio.CLorvarenApi.AjcG2dGetPixel(m_hCtrl, x, y );
 			// The value is unpacked the same way as the item colours: red in the low byte, then
 			// green, then blue.
-			Color	ret = Color.FromArgb( (int)(rgb & 0xff), (int)(rgb >> 8) & 0x00ff, (int)(rgb >> 16) & 0x0000ff);
-			
-			return ret;
+			return Color.FromArgb( rgb & 0xff, (rgb >> 8) & 0x00ff, (rgb >> 16) & 0x0000ff);
 		}
 		#endregion
 
