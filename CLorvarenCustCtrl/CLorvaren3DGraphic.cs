@@ -54,7 +54,7 @@ namespace CLorvarenCustCtrl
 		private EAJCPLANEAXIS	m_PlaneHoriAxis = EAJCPLANEAXIS.PLANE_X;
 		private EAJCPLANEAXIS	m_PlaneVertAxis = EAJCPLANEAXIS.PLANE_Y;
 
-		private IntPtr	m_hCtrl = (IntPtr)0;
+		private IntPtr	m_hCtrl = IntPtr.Zero;
 
 		private Font	m_TxoFont = new Font("MS UI Gothic", 9.0f);
 
@@ -1633,7 +1633,7 @@ namespace CLorvarenCustCtrl
 		
 		public void LoadFromProfile(string section)
 		{
-			EvtaVio.CLorvarenApi.AjcG3dLoadPropEx(m_hCtrl, section, (IntPtr)0);
+			EvtaVio.CLorvarenApi.AjcG3dLoadPropEx(m_hCtrl, section, IntPtr.Zero);
 		}
 		
 		// Partial fill 2D
