@@ -160,7 +160,7 @@ namespace CLorvarenCustCtrl
 			get{
 				return base.Enabled;
 			}
-			// Enabled is hidden with "new", so the base setter would see no change when the value
+			// Enabled hides the base property, and the base setter would see no change when the value
 			// already matches. Flipping it to the opposite first makes the final assignment always
 			// a real change.
 			set{
@@ -974,7 +974,7 @@ namespace CLorvarenCustCtrl
 		public void SetRange(double x1, double y1, double z1, double x2, double y2, double z2)
 		{
 			// The 3D-only methods throw InvalidOperationException in 2D mode before anything
-			// reaches the native side, and the 2D-only ones do the same in 3D mode.
+			// reaches the native side, and the 2D range, centre and radius methods do the same in 3D mode.
 			if( m_2DMode )
 				throw new System.InvalidOperationException("3D mode only");
 
