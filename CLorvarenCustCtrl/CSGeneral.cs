@@ -43,8 +43,8 @@ namespace CLorvarenCustCtrl
         //----------------------------------------
         static public string GetVersion()
         {
-            string tvrId = CLorvarenApi.AjcGetVersion();
-            return tvrId;
+            string ver = CLorvarenApi.AjcGetVersion();
+            return ver;
         }
         //----------------------------------------
         /// <summary>
@@ -64,8 +64,8 @@ namespace CLorvarenCustCtrl
         //----------------------------------------
         static public ELangId GetLang()
         {
-            ELangId tvEid = CLorvarenApi.AjcGetLangId();
-            return tvEid;
+            ELangId lang = CLorvarenApi.AjcGetLangId();
+            return lang;
         }
         //----------------------------------------
         /// <summary>
@@ -77,8 +77,8 @@ namespace CLorvarenCustCtrl
         //----------------------------------------
         static public string LangSel(string Jpn, string Eng)
         {
-            string tstr = CLorvarenApi.LngSel(Jpn, Eng);
-            return tstr;
+            string rstr = CLorvarenApi.LngSel(Jpn, Eng);
+            return rstr;
         }
         //----------------------------------------
         /// <summary>
