@@ -93,7 +93,7 @@ namespace CLorvarenCustCtrl
         {
             // A zero handle and an empty initial path are passed, so the dialog is opened with no
             // owner window given.
-            return GetSaveFile((IntPtr)0, "", title, filter, defExt);
+            return GetSaveFile(IntPtr.Zero, "", title, filter, defExt);
         }
         /// <summary>
         /// Gets a file name by all 'Save File' dialog box.
@@ -105,7 +105,7 @@ namespace CLorvarenCustCtrl
         /// <returns>File Name (if canceled, ret="")</returns>
         static public string GetSaveFile(string initialPath, string title, string filter, string defExt)
         {
-            return GetSaveFile((IntPtr)0, initialPath, title, filter, defExt);
+            return GetSaveFile(IntPtr.Zero, initialPath, title, filter, defExt);
         }
         /// <summary>
         /// Gets a file name by all 'Save File' dialog box.
@@ -186,7 +186,7 @@ namespace CLorvarenCustCtrl
         //----------------------------------------
         static public string GetOpenFile(string title, string filter, string defExt)
         {
-            return GetOpenFile((IntPtr)0, "", title, filter, defExt);
+            return GetOpenFile(IntPtr.Zero, "", title, filter, defExt);
         }
         /// <summary>
         /// Gets a file name by all 'Open File' dialog box.
@@ -198,7 +198,7 @@ namespace CLorvarenCustCtrl
         /// <returns>File Name (if canceled, ret="")</returns>
         static public string GetOpenFile(string initialPath, string title, string filter, string defExt)
         {
-            return GetOpenFile((IntPtr)0, initialPath, title, filter, defExt);
+            return GetOpenFile(IntPtr.Zero, initialPath, title, filter, defExt);
         }
         /// <summary>
         /// Gets a file name by all 'Open File' dialog box.
@@ -279,7 +279,7 @@ namespace CLorvarenCustCtrl
         {
             // Multiple selection is on in every overload except the one that takes fMulti
             // directly.
-            return GetOpenFiles((IntPtr)0, (string)null, title, filter, defExt, true);
+            return GetOpenFiles(IntPtr.Zero, null, title, filter, defExt, true);
         }
         /// <summary>
         /// Gets file names by 'Open File' dialog box.
@@ -291,7 +291,7 @@ namespace CLorvarenCustCtrl
         /// <returns>File Names (if canceled, null)</returns>
         static public string[] GetOpenFiles(string initialPath, string title, string filter, string defExt)
         {
-            return GetOpenFiles((IntPtr)0, initialPath, title, filter, defExt, true);
+            return GetOpenFiles(IntPtr.Zero, initialPath, title, filter, defExt, true);
         }
         /// <summary>
         /// Gets file names by 'Open File' dialog box.
@@ -371,7 +371,7 @@ namespace CLorvarenCustCtrl
         //----------------------------------------
         static public string GetFolder(string wndTitle, string boxTitle)
         {
-            return GetFolder((IntPtr)0, wndTitle, boxTitle);
+            return GetFolder(IntPtr.Zero, wndTitle, boxTitle);
         }
         //----------------------------------------
         /// <summary>
@@ -841,7 +841,7 @@ namespace CLorvarenCustCtrl
             int x, y;
             // The position comes back through two out values and is packed into a Point
             // afterwards.
-            CLorvarenApi.AjcGetWindowPos((IntPtr)CLorvarenApi.GetPropIntPtr(ctl, "Handle"), out x, out y);
+            CLorvarenApi.AjcGetWindowPos(CLorvarenApi.GetPropIntPtr(ctl, "Handle"), out x, out y);
             pos.X = x;
             pos.Y = y;
             return pos;
