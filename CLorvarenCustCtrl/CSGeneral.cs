@@ -666,8 +666,8 @@ namespace CLorvarenCustCtrl
             Type t;
             System.Reflection.PropertyInfo pi;
             string str;
-            string[] ar1;
-            string[] ar2;
+            string[] entries;
+            string[] kwFlags;
             EDropMode dm;
             int j;
 
@@ -686,27 +686,27 @@ namespace CLorvarenCustCtrl
                     {
                         // Example: the Tag "Size:3, Drop: DF" splits on d1 into "Size:3" and "
                         // Drop: DF".
-                        ar1 = str.Split(d1);
-                        foreach (string s in ar1)
+                        entries = str.Split(d1);
+                        foreach (string s in entries)
                         {
                             // Each entry is trimmed before the split on d2. An entry holding d2
                             // twice gives three parts and is skipped by the length check.
-                            ar2 = s.Trim().Split(d2);
-                            if (ar2.Length == 2)
+                            kwFlags = s.Trim().Split(d2);
+                            if (kwFlags.Length == 2)
                             {
                                 // The mode starts empty for every entry, so flags never carry over
                                 // from one entry to the next.
                                 dm = EDropMode.NONE;
-                                ar2[0] = ar2[0].Trim();
+                                kwFlags[0] = kwFlags[0].Trim();
                                 // The keyword match ignores case, so "drop" and "DROP" both match
                                 // "Drop".
-                                if (String.Compare(ar2[0], kw, true) == 0)
+                                if (String.Compare(kwFlags[0], kw, true) == 0)
                                 {
                                     // The flags part is not trimmed. Spaces in it fall to the
                                     // default case and are ignored, as are unknown letters.
-                                    for (j = 0; j < ar2[1].Length; j++)
+                                    for (j = 0; j < kwFlags[1].Length; j++)
                                     {
-                                        switch (ar2[1].Substring(j, 1))
+                                        switch (kwFlags[1].Substring(j, 1))
                                         {
                                             // The flags combine with OR, so "DF" sets both FILE
                                             // and FOLDER, and a repeated letter changes nothing.
