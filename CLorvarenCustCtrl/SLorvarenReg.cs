@@ -11,7 +11,7 @@ namespace CLorvarenCustCtrl
     /// <b>Profile レジストリアクセスの集成クラス</b> 
     /// 
     /// <para>
-    /// EvtaVioに含まれる、C#のAjcApiクラスを静的・簡略化したものです。
+    /// EvtaVioに含まれる、C#のCLorvarenApiクラスを静的・簡略化したものです。
     /// レジストリをINIファイルのように扱うことができます。
     /// </para>
     /// 
