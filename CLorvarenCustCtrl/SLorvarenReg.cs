@@ -1066,9 +1066,9 @@ namespace CLorvarenCustCtrl
                     }
                     // -1 (nothing selected, or the key is missing) leaves SelectedIndex unchanged,
                     // and so does a saved index at or beyond the number of items actually loaded.
-                    int temp = Read(sec, "CboSel", -1);
-                    if (temp >= 0 && temp < cb.Items.Count) {
-                        cb.SelectedIndex = temp;
+                    int sel = Read(sec, "CboSel", -1);
+                    if (sel >= 0 && sel < cb.Items.Count) {
+                        cb.SelectedIndex = sel;
                     }
                 }
             }
