@@ -998,16 +998,16 @@ namespace CLorvarenCustCtrl
                             // two characters is skipped without being added.
                             prefix = buf.Substring(0, 2);
                             buf = buf.Remove(0, 2);
-                            int ne = lb.Items.Add(buf);
+                            int added = lb.Items.Add(buf);
                             // The flags are applied to the index that Add returned. With a sorted
                             // list this index can differ from the saved position i.
-                            if (ne >= 0) {
+                            if (added >= 0) {
                                 if ((prefix == "10") || (prefix == "11")) {
-                                    lb.SetSelected(ne, true);
+                                    lb.SetSelected(added, true);
                                 }
                                 if (ctrl_type.Name == "CheckedListBox") {
                                     if ((prefix == "01") || (prefix == "11")) {
-                                        ((CheckedListBox)list_box).SetItemCheckState(ne, CheckState.Checked);
+                                        ((CheckedListBox)list_box).SetItemCheckState(added, CheckState.Checked);
                                     }
                                 }
                             }
