@@ -45,13 +45,13 @@ namespace EvtaVio
         }
 
         /// <summary>
-        /// 1041 is the Windows locale id for Japanese (ja-JP). Every other language id, including
-        /// English variants, returns Eng.
+        /// ELangId.Japanese (1041) is the Windows locale id for Japanese (ja-JP). Every other
+        /// language id, including English variants, returns Eng.
         /// </summary>
         public static string LngSel(string Jpn, string Eng)
         {
             string sRet;
-            if ((int)AjcGetLangId() == 1041)
+            if (AjcGetLangId() == CLorvarenCustCtrl.ELangId.Japanese)
             {
                 sRet = Jpn;
             }
