@@ -76,7 +76,7 @@ namespace EvtaVio
             u_sRet = AjcMsilEncDblBrkt(u_sRet);
 
             Int32 ix;
-            string sft = AjcMsilGetFormatItem(u_sRet, out ix);
+            string item = AjcMsilGetFormatItem(u_sRet, out ix);
             // An index of -1 ends the loop. An index at or past args.Length throws
             // IndexOutOfRangeException when args[ix] is read.
             while (ix != -1)
@@ -86,11 +86,11 @@ namespace EvtaVio
                 // Any other index would make string.Format throw FormatException.
                 if (ix == 0)
                 {
-                    fmt = sft;
+                    fmt = item;
                 }
                 else
                 {
-                    fmt = AjcMsilFormatIxToZero(sft);
+                    fmt = AjcMsilFormatIxToZero(item);
                 }
                 string str = string.Format(fmt, args[ix]);
                 // Braces in the formatted value are encoded, so text coming from an argument is
@@ -98,8 +98,8 @@ namespace EvtaVio
                 str = AjcMsilEncBrkt(str);
                 // Replace swaps every occurrence of the same item text, so a repeated item is
                 // formatted once and filled everywhere.
-                u_sRet = u_sRet.Replace(sft, str);
-                sft = AjcMsilGetFormatItem(u_sRet, out ix);
+                u_sRet = u_sRet.Replace(item, str);
+                item = AjcMsilGetFormatItem(u_sRet, out ix);
             }
             // Restores the brackets encoded above, only after all items are filled.
             u_sRet = AjcMsilRcvBrkt(u_sRet);
