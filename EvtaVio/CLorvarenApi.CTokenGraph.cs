@@ -23,24 +23,24 @@ namespace EvtaVio
             bool ret;
             // The capacity is handed to the native call so it knows how much room the buffer has;
             // 1024 characters is the largest token text this wrapper can return.
-            StringBuilder cStr = new StringBuilder(1024);
+            StringBuilder sylBuf = new StringBuilder(1024);
 
             // Every wrapper in this class picks the 32-bit or the 64-bit entry point by the
             // current process. Both branches must always pass the same arguments in the same
             // order.
             if (Is32Bit())
             {
-                ret = A32CtkPeekToken(hCtk, cStr, cStr.Capacity);
+                ret = A32CtkPeekToken(hCtk, sylBuf, sylBuf.Capacity);
             }
             else
             {
-                ret = A64CtkPeekToken(hCtk, cStr, cStr.Capacity);
+                ret = A64CtkPeekToken(hCtk, sylBuf, sylBuf.Capacity);
             }
 
 
             // syl is filled even when ret is false, so it is never null. If the native side wrote
             // nothing, the buffer is still empty and the caller gets an empty string.
-            syl = cStr.ToString();
+            syl = sylBuf.ToString();
 
             // The string and the boolean are returned separately, so callers must check ret before
             // trusting syl.
@@ -71,24 +71,24 @@ namespace EvtaVio
 
 
         //*********************************************************************
-        // エラーパッドのハンドルクローンを取得
+        // トークナイザのハンドルクローンを取得
         //*********************************************************************
         // 戻り値 : IntPtr
         public static System.IntPtr AjcCtkGetReplicatedHandle(System.IntPtr hCtk)
         {
-            System.IntPtr hErrPExtend;
+            System.IntPtr hReplica;
 
             if (Is32Bit())
             {
                 // The handle returned is a separate handle from hCtk.
-                hErrPExtend = A32CtkGetReplicatedHandle(hCtk);
+                hReplica = A32CtkGetReplicatedHandle(hCtk);
             }
             else
             {
-                hErrPExtend = A64CtkGetReplicatedHandle(hCtk);
+                hReplica = A64CtkGetReplicatedHandle(hCtk);
             }
 
-            return hErrPExtend;
+            return hReplica;
         }
 
         //*********************************************************************
