@@ -209,15 +209,15 @@ public static partial class CLorvarenApi {
    		// The native side writes the dropped path into this 512-character buffer. When the call
    		// returns false, the buffer is ignored and an empty string is returned, so "" means no
    		// file was available.
-   		StringBuilder tmpStr = new StringBuilder(512);
+   		StringBuilder fileNameBuf = new StringBuilder(512);
    		if (Is32Bit()){
-    		if (A32TchGetDroppedFile(hwnd, tmpStr))
-       			r = tmpStr.ToString();
+    		if (A32TchGetDroppedFile(hwnd, fileNameBuf))
+       			r = fileNameBuf.ToString();
     		else
        			r = "";
    		}else{
-    		if (A64TchGetDroppedFile(hwnd, tmpStr))
-       			r = tmpStr.ToString();
+    		if (A64TchGetDroppedFile(hwnd, fileNameBuf))
+       			r = fileNameBuf.ToString();
     		else
        			r = "";
    		}
@@ -229,15 +229,15 @@ public static partial class CLorvarenApi {
    		String r;
    		// This follows the same rule as AjcTchGetDroppedFile: a 512-character buffer is used, and
    		// "" is returned when the native call reports failure.
-   		StringBuilder tmpStr = new StringBuilder(512);
+   		StringBuilder dirNameBuf = new StringBuilder(512);
    		if (Is32Bit()) {
-    		if (A32TchGetDroppedDir(hwnd, tmpStr))
-       			r = tmpStr.ToString();
+    		if (A32TchGetDroppedDir(hwnd, dirNameBuf))
+       			r = dirNameBuf.ToString();
     		else
        			r = "";
    		}else{
-    		if (A64TchGetDroppedDir(hwnd, tmpStr))
-       			r = tmpStr.ToString();
+    		if (A64TchGetDroppedDir(hwnd, dirNameBuf))
+       			r = dirNameBuf.ToString();
     		else
        			r = "";
    		}
@@ -1061,15 +1061,15 @@ public static partial class CLorvarenApi {
     	String r;
     	// The text view follows the same contract as the chart's dropped-file call: a
     	// 512-character buffer is used, and "" is returned on failure.
-    	StringBuilder tmpStr = new StringBuilder(512);
+    	StringBuilder fileNameBuf = new StringBuilder(512);
     	if (Is32Bit()) {
-     		if (A32VthGetDroppedFile(hwnd, tmpStr))
-        		r = tmpStr.ToString();
+     		if (A32VthGetDroppedFile(hwnd, fileNameBuf))
+        		r = fileNameBuf.ToString();
      		else
         		r = "";
     	}else{
-     		if (A64VthGetDroppedFile(hwnd, tmpStr))
-        		r = tmpStr.ToString();
+     		if (A64VthGetDroppedFile(hwnd, fileNameBuf))
+        		r = fileNameBuf.ToString();
      		else
         		r = "";
     	}
@@ -1080,15 +1080,15 @@ public static partial class CLorvarenApi {
 	public static string AjcVthGetDroppedDir(IntPtr hwnd){
     	String r;
     	// The dropped directory uses the same 512-character buffer, and "" is returned on failure.
-    	StringBuilder tmpStr = new StringBuilder(512);
+    	StringBuilder dirNameBuf = new StringBuilder(512);
     	if (Is32Bit()) {
-     		if (A32VthGetDroppedDir(hwnd, tmpStr))
-        		r = tmpStr.ToString();
+     		if (A32VthGetDroppedDir(hwnd, dirNameBuf))
+        		r = dirNameBuf.ToString();
      		else
          		r = "";
     	}else{
-     		if (A64VthGetDroppedDir(hwnd, tmpStr))
-        		r = tmpStr.ToString();
+     		if (A64VthGetDroppedDir(hwnd, dirNameBuf))
+        		r = dirNameBuf.ToString();
      		else
          		r = "";
     	}
