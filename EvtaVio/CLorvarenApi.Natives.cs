@@ -186,9 +186,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe ushort A64BlkXMODEM(void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A32ByteCharToWideChar(void* pSrc, StringBuilder p2, int p3);
+        private static extern unsafe int A32ByteCharToWideChar(void* pSrc, StringBuilder pBuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A64ByteCharToWideChar(void* pSrc, StringBuilder p2, int p3);
+        private static extern unsafe int A64ByteCharToWideChar(void* pSrc, StringBuilder pBuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe byte A32CalcByteSumN(void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -586,9 +586,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern ushort A64CrcItR(byte ByteData, ushort ini);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A32CtkCreate(int p1, CtkCbkGetS cbGetS, IntPtr cbp);
+        private static extern IntPtr A32CtkCreate(int flag, CtkCbkGetS cbGetS, IntPtr cbp);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A64CtkCreate(int p1, CtkCbkGetS cbGetS, IntPtr cbp);
+        private static extern IntPtr A64CtkCreate(int flag, CtkCbkGetS cbGetS, IntPtr cbp);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32CtkDelete(IntPtr hCtk);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -626,9 +626,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A64CtkGetReplicatedHandle(IntPtr hCtk);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32CtkGetToken(IntPtr hCtk, StringBuilder CtkSyl, int p3);
+        private static extern bool A32CtkGetToken(IntPtr hCtk, StringBuilder CtkSyl, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64CtkGetToken(IntPtr hCtk, StringBuilder CtkSyl, int p3);
+        private static extern bool A64CtkGetToken(IntPtr hCtk, StringBuilder CtkSyl, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern string A32CtkGetTokenString(ECtkCode tkn);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -670,9 +670,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CtkIsValue(ECtkCode tkn);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int p3);
+        private static extern bool A32CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int p3);
+        private static extern bool A64CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32CtkReset(IntPtr hCtk);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -702,9 +702,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern int A64EnumFileMatchingListMsil(string path1, string path2, EFmlOpt opt, IntPtr cbp, FopCbkFmlQuery cbQuery, FopCbkFmlEnum cbEnum);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32ExitWindows(EExitWindows p1);
+        private static extern bool A32ExitWindows(EExitWindows flag);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64ExitWindows(EExitWindows p1);
+        private static extern bool A64ExitWindows(EExitWindows flag);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A32FAppend(string FilePath, ETextEncode tec, EBomMode fBOM);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -782,13 +782,13 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern long A64FGetPoint(IntPtr hFile);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A32FGetS(IntPtr hFile, IntPtr sb, int p3);
+        private static extern IntPtr A32FGetS(IntPtr hFile, IntPtr pBuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A64FGetS(IntPtr hFile, IntPtr sb, int p3);
+        private static extern IntPtr A64FGetS(IntPtr hFile, IntPtr pBuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A32FGetS(IntPtr hFile, StringBuilder sb, int p3);
+        private static extern IntPtr A32FGetS(IntPtr hFile, StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A64FGetS(IntPtr hFile, StringBuilder sb, int p3);
+        private static extern IntPtr A64FGetS(IntPtr hFile, StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern ETextEncode A32FGetTec(IntPtr hFile);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1482,13 +1482,13 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64G3dTriangle(IntPtr hwnd, int id, double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32GetAfterPrefix(string str, string prefix, out int val, StringBuilder sb, int p5);
+        private static extern bool A32GetAfterPrefix(string str, string prefix, out int val, StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64GetAfterPrefix(string str, string prefix, out int val, StringBuilder sb, int p5);
+        private static extern bool A64GetAfterPrefix(string str, string prefix, out int val, StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetAppPath(StringBuilder sbPath, int p2);
+        private static extern void A32GetAppPath(StringBuilder sbPath, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetAppPath(StringBuilder sbPath, int p2);
+        private static extern void A64GetAppPath(StringBuilder sbPath, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern int A32GetConsoleBackColor();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1518,9 +1518,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern int A64GetConsolePalByIx(int ix);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetConsolePalette(ref int p1);
+        private static extern void A32GetConsolePalette(ref int palette);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetConsolePalette(ref int p1);
+        private static extern void A64GetConsolePalette(ref int palette);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32GetConsoleWndRect(out int left, out int top, out int right, out int bottom);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1538,9 +1538,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64GetFolderName(IntPtr hOwner, string wndTitle, string boxTitle, StringBuilder s, bool fTailIsDelimiter);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetIniFilePath(StringBuilder sbIniFileName, int p2);
+        private static extern void A32GetIniFilePath(StringBuilder sbIniFileName, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetIniFilePath(StringBuilder sbIniFileName, int p2);
+        private static extern void A64GetIniFilePath(StringBuilder sbIniFileName, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern ELangId A32GetLangId();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1586,25 +1586,25 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern uint A64GetProfileHex(string sec, string key, uint defValue);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32GetProfilePath(StringBuilder sbProfile, int p2);
+        private static extern bool A32GetProfilePath(StringBuilder sbProfile, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64GetProfilePath(StringBuilder sbProfile, int p2);
+        private static extern bool A64GetProfilePath(StringBuilder sbProfile, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetProfileStr(string sec, string key, string defValue, StringBuilder sbContents, int p5);
+        private static extern void A32GetProfileStr(string sec, string key, string defValue, StringBuilder sbContents, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetProfileStr(string sec, string key, string defValue, StringBuilder sbContents, int p5);
+        private static extern void A64GetProfileStr(string sec, string key, string defValue, StringBuilder sbContents, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetRegMidPath(StringBuilder sbMidPath, int p2);
+        private static extern void A32GetRegMidPath(StringBuilder sbMidPath, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetRegMidPath(StringBuilder sbMidPath, int p2);
+        private static extern void A64GetRegMidPath(StringBuilder sbMidPath, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32GetRegOptionVolatile();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64GetRegOptionVolatile();
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetRegRootPath(StringBuilder sbRootPath, int p2);
+        private static extern void A32GetRegRootPath(StringBuilder sbRootPath, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetRegRootPath(StringBuilder sbRootPath, int p2);
+        private static extern void A64GetRegRootPath(StringBuilder sbRootPath, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern EAjcHKey A32GetRegTopKey();
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1614,17 +1614,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64GetSaveFile(IntPtr hOwner, string title, string filter, string defExt, StringBuilder s, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32GetVersion(StringBuilder sbVersion, int p2);
+        private static extern void A32GetVersion(StringBuilder sbVersion, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64GetVersion(StringBuilder sbVersion, int p2);
+        private static extern void A64GetVersion(StringBuilder sbVersion, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32Init(int p1, int p2);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64Init(int p1, int p2);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A32MAlloc(IntPtr size, string p2, int p3);
+        private static extern IntPtr A32MAlloc(IntPtr size, string file, int line);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr A64MAlloc(IntPtr size, string p2, int p3);
+        private static extern IntPtr A64MAlloc(IntPtr size, string file, int line);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A32MemCopy(IntPtr pDest, IntPtr pSrc, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1766,9 +1766,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern unsafe ushort A64PartCrcItR(void* p, int len, ushort ini);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32PathCat(StringBuilder sb, string s2, int p3);
+        private static extern void A32PathCat(StringBuilder sb, string s2, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64PathCat(StringBuilder sb, string s2, int p3);
+        private static extern void A64PathCat(StringBuilder sb, string s2, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32PathExists(string path);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1802,9 +1802,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64PpcDeleteForMSIL(IntPtr hPpc);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32PpcGetErrMsgTextForMSIL(StringBuilder errsymbuf, int p2);
+        private static extern void A32PpcGetErrMsgTextForMSIL(StringBuilder errsymbuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64PpcGetErrMsgTextForMSIL(StringBuilder errsymbuf, int p2);
+        private static extern void A64PpcGetErrMsgTextForMSIL(StringBuilder errsymbuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern EPpcOption A32PpcGetOption(IntPtr hPpc);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1910,9 +1910,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64PpcTokenStreamToFileForMSIL(IntPtr hPpc, string OutPath, bool fExpInc, int p4);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32PtrToString(IntPtr pStr, StringBuilder sbAccept, int p3);
+        private static extern void A32PtrToString(IntPtr pStr, StringBuilder sbAccept, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64PtrToString(IntPtr pStr, StringBuilder sbAccept, int p3);
+        private static extern void A64PtrToString(IntPtr pStr, StringBuilder sbAccept, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern int A32PtrToStrLen(IntPtr pStr);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -1978,9 +1978,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64RegHkCuEnvDelPathItem(string path, bool fErase);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32RegHkCuEnvGet(string name, out ERegType type, StringBuilder valbuf, int p4);
+        private static extern void A32RegHkCuEnvGet(string name, out ERegType type, StringBuilder valbuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64RegHkCuEnvGet(string name, out ERegType type, StringBuilder valbuf, int p4);
+        private static extern void A64RegHkCuEnvGet(string name, out ERegType type, StringBuilder valbuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32RegHkCuEnvPut(string name, ERegType type, string text);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2006,9 +2006,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64RegHkLmEnvDelPathItem(string path, bool fErase);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32RegHkLmEnvGet(string name, out ERegType type, StringBuilder valbuf, int p4);
+        private static extern void A32RegHkLmEnvGet(string name, out ERegType type, StringBuilder valbuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64RegHkLmEnvGet(string name, out ERegType type, StringBuilder valbuf, int p4);
+        private static extern void A64RegHkLmEnvGet(string name, out ERegType type, StringBuilder valbuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32RegHkLmEnvPut(string name, ERegType type, string text);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2098,45 +2098,45 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern int A64ScpGetGrayRbt(IntPtr hScp);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetMySlotForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetMySlotForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetMySlotForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetMySlotForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetMySlotPathNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetMySlotPathNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetMySlotPathNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetMySlotPathNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int p3);
+        private static extern void A32ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int p3);
+        private static extern void A64ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A32ScpGetPortName(IntPtr hScp);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A64ScpGetPortName(IntPtr hScp);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetPortNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetPortNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetPortNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetPortNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A32ScpGetPortPathName(IntPtr hScp);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A64ScpGetPortPathName(IntPtr hScp);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetPortPathNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetPortPathNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetPortPathNameForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetPortPathNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetProfileSectForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetProfileSectForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetProfileSectForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetProfileSectForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetRmtHostForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetRmtHostForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetRmtHostForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetRmtHostForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetRmtSlotForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A32ScpGetRmtSlotForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetRmtSlotForMSIL(IntPtr hScp, StringBuilder st, int p3);
+        private static extern void A64ScpGetRmtSlotForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern int A32ScpGetSelectedPort(IntPtr hScp);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2218,17 +2218,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64ScpSaveParamToProfile(IntPtr hScp, string pSect);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32ScpSendBinData(IntPtr hScp, IntPtr p2, int p3);
+        private static extern bool A32ScpSendBinData(IntPtr hScp, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64ScpSendBinData(IntPtr hScp, IntPtr p2, int p3);
+        private static extern bool A64ScpSendBinData(IntPtr hScp, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32ScpSendBinData(IntPtr hScp, ref byte p2, int p3);
+        private static extern bool A32ScpSendBinData(IntPtr hScp, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64ScpSendBinData(IntPtr hScp, ref byte p2, int p3);
+        private static extern bool A64ScpSendBinData(IntPtr hScp, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A32ScpSendBinData(IntPtr hScp, void* p2, int p3);
+        private static extern unsafe bool A32ScpSendBinData(IntPtr hScp, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A64ScpSendBinData(IntPtr hScp, void* p2, int p3);
+        private static extern unsafe bool A64ScpSendBinData(IntPtr hScp, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ScpSendBreak(IntPtr hScp, bool fBreak);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2242,17 +2242,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64ScpSendCharW(IntPtr hScp, ushort code);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32ScpSendPacket(IntPtr hScp, IntPtr p2, int p3);
+        private static extern int A32ScpSendPacket(IntPtr hScp, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64ScpSendPacket(IntPtr hScp, IntPtr p2, int p3);
+        private static extern int A64ScpSendPacket(IntPtr hScp, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32ScpSendPacket(IntPtr hScp, ref byte p2, int p3);
+        private static extern int A32ScpSendPacket(IntPtr hScp, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64ScpSendPacket(IntPtr hScp, ref byte p2, int p3);
+        private static extern int A64ScpSendPacket(IntPtr hScp, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A32ScpSendPacket(IntPtr hScp, void* p2, int p3);
+        private static extern unsafe int A32ScpSendPacket(IntPtr hScp, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A64ScpSendPacket(IntPtr hScp, void* p2, int p3);
+        private static extern unsafe int A64ScpSendPacket(IntPtr hScp, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32ScpSendText(IntPtr hScp, string pTxt, int lTxt);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2410,17 +2410,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64SctRelEventData(IntPtr hSct, IntPtr lParam);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32SctSendBinData(IntPtr hSct, IntPtr p2, int p3);
+        private static extern bool A32SctSendBinData(IntPtr hSct, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64SctSendBinData(IntPtr hSct, IntPtr p2, int p3);
+        private static extern bool A64SctSendBinData(IntPtr hSct, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32SctSendBinData(IntPtr hSct, ref byte p2, int p3);
+        private static extern bool A32SctSendBinData(IntPtr hSct, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64SctSendBinData(IntPtr hSct, ref byte p2, int p3);
+        private static extern bool A64SctSendBinData(IntPtr hSct, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A32SctSendBinData(IntPtr hSct, void* p2, int p3);
+        private static extern unsafe bool A32SctSendBinData(IntPtr hSct, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A64SctSendBinData(IntPtr hSct, void* p2, int p3);
+        private static extern unsafe bool A64SctSendBinData(IntPtr hSct, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32SctSendCharA(IntPtr hSct, byte code);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2430,17 +2430,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64SctSendCharW(IntPtr hSct, ushort code);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32SctSendPacket(IntPtr hSct, IntPtr p2, int p3);
+        private static extern int A32SctSendPacket(IntPtr hSct, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64SctSendPacket(IntPtr hSct, IntPtr p2, int p3);
+        private static extern int A64SctSendPacket(IntPtr hSct, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32SctSendPacket(IntPtr hSct, ref byte p2, int p3);
+        private static extern int A32SctSendPacket(IntPtr hSct, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64SctSendPacket(IntPtr hSct, ref byte p2, int p3);
+        private static extern int A64SctSendPacket(IntPtr hSct, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A32SctSendPacket(IntPtr hSct, void* p2, int p3);
+        private static extern unsafe int A32SctSendPacket(IntPtr hSct, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A64SctSendPacket(IntPtr hSct, void* p2, int p3);
+        private static extern unsafe int A64SctSendPacket(IntPtr hSct, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32SctSendText(IntPtr hSct, [MarshalAs(UnmanagedType.LPStr)] string pTxt, int lTxt);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2530,9 +2530,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64SetConsolePalByIx(int ix, int i);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32SetConsolePalette(ref int p1);
+        private static extern void A32SetConsolePalette(ref int palette);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64SetConsolePalette(ref int p1);
+        private static extern void A64SetConsolePalette(ref int palette);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32SetConsoleScreenBufferSize(int cx, int cy);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2694,9 +2694,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64SetRegRootPath(string RootPath);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32SetRegTopKey(IntPtr p1);
+        private static extern void A32SetRegTopKey(IntPtr hKey);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64SetRegTopKey(IntPtr p1);
+        private static extern void A64SetRegTopKey(IntPtr hKey);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern void A32SetWordSum(IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2918,9 +2918,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern int A64SsvGetIndex(IntPtr hCli);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32SsvGetIpAddrStr(IntPtr hCli, StringBuilder result, int p3);
+        private static extern void A32SsvGetIpAddrStr(IntPtr hCli, StringBuilder result, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64SsvGetIpAddrStr(IntPtr hCli, StringBuilder result, int p3);
+        private static extern void A64SsvGetIpAddrStr(IntPtr hCli, StringBuilder result, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern ESsvServOpt A32SsvGetOpt(IntPtr hSsv);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2970,17 +2970,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64SsvRelEventData(IntPtr hSsv, IntPtr lParam);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32SsvSendBinData(IntPtr hCli, IntPtr p2, int p3);
+        private static extern bool A32SsvSendBinData(IntPtr hCli, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64SsvSendBinData(IntPtr hCli, IntPtr p2, int p3);
+        private static extern bool A64SsvSendBinData(IntPtr hCli, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32SsvSendBinData(IntPtr hCli, ref byte p2, int p3);
+        private static extern bool A32SsvSendBinData(IntPtr hCli, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64SsvSendBinData(IntPtr hCli, ref byte p2, int p3);
+        private static extern bool A64SsvSendBinData(IntPtr hCli, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A32SsvSendBinData(IntPtr hCli, void* p2, int p3);
+        private static extern unsafe bool A32SsvSendBinData(IntPtr hCli, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe bool A64SsvSendBinData(IntPtr hCli, void* p2, int p3);
+        private static extern unsafe bool A64SsvSendBinData(IntPtr hCli, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32SsvSendCharA(IntPtr hCli, byte code);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -2990,17 +2990,17 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64SsvSendCharW(IntPtr hCli, ushort code);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32SsvSendPacket(IntPtr hCli, IntPtr p2, int p3);
+        private static extern int A32SsvSendPacket(IntPtr hCli, IntPtr p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64SsvSendPacket(IntPtr hCli, IntPtr p2, int p3);
+        private static extern int A64SsvSendPacket(IntPtr hCli, IntPtr p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern int A32SsvSendPacket(IntPtr hCli, ref byte p2, int p3);
+        private static extern int A32SsvSendPacket(IntPtr hCli, ref byte p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern int A64SsvSendPacket(IntPtr hCli, ref byte p2, int p3);
+        private static extern int A64SsvSendPacket(IntPtr hCli, ref byte p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A32SsvSendPacket(IntPtr hCli, void* p2, int p3);
+        private static extern unsafe int A32SsvSendPacket(IntPtr hCli, void* p, int len);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern unsafe int A64SsvSendPacket(IntPtr hCli, void* p2, int p3);
+        private static extern unsafe int A64SsvSendPacket(IntPtr hCli, void* p, int len);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32SsvSendText(IntPtr hCli, [MarshalAs(UnmanagedType.LPStr)] string pTxt, int lTxt);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3058,9 +3058,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64StrRmvSepChar(StringBuilder sb);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32StrSepDecimal(StringBuilder sb, int p2);
+        private static extern bool A32StrSepDecimal(StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64StrSepDecimal(StringBuilder sb, int p2);
+        private static extern bool A64StrSepDecimal(StringBuilder sb, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern double A32Tan(double degree);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
