@@ -12,9 +12,9 @@ namespace EvtaVio
         #region Generic Zentanor Core Functions
 
         /// <summary>
-        /// Allocate Spec parser.
+        /// Allocate the optional symbols of the C preprocessor.
         /// </summary>
-        /// <param name="hPpc">Handle to Spec parser</param>
+        /// <param name="hPpc">Handle to C preprocessor</param>
         /// <param name="n">Number of optional symbols</param>
         /// <returns>true when succeeded.</returns>
         public static bool AjcPpcOptSymCreate(System.IntPtr hPpc, int n)
@@ -38,7 +38,7 @@ namespace EvtaVio
         /// <summary>
         /// Set optional symbol.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="ix">Index.</param>
         /// <param name="OptSym">Optional symbol.</param>
         /// <returns>true when succeeded.</returns>
@@ -57,9 +57,9 @@ namespace EvtaVio
         }
 
         /// <summary>
-        /// Specify callback function on Parser event.
+        /// Specify callback function on any preprocessor event.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcAnyEvt(System.IntPtr hPpc, PpcCbkNtcAnyEvt cb)
         {
@@ -77,7 +77,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on detection of file and line.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcFileLno(System.IntPtr hPpc, PpcCbkNtcFileLno cb)
         {
@@ -94,7 +94,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on noteic of search start.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcSrhStart(System.IntPtr hPpc, PpcCbkNtcSrhStart cb)
         {
@@ -111,7 +111,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on notic of search directory.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcSrhDir(System.IntPtr hPpc, PpcCbkNtcSrhDir cb)
         {
@@ -128,7 +128,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on notic of search end.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcSrhEnd(System.IntPtr hPpc, PpcCbkNtcSrhEnd cb)
         {
@@ -145,7 +145,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on optional symbol impact.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcOptSym(System.IntPtr hPpc, PpcCbkNtcOptSym cb)
         {
@@ -161,7 +161,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on macro definition.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcMacDef(System.IntPtr hPpc, PpcCbkNtcMacDef cb)
         {
@@ -177,7 +177,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on macro call.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcMacRef(System.IntPtr hPpc, PpcCbkNtcMacRef cb)
         {
@@ -193,7 +193,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on code generation.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcOutput(System.IntPtr hPpc, PpcCbkNtcOutput cb)
         {
@@ -207,14 +207,14 @@ namespace EvtaVio
         }
 
         /// <summary>
-        /// Specify callback function on spec text generation.
+        /// Specify callback function on notice of source text encoding.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call back function.</param>
         public static void AjcPpcSetCbNtcSrcTec(System.IntPtr hPpc, PpcCbkNtcSrcTec cb)
         {
             if (Is32Bit()) {
-                // Keep this callback delegate referenced while spec text can be generated.
+                // Keep this callback delegate referenced while source encodings can be reported.
                 A32PpcSetCbNtcSrcTec(hPpc, cb);
             } else {
                 A64PpcSetCbNtcSrcTec(hPpc, cb);
@@ -225,7 +225,7 @@ namespace EvtaVio
         /// <summary>
         /// Specify callback function on detection of parsing error.
         /// </summary>
-        /// <param name="hPpc">Handle to spec parser.</param>
+        /// <param name="hPpc">Handle to C preprocessor.</param>
         /// <param name="cb">Call bakc function.</param>
         public static void AjcPpcSetCbNtcError(System.IntPtr hPpc, PpcCbkNtcError cb)
         {
@@ -239,7 +239,7 @@ namespace EvtaVio
         }
 
         /// <summary>
-        /// Retrieve error message of spec parser for C#.
+        /// Retrieve error message of C preprocessor for C#.
         /// </summary>
         /// <returns>Error message.</returns>
         public static string AjcPpcGetErrMsgTextForMSIL()
