@@ -301,7 +301,7 @@ namespace EvtaVio
         /// </summary>
         /// <param name="name">Environment variable name</param>
         /// <param name="type">Variable value type.</param>
-        /// <returns>Variable name</returns>
+        /// <returns>Variable value</returns>
         public static string AjcRegHkCuEnvGet(string name, out ERegType type)
         {
             // Values longer than 1024 characters are limited by the capacity passed here. The
@@ -326,7 +326,7 @@ namespace EvtaVio
         /// </summary>
         /// <param name="name">Environment variable name</param>
         /// <param name="type">Variable value type.</param>
-        /// <returns>Variable name</returns>
+        /// <returns>Variable value</returns>
         public static string AjcRegHkLmEnvGet(string name, out ERegType type)
         {
             // Same 1024-character limit as the HKEY_CURRENT_USER read.
@@ -1189,14 +1189,13 @@ namespace EvtaVio
         /// <param name="hScp">Communication port handle</param>
         /// <param name="p">Pointer for binary image</param>
         /// <param name="len">Length of binary image</param>
-        /// <returns>true when succeeded</returns>
+        /// <returns>>0 when succeeded</returns>
         public unsafe static int AjcScpSendPacket(System.IntPtr hScp, void* p, int len)
         {
             int ret;
 
             if (Is32Bit()) {
-                // Returns an int, with a value greater than 0 meaning success, even though the doc
-                // comment above says true.
+                // Returns an int, with a value greater than 0 meaning success.
                 ret = A32ScpSendPacket(hScp, p, len);
             } else {
                 ret = A64ScpSendPacket(hScp, p, len);
