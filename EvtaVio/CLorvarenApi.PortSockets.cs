@@ -208,8 +208,7 @@ namespace EvtaVio
                 AjcSctGetRxTextCodeRet = (ESctRxTextCode)A32SctGetRxTextCode(hSct);
             else
                 AjcSctGetRxTextCodeRet = (ESctRxTextCode)A64SctGetRxTextCode(hSct);
-            // The extra cast here is a no-op, because the variable already has this enum type.
-            return (ESctRxTextCode)AjcSctGetRxTextCodeRet;
+            return AjcSctGetRxTextCodeRet;
         }
 
         //AjcSctGetActualRxTextCode

@@ -1110,9 +1110,9 @@ namespace EvtaVio
                 // The first element is passed by reference as the start of the block, and
                 // bin.Length as its size. A null array throws NullReferenceException and an empty
                 // array throws IndexOutOfRangeException, both before the native call.
-                ret = A32ScpSendBinData(hScp, ref bin[0], (int)bin.Length);
+                ret = A32ScpSendBinData(hScp, ref bin[0], bin.Length);
             } else {
-                ret = A64ScpSendBinData(hScp, ref bin[0], (int)bin.Length);
+                ret = A64ScpSendBinData(hScp, ref bin[0], bin.Length);
             }
 
             return ret;
@@ -1174,9 +1174,9 @@ namespace EvtaVio
             if (Is32Bit()) {
                 // Returns an int rather than a bool. A value greater than 0 means success. A null
                 // or empty array throws before reaching native code, as in AjcScpSendBinData.
-                ret = A32ScpSendPacket(hScp, ref bin[0], (int)bin.Length);
+                ret = A32ScpSendPacket(hScp, ref bin[0], bin.Length);
             } else {
-                ret = A64ScpSendPacket(hScp, ref bin[0], (int)bin.Length);
+                ret = A64ScpSendPacket(hScp, ref bin[0], bin.Length);
             }
 
 
