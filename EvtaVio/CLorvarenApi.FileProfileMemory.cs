@@ -1246,17 +1246,17 @@ namespace EvtaVio {
 		} 
 		public static unsafe string AjcByteCharToWideChar(void* pSrc) {
 			//文字数を確認
-			int ll;
+			int len;
 			if (Is32Bit()) {
 				// A first call with a null buffer and zero length only asks for the needed size,
 				// so no characters are written yet.
-				ll = A32ByteCharToWideChar(pSrc, null, 0);
+				len = A32ByteCharToWideChar(pSrc, null, 0);
 			} else {
-				ll = A64ByteCharToWideChar(pSrc, null, 0);
+				len = A64ByteCharToWideChar(pSrc, null, 0);
 			}
 			// The buffer is sized from the length the first call reported, and the second call is
 			// limited to that same capacity.
-			var sb = new StringBuilder(ll);
+			var sb = new StringBuilder(len);
 			//変換実行
 			if (Is32Bit()) {
 				A32ByteCharToWideChar(pSrc, sb, sb.Capacity);
