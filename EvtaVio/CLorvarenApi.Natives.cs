@@ -2106,9 +2106,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64ScpGetMySlotPathNameForMSIL(IntPtr hScp, StringBuilder st, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern void A32ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int lBuf);
+        private static extern void A32ScpGetPortDevName(string ComPortName, StringBuilder namebuf, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern void A64ScpGetPortDevName(string ComPortName, StringBuilder numbuf, int lBuf);
+        private static extern void A64ScpGetPortDevName(string ComPortName, StringBuilder namebuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr A32ScpGetPortName(IntPtr hScp);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]

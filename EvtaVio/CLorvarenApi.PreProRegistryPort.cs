@@ -1693,17 +1693,17 @@ namespace EvtaVio
         {
             // The buffer is 512 characters, which limits the longest device file name this can
             // return.
-            System.Text.StringBuilder numbuf = new System.Text.StringBuilder(512);
+            System.Text.StringBuilder namebuf = new System.Text.StringBuilder(512);
 
             if (Is32Bit()) {
-                A32ScpGetPortDevName(ComPortName, numbuf, numbuf.Capacity);
+                A32ScpGetPortDevName(ComPortName, namebuf, namebuf.Capacity);
             } else { 
-                A64ScpGetPortDevName(ComPortName, numbuf, numbuf.Capacity);
+                A64ScpGetPortDevName(ComPortName, namebuf, namebuf.Capacity);
             }
 
             // An empty string comes back if the native call writes nothing, for example for a name
             // it does not recognize.
-            return numbuf.ToString();
+            return namebuf.ToString();
         }
 
         //// +++++ Advanced Functions
