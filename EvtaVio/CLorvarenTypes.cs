@@ -172,7 +172,7 @@ namespace CLorvarenCustCtrl
     }
 
     /// <summary>C tokenizer: token code (reserved words from 0x100 and delimiters from 0x200, in
-    /// the order of the stand-in's tables; the C++ ones count only with optCPlusPlus)</summary>
+    /// the order of ZentanorLib's tables; the C++ ones count only with optCPlusPlus)</summary>
     public enum ECtkCode
     {
         EOF = 0, SPACE, NEWLINE, COMMENT, OTHER,
