@@ -131,7 +131,7 @@ namespace CLorvarenCustCtrl
     public delegate bool SplCbkNtcStr(string str, IntPtr cbp);
     [UnmanagedFunctionPointer(CallingConvention.Winapi, CharSet = CharSet.Unicode)]
     public delegate bool FsrCbkFindFile(int nest, string path, string file, EFileAtt att, uint ftime, IntPtr cbp);
-    public delegate bool CtkCbkGetS(nint pBuf, int lBuf, nint cbp);
+    public delegate bool CtkCbkGetS(IntPtr pBuf, int lBuf, IntPtr cbp);
 
     //----- Socket server: event arguments and events (CLorvarenSockServer) ---------------------------
     public class SsvArgRxText : EventArgs { public IntPtr hClient; public string text; }
