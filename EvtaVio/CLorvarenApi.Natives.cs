@@ -670,9 +670,9 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern bool A64CtkIsValue(ECtkCode tkn);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int lBuf);
+        private static extern bool A32CtkPeekToken(IntPtr hCtk, StringBuilder CtkSyl, int lBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64CtkPeekToken(IntPtr hCtk, StringBuilder cStr, int lBuf);
+        private static extern bool A64CtkPeekToken(IntPtr hCtk, StringBuilder CtkSyl, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32CtkReset(IntPtr hCtk);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3130,13 +3130,13 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern void A64TchGetChkBoxTipTextForMSIL(IntPtr hwnd, int n, StringBuilder pBuf, int lBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32TchGetDroppedDir(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A32TchGetDroppedDir(IntPtr hwnd, StringBuilder dirNameBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64TchGetDroppedDir(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A64TchGetDroppedDir(IntPtr hwnd, StringBuilder dirNameBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32TchGetDroppedFile(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A32TchGetDroppedFile(IntPtr hwnd, StringBuilder fileNameBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64TchGetDroppedFile(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A64TchGetDroppedFile(IntPtr hwnd, StringBuilder fileNameBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32TchGetFilter(IntPtr hwnd, int n);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
@@ -3694,13 +3694,13 @@ namespace EvtaVio
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
         private static extern int A64VthGetCursorPos(IntPtr hwnd, ref int pLine, ref int pCol);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32VthGetDroppedDir(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A32VthGetDroppedDir(IntPtr hwnd, StringBuilder dirNameBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64VthGetDroppedDir(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A64VthGetDroppedDir(IntPtr hwnd, StringBuilder dirNameBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A32VthGetDroppedFile(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A32VthGetDroppedFile(IntPtr hwnd, StringBuilder fileNameBuf);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
-        private static extern bool A64VthGetDroppedFile(IntPtr hwnd, StringBuilder tmpStr);
+        private static extern bool A64VthGetDroppedFile(IntPtr hwnd, StringBuilder fileNameBuf);
         [DllImport("ZentanorLib32.dll", CharSet = CharSet.Unicode)]
         private static extern bool A32VthGetVramFitSize(IntPtr hwnd, ref int pWidth, ref int pHeight);
         [DllImport("ZentanorLib64.dll", CharSet = CharSet.Unicode)]
