@@ -221,8 +221,7 @@ public static partial class CLorvarenApi
         bool r;
         if(Is32Bit()){r = A32StrSepDecimal(sb, sb.Capacity);}
         else{r = A64StrSepDecimal(sb, sb.Capacity);}
-        // null means the native call reported failure, so a caller cannot tell it apart from a
-        // null result by any other means.
+        // null means the native call reported failure.
         if(!r){return(null);}
         return(sb.ToString());
     }

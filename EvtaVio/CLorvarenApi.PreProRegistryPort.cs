@@ -600,7 +600,7 @@ namespace EvtaVio
             bool ret;
             if (Is32Bit()) {
                 // Call this after changing registry environment values when the current process
-                // needs to see them, since the summary ties it to the process context.
+                // needs to see them.
                 ret = A32RegEnableEnvironment();
             } else {
                 ret = A64RegEnableEnvironment();
